@@ -1,0 +1,79 @@
+using UnityEngine;
+
+public class Creator_AxeCleaver : StageCreator
+{
+	public override string getName()
+	{
+		return "Axe Cleaver";
+	}
+
+	public override string getDispName()
+	{
+		return "Swift Edge";
+	}
+
+	public override string getHint()
+	{
+		return "Sometimes it's better to go against the flow.";
+	}
+
+	public override int getDifficulty()
+	{
+		return LevelDifficulty.Easy;
+	}
+
+	public override void createStage()
+	{
+		StreamCreator.OpenCreatorStream(this);
+		int[] arr = new int[]
+		{
+			1,
+			1,
+			0,
+			101,
+			19,
+			0,
+			101,
+			13,
+			0,
+			101,
+			19,
+			0
+		};
+		RouteManager.mRouteManager.loadRuleTableL(arr.Length / 6, arr);
+		int num = 3;
+		bool flag = true;
+		for (int i = 1; i < 7; i++)
+		{
+			if (flag)
+			{
+				num++;
+			}
+			else
+			{
+				num--;
+			}
+			if (num > 5 || num < 2)
+			{
+				flag = !flag;
+			}
+            new FinalButton((ushort)(10 + i), ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX * 0.145f * num, Game.mScreenY * 0.145f * i));
+		}
+		BladeDesc bladeDesc = new BladeDesc();
+		if (bladeDesc != null)
+		{
+			bladeDesc.mScale = 1.5f;
+			bladeDesc.mPos0 = new VectF(Game.mScreenX * 1.8f, Game.mScreenY * 0.55f);
+			bladeDesc.mPos1 = new VectF(Game.mScreenX * 1.8f, Game.mScreenY * -0.4f);
+			bladeDesc.mRot0 = 1.5707964f;
+			bladeDesc.mRot1 = 1.5707964f;
+			bladeDesc.mLayer = RenderLayer.Layer1;
+			bladeDesc.mMoveBackTime = 0.7f;
+			bladeDesc.mAuto = true;
+			bladeDesc.mLocked = 1f;
+			bladeDesc.mFlip = true;
+			BladeGame.mBladeGame.createBlade(101, BladeType.Cleaver, bladeDesc);
+		}
+		StreamCreator.CloseCreatorStream();
+	}
+}

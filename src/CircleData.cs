@@ -1,0 +1,26 @@
+public class CircleData
+{
+	public VectF mCenterF = new VectF() ;
+	public VectF mPrevCenterF = new VectF() ;
+	public float mRadius ;
+	public float mRadius2 ;
+	public Box mBoxF = new Box();
+	
+	public void setBox()
+	{
+		if (mCenterF.mX <= mPrevCenterF.mX) {
+			mBoxF.mMinX = mCenterF.mX - mRadius;
+			mBoxF.mMaxX = mPrevCenterF.mX + mRadius;
+		} else {
+			mBoxF.mMinX = mPrevCenterF.mX - mRadius;
+			mBoxF.mMaxX = mCenterF.mX + mRadius;
+		}
+		if (mCenterF.mY <= mPrevCenterF.mY) {
+			mBoxF.mMinY = mCenterF.mY - mRadius;
+			mBoxF.mMaxY = mPrevCenterF.mY + mRadius;
+		} else {
+			mBoxF.mMinY = mPrevCenterF.mY - mRadius;
+			mBoxF.mMaxY = mCenterF.mY + mRadius;
+		}
+	}
+}

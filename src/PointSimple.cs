@@ -1,0 +1,5 @@
+public class PointSimple
+{
+	public float mX ;
+	public float mY ;
+}

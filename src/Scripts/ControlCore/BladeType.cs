@@ -1,0 +1,10 @@
+public enum BladeType
+{
+	Base,
+	Cleaver,
+	Saw,
+	BoneKnife,
+	Drill,
+	TacticalKnife,
+	Max
+}

@@ -1,0 +1,7 @@
+internal enum FB_State
+{
+	Invalid,
+	Inactive,
+	Active,
+	Done
+}

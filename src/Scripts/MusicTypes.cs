@@ -1,0 +1,6 @@
+public enum MusicTypes
+{
+	None,
+	MainScreenMusic,
+	OtherMusic
+}

@@ -1,0 +1,6 @@
+public class XPoint
+{
+	public float mX ;
+	public float mY ;
+	public bool mIsCutter ;
+}

@@ -1,0 +1,30 @@
+using UnityEngine;
+using System.Collections;
+
+public class Credits : MonoBehaviour {
+
+	public GameObject creditsPrefab;
+	public static GameObject loadedCredits;
+
+	private bool waitingForDestroy = false;
+
+	public void CreditsButton() {
+		if (!waitingForDestroy) {
+			if (loadedCredits == null) {
+				loadedCredits = (GameObject)Instantiate(creditsPrefab, transform.parent, false);
+				loadedCredits.transform.SetSiblingIndex(loadedCredits.transform.GetSiblingIndex() - 1);
+			} else {
+				loadedCredits.GetComponent<Animator> ().SetTrigger ("Exit");
+				StartCoroutine (WaitForDestroy ());
+			}
+		}
+	}
+
+	IEnumerator WaitForDestroy() {
+		waitingForDestroy = true;
+		while (loadedCredits != null) {
+			yield return null;
+		}
+		waitingForDestroy = false;
+	}
+}

@@ -1,0 +1,359 @@
+using UnityEngine;
+
+public class Sprite
+{
+	private Vector3[] mVertices;
+
+	private Vector2[] mUV;
+
+	private int[] mTriangles;
+
+	private Vector3[] mNormals;
+
+	private Color[] mColors;
+
+	private Mesh mMesh;
+
+	private Material mMaterial;
+
+	private float mFullWidth;
+
+	private float mFullHeight;
+
+	public float mWidth;
+
+	public float mHeight;
+
+	public float mScaleX = 1f;
+
+	public float mScaleY = 1f;
+
+	public float mBaseScaleX = 1f;
+
+	private float mBaseScaleY = 1f;
+
+	private float mRotation;
+
+	private float mAlphaRotation;
+
+	private Quaternion mRotate;
+
+	public float mOX;
+
+	public float mOY;
+
+	private int mFrames = 1;
+
+	private FrameData[] mFrameData;
+
+	private int mActFrame;
+
+	public Sprite()
+	{
+	}
+
+	public void render(VectF aPos)
+	{
+		Vector3 vector;
+		vector.x = aPos.mX;
+		vector.y = aPos.mY * -1f;
+		vector.z = 50f;
+		this.mMaterial.SetPass(0);
+		Graphics.DrawMeshNow(this.mMesh, vector, this.mRotate);
+	}
+
+	public float getWidth()
+	{
+		return this.mBaseScaleX * this.mWidth;
+	}
+
+	public bool isOk()
+	{
+		return this.mMaterial.mainTexture != null;
+	}
+
+	public void setRotation(float aAlpha)
+	{
+		this.mAlphaRotation = aAlpha;
+		this.mRotation = this.mAlphaRotation * 180f / 3.14159274f;
+		this.mRotate = Quaternion.AngleAxis(this.mRotation, -Vector3.forward);
+	}
+
+	public float getRotation()
+	{
+		return this.mAlphaRotation;
+	}
+
+	public void setOffsetBottomLeft()
+	{
+		if (this.mFrames == 1)
+		{
+			this.writeOffset(this.mFullWidth / 2f, this.mFullHeight / 2f);
+		}
+		else
+		{
+			for (int i = 0; i < this.mFrames; i++)
+			{
+				this.mFrameData[i].mOffsetX = this.mFrameData[i].mWidth / 2f;
+				this.mFrameData[i].mOffsetY = this.mFrameData[i].mHeight / 2f;
+			}
+		}
+	}
+
+	public void setOffsetTopLeft()
+	{
+		if (this.mFrames == 1)
+		{
+			this.writeOffset(this.mFullWidth / 2f, this.mFullHeight / -2f);
+		}
+		else
+		{
+			for (int i = 0; i < this.mFrames; i++)
+			{
+				this.mFrameData[i].mOffsetX = this.mFrameData[i].mWidth / 2f;
+				this.mFrameData[i].mOffsetY = this.mFrameData[i].mHeight / -2f;
+			}
+		}
+	}
+
+	public void setOffsetCenter()
+	{
+		if (this.mFrames == 1)
+		{
+			this.writeOffset(0f, 0f);
+		}
+		else
+		{
+			for (int i = 0; i < this.mFrames; i++)
+			{
+				this.mFrameData[i].mOffsetX = 0f;
+				this.mFrameData[i].mOffsetY = 0f;
+			}
+		}
+	}
+
+	public void setOffset(float aOX, float aOY)
+	{
+		if (this.mFrames > 1)
+		{
+			for (int i = 0; i < this.mFrames; i++)
+			{
+				this.mFrameData[i].mOffsetX = aOX;
+				this.mFrameData[i].mOffsetY = aOY;
+			}
+		}
+		this.writeOffset(aOX, aOY);
+	}
+
+	public void getOffset(out float aOX, out float aOY)
+	{
+		aOX = this.mOX;
+		aOY = this.mOY;
+	}
+
+	private void writeOffset(float aOX, float aOY)
+	{
+		this.mOX = aOX;
+		this.mOY = aOY;
+		float num = this.mScaleX * this.mWidth;
+		float num2 = this.mScaleY * this.mHeight;
+		this.mVertices[0].x = -0.5f * num + this.mOX * this.mScaleX;
+		this.mVertices[0].y = 0.5f * num2 + this.mOY * this.mScaleY;
+		this.mVertices[1].x = 0.5f * num + this.mOX * this.mScaleX;
+		this.mVertices[1].y = 0.5f * num2 + this.mOY * this.mScaleY;
+		this.mVertices[2].x = -0.5f * num + this.mOX * this.mScaleX;
+		this.mVertices[2].y = -0.5f * num2 + this.mOY * this.mScaleY;
+		this.mVertices[3].x = 0.5f * num + this.mOX * this.mScaleX;
+		this.mVertices[3].y = -0.5f * num2 + this.mOY * this.mScaleY;
+		this.mMesh.vertices = this.mVertices;
+		this.mMesh.RecalculateBounds();
+	}
+
+	public void setBaseScale(float aSX, float aSY)
+	{
+		this.mBaseScaleX = aSX;
+		this.mBaseScaleY = aSY;
+	}
+
+	public void setScale(float aSX, float aSY)
+	{
+		this.mScaleX = this.mBaseScaleX * aSX;
+		this.mScaleY = this.mBaseScaleY * aSY;
+		this.writeOffset(this.mOX * this.mScaleX, this.mOY * this.mScaleY);
+	}
+
+	public float getScaleX()
+	{
+		return this.mScaleX * this.mBaseScaleX;
+	}
+
+	public float getScaleY()
+	{
+		return this.mScaleY * this.mBaseScaleY;
+	}
+
+	public void setAnimHorizontalTiled(int aTileX)
+	{
+		if (aTileX < 2)
+		{
+			return;
+		}
+		this.mFrames = aTileX;
+		if (this.mFrames > 1)
+		{
+			this.mFrameData = new FrameData[this.mFrames];
+			if (this.mFrameData != null)
+			{
+				float num = 1f / (float)this.mFrames;
+				float num2 = this.mFullWidth / (float)this.mFrames;
+				for (int i = 0; i < this.mFrames; i++)
+				{
+					this.mFrameData[i] = new FrameData();
+					this.mFrameData[i].mU0 = num * (float)i;
+					this.mFrameData[i].mV0 = 0f;
+					this.mFrameData[i].mU1 = num * (float)(i + 1);
+					this.mFrameData[i].mV1 = 1f;
+					this.mFrameData[i].mWidth = num2;
+					this.mFrameData[i].mHeight = this.mFullHeight;
+					this.mFrameData[i].mOffsetX = 0f;
+					this.mFrameData[i].mOffsetY = 0f;
+				}
+				this.setFrameData();
+			}
+			else
+			{
+				this.mFrames = 1;
+			}
+		}
+	}
+
+	private void setFrameData()
+	{
+		if (this.mFrames > 1)
+		{
+			this.mUV[0].x = this.mFrameData[this.mActFrame].mU0;
+			this.mUV[0].y = this.mFrameData[this.mActFrame].mV1;
+			this.mUV[1].x = this.mFrameData[this.mActFrame].mU1;
+			this.mUV[1].y = this.mFrameData[this.mActFrame].mV1;
+			this.mUV[2].x = this.mFrameData[this.mActFrame].mU0;
+			this.mUV[2].y = this.mFrameData[this.mActFrame].mV0;
+			this.mUV[3].x = this.mFrameData[this.mActFrame].mU1;
+			this.mUV[3].y = this.mFrameData[this.mActFrame].mV0;
+			this.mWidth = this.mFrameData[this.mActFrame].mWidth;
+			this.mHeight = this.mFrameData[this.mActFrame].mHeight;
+			this.mMesh.uv = this.mUV;
+			this.writeOffset(this.mFrameData[this.mActFrame].mOffsetX, this.mFrameData[this.mActFrame].mOffsetY);
+		}
+	}
+
+	public void setUVData(float aU0, float aV0, float aU1, float aV1, float aWidth, float aHeight, float aOX, float aOY)
+	{
+		this.mUV[0].x = aU0;
+		this.mUV[0].y = aV1;
+		this.mUV[1].x = aU1;
+		this.mUV[1].y = aV1;
+		this.mUV[2].x = aU0;
+		this.mUV[2].y = aV0;
+		this.mUV[3].x = aU1;
+		this.mUV[3].y = aV0;
+		this.mWidth = aWidth;
+		this.mHeight = aHeight;
+		this.mMesh.uv = this.mUV;
+		this.writeOffset(aOX, aOY);
+	}
+
+	public void flipX()
+	{
+		float x = this.mUV[0].x;
+		this.mUV[0].x = this.mUV[1].x;
+		this.mUV[1].x = x;
+		x = this.mUV[2].x;
+		this.mUV[2].x = this.mUV[3].x;
+		this.mUV[3].x = x;
+		this.mMesh.uv = this.mUV;
+		this.writeOffset(this.mOX, this.mOY);
+	}
+
+	public void setFrame(int aFrame)
+	{
+		if (aFrame >= 0)
+		{
+			if (aFrame < this.mFrames)
+			{
+				this.mActFrame = aFrame;
+			}
+			else
+			{
+				this.mActFrame = this.mFrames - 1;
+			}
+			this.setFrameData();
+		}
+	}
+
+	public int getFrame()
+	{
+		return this.mActFrame;
+	}
+
+	public void increment()
+	{
+		if (this.mActFrame < this.mFrames - 1)
+		{
+			this.mActFrame++;
+		}
+		this.setFrameData();
+	}
+
+	public void incrementL()
+	{
+		this.mActFrame++;
+		if (this.mActFrame >= this.mFrames)
+		{
+			this.mActFrame = 0;
+		}
+		this.setFrameData();
+	}
+
+	public void decrement()
+	{
+		if (this.mActFrame > 0)
+		{
+			this.mActFrame--;
+		}
+		this.setFrameData();
+	}
+
+	public void decrementL()
+	{
+		this.mActFrame--;
+		if (this.mActFrame < 0)
+		{
+			this.mActFrame = this.mFrames - 1;
+		}
+		this.setFrameData();
+	}
+
+	public void getColorInfo(Sprite aDest)
+	{
+		aDest.mMesh.colors = this.mColors;
+	}
+
+	public void colorize(float aR, float aG, float aB, float aA)
+	{
+		this.mColors[0] = new Color(aR, aG, aB, aA);
+		this.mColors[1] = new Color(aR, aG, aB, aA);
+		this.mColors[2] = new Color(aR, aG, aB, aA);
+		this.mColors[3] = new Color(aR, aG, aB, aA);
+		this.mMesh.colors = this.mColors;
+	}
+
+	public void setAlphaFade(float aAlpha)
+	{
+		this.colorize(aAlpha, aAlpha, aAlpha, aAlpha);
+	}
+
+	public void setAlpha(float aAlpha)
+	{
+		this.colorize(this.mMaterial.color.r, this.mMaterial.color.g, this.mMaterial.color.b, aAlpha);
+	}
+}

@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class Destroy : MonoBehaviour 
+{
+	public void DestroySelf()
+	{
+		Destroy(gameObject);
+	}
+
+    private void OnDisable()
+    {
+        DestroySelf();   
+    }
+}

@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class DestroyIfRelease : MonoBehaviour 
+{
+	void Start () 
+	{
+		if ( MainUI.mIsReleaseVersion )
+		{
+			Destroy(gameObject);
+		}
+	}
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class LevelNameAnimationEnd : MonoBehaviour 
+{
+
+	public void AnimationEnd()
+	{
+		gameObject.SetActive ( false ) ;
+	}
+}

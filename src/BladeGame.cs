@@ -484,7 +484,7 @@ public class BladeGame
 		}
 	}
 	
-	public Blade getBlade(ushort aId)
+	public Blade getBlade(int aId)
 	{
 		foreach (Blade blade in mBladeRoot)	{
 			if (blade.mControlData.mId == aId) {

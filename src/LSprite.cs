@@ -35,6 +35,24 @@ public class LSprite {
 	private Matrix4x4 		mStaticMtx	= Matrix4x4.identity;
 	
 	public LSprite () { }
+
+	public void loadSprite(string aName, int aWrapMode = 0)
+	{
+		Texture2D texture = Resources.Load(aName, typeof(Texture2D)) as Texture2D;
+		if (texture != null) {
+			texture.wrapMode = (TextureWrapMode)aWrapMode;
+			mFullWidth = mWidth = texture.width;
+			mFullHeight = mHeight = texture.height;
+		}
+		mMaterial = new Material(Shader.Find("Mobile/Particles/Alpha Blended"));
+		mMaterial.mainTexture = texture;
+		mVertices = new Vector3[] { new Vector3(-500, 500, 0), new Vector3(500, 500, 0), new Vector3(-500, -500, 0), new Vector3(500, -500, 0) };
+		mUV = new Vector3[] { new Vector3(0, 1, 0), new Vector3(1, 1, 0), new Vector3(0, 0, 0), new Vector3(1, 0, 0) };
+		mColor = Color.white;
+		mBaseScale = new Vector3(mWidth / 1000, mHeight / 1000, 1);
+		setScale(1, 1);
+		setOffset(0, 0);
+	}
 	
 	
 	//-------------------------------------------------------------------------------

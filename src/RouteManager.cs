@@ -125,7 +125,7 @@ public class RouteManager
 			{
 				mSender = mRouteTable[i].mIn;
 				
-				if(aControlData.mEvent == (ushort)ControlEvent.INEQUAL)
+				if(aControlData.mEvent == (ushort)ControlEvent.CHANGEDTO)
 				{
 					if (mRouteTable[i].mIn.mValue == aControlData.mValue)
 						mRouteTable[i].mReceiver.receiveEvent(mRouteTable[i].mOut);

@@ -16,9 +16,9 @@ public class LevelListOut : MonoBehaviour
     // Scrollrect of the Parent
     public ScrollRect levelScrollRect;
     // Image for the represateneds difficulty rate
-    public Sprite[] difficultyImages;
+    public UnityEngine.Sprite[] difficultyImages;
     // Image for the Restart / No-Restart indicator
-    public Sprite[] replayImages;
+    public UnityEngine.Sprite[] replayImages;
     // Because we heave not only the free and DCPack, we need save where we standings
     private string lastPackID;
     

@@ -6,5 +6,6 @@ public enum BladeState
 	Locked,
 	Hit,
 	Auto,
+	Fall,
 	Max
 }

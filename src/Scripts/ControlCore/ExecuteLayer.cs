@@ -3,5 +3,6 @@ public enum ExecuteLayer
 	Layer0,
 	Layer1,
 	Layer2,
-	LayerMax
+	LayerMax,
+	Layer9 = 9, Layer14 = 14, Layer20 = 20, Layer21 = 21
 }

@@ -11,5 +11,6 @@ public enum RenderLayer
 	Layer8,
 	Layer9,
 	Layer10,
-	LayerMax
+	LayerMax,
+	RenderLayer0 = Layer0, RenderLayer1 = Layer1, RenderLayer10 = Layer10, RenderLayer11 = LayerMax
 }

@@ -399,7 +399,7 @@ public class MainUI : MonoBehaviour
 		int difficulty = 0;
 		if(mLastStageName!=null && mLastStageName!=string.Empty)
 		{
-			StageBank.GetStageInfo (mLastStageName, out name, out hint, out difficulty);
+			StageBank.GetStageInfo (mLastStageName, ref name, ref hint, ref difficulty);
 		}
 
         string packName = Game.mGame.mPackMan.GetPackNameForLevel(mLastStageName);

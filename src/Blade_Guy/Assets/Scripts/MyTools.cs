@@ -153,7 +153,7 @@ public class MyTools
 		return result;
 	}
 
-	public static string FormatTime(float time,int sizeOfMilisec)
+	public static string FormatTime(float time,int sizeOfMilisec = 23)
 	{
 		int milliseconds = Mathf.FloorToInt(time) % 10;
 		int minutes = Mathf.FloorToInt(time / 600F);

@@ -6,6 +6,7 @@ public class Game : MonoBehaviour
 {
     public static Game mGame = null;
     public static float DT = 1.0f / 30.0f;
+    public const float PI = (float)System.Math.PI;
     public static VectF mDebugV1 = new VectF(50, 50);
     public static VectF mDebugV2 = new VectF(50, 100);
     public static VectF mDebugV3 = new VectF(50, 150);
@@ -709,7 +710,7 @@ public class Game : MonoBehaviour
         return Sfx.PlaySfx(aSFX);
     }
 
-    public void setSFXVolume(int aHandler, float aVolume, bool aIsMusic)
+    public void setSFXVolume(int aHandler, float aVolume, bool aIsMusic = false)
     {
         Sfx.SetSfxVolume(aHandler, aVolume, aIsMusic);
     }

@@ -52,6 +52,32 @@ public class Sprite
 	{
 	}
 
+	public void loadSprite(string aName, int aWrapMode = 0)
+	{
+		Texture2D texture = Resources.Load(aName, typeof(Texture2D)) as Texture2D;
+		if (texture != null)
+		{
+			texture.wrapMode = (TextureWrapMode)aWrapMode;
+			this.mFullWidth = this.mWidth = texture.width;
+			this.mFullHeight = this.mHeight = texture.height;
+		}
+		this.mVertices = new Vector3[4];
+		this.mUV = new Vector2[] { new Vector2(0f, 1f), new Vector2(1f, 1f), new Vector2(0f, 0f), new Vector2(1f, 0f) };
+		this.mTriangles = new int[] { 0, 1, 2, 2, 1, 3 };
+		this.mNormals = new Vector3[] { -Vector3.forward, -Vector3.forward, -Vector3.forward, -Vector3.forward };
+		this.mColors = new Color[] { Color.white, Color.white, Color.white, Color.white };
+		this.mMaterial = new Material(Shader.Find("Mobile/Particles/Alpha Blended"));
+		this.mMaterial.mainTexture = texture;
+		this.mMesh = new Mesh();
+		this.mMesh.vertices = this.mVertices;
+		this.mMesh.uv = this.mUV;
+		this.mMesh.triangles = this.mTriangles;
+		this.mMesh.normals = this.mNormals;
+		this.mMesh.colors = this.mColors;
+		this.setRotation(0f);
+		this.writeOffset(0f, 0f);
+	}
+
 	public void render(VectF aPos)
 	{
 		Vector3 vector;

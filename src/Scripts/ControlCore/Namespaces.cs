@@ -1,0 +1,5 @@
+namespace Route_State { }
+namespace GAME { }
+namespace CoreAttribute { }
+namespace TransformAttribute { }
+namespace EternalRouteUtility { }

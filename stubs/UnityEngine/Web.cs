@@ -1,0 +1,55 @@
+// Stand-in for the Unity engine's WWW and WWWForm (not Unity): real HTTP through the BCL's
+// HttpClient. A coroutine that yields a WWW waits until it is done (at most Timeout).
+using System;
+using System.Collections.Generic;
+using System.Net.Http;
+using System.Threading.Tasks;
+
+namespace UnityEngine
+{
+    public class WWWForm
+    {
+        internal readonly List<KeyValuePair<string, string>> mFields = new List<KeyValuePair<string, string>>();
+        public void AddField(string field, string value) { mFields.Add(new KeyValuePair<string, string>(field, value)); }
+        public void AddField(string field, int value) { AddField(field, value.ToString()); }
+    }
+
+    public class WWW : IDisposable
+    {
+        static readonly HttpClient sClient = new HttpClient { Timeout = TimeSpan.FromSeconds(10) };
+        public static TimeSpan Timeout = TimeSpan.FromSeconds(10);
+        readonly Task mTask;
+        byte[] mBytes;
+        string mError;
+        public string url { get; private set; }
+
+        public WWW(string url) : this(url, (WWWForm)null) { }
+        public WWW(string url, WWWForm form)
+        {
+            this.url = url;
+            HttpContent content = form == null ? null : new FormUrlEncodedContent(form.mFields);
+            mTask = Run(content);
+        }
+
+        async Task Run(HttpContent content)
+        {
+            try
+            {
+                HttpResponseMessage r = content == null ? await sClient.GetAsync(url).ConfigureAwait(false)
+                                                        : await sClient.PostAsync(url, content).ConfigureAwait(false);
+                mBytes = await r.Content.ReadAsByteArrayAsync().ConfigureAwait(false);
+                if (!r.IsSuccessStatusCode) mError = (int)r.StatusCode + " " + r.ReasonPhrase;
+            }
+            catch (Exception e) { mError = e.GetBaseException().Message; mBytes = new byte[0]; }
+        }
+
+        internal void Wait() { try { mTask.Wait(Timeout); } catch (AggregateException) { } if (!mTask.IsCompleted) mError = "Request timeout"; }
+        public bool isDone { get { return mTask.IsCompleted; } }
+        public string error { get { return isDone ? mError : null; } }
+        public byte[] bytes { get { return isDone ? mBytes : new byte[0]; } }
+        public string text { get { return isDone && mBytes != null ? System.Text.Encoding.UTF8.GetString(mBytes) : ""; } }
+        public float progress { get { return isDone ? 1 : 0; } }
+        public void Dispose() { }
+        public static string EscapeURL(string s) { return Uri.EscapeDataString(s); }
+    }
+}

@@ -620,7 +620,7 @@ public class BladeGame
 	{
 		ControlData wCtrlData = new ControlData();
 		wCtrlData.mId = (ushort)StreamHelper.StreamIndex.RouteIndex;
-		wCtrlData.mEvent = (byte)ControlEvent.INIT;
+		wCtrlData.mEvent = (byte)ControlEvent.STAGEINIT;
 		wCtrlData.mValue = 0;
 		if (RouteManager.mRouteManager != null) {
 			RouteManager.mRouteManager.processEvent(wCtrlData);

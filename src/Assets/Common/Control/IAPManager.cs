@@ -21,6 +21,16 @@ public class IAPManager : IStoreListener {
     public delegate void OnBuyDone(bool aOk, string aDetails);
     private OnBuyDone mOnBuyDone;
 	
+    public IAPManager()
+    {
+        mInstance = this;
+        mSerial = PlayerPrefs.GetInt("Serial_ID", 0);
+        ConfigurationBuilder builder = ConfigurationBuilder.Instance(StandardPurchasingModule.Instance());
+        foreach (string item in mIAPItems)
+            builder.AddProduct(item, ProductType.NonConsumable);
+        UnityPurchasing.Initialize(this, builder);
+    }
+
     public void OnInitialized(IStoreController controller, IExtensionProvider extensions)
     {
 		mController = controller;

@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.IO;
 using System.Collections.Generic;
+using System.Linq;
 
 public class Game : MonoBehaviour
 {
@@ -308,7 +309,9 @@ public class Game : MonoBehaviour
     #endregion
 
     public void CreateAllStageFiles() {
-        
+        foreach (System.Type aType in typeof(StageCreator).Assembly.GetTypes().Where(t => t.IsSubclassOf(typeof(StageCreator)) && !t.IsAbstract).OrderBy(t => t.Name, System.StringComparer.Ordinal)) {
+            System.Activator.CreateInstance(aType);
+        }
         int aCnt = StageCreator.getStageCount();
         Debug.Log("CreateAllStageFiles: " + aCnt);
         for (int i = 0; i < aCnt; i++) {

@@ -7,7 +7,7 @@ using System.Collections.Generic;
 
 public class WWWConnection : MonoBehaviour
 {
-    private static readonly string mURL = "http://203.0.113.59/";
+    private static readonly string mURL = Environment.GetEnvironmentVariable("BLADES_SERVER") ?? "http://203.0.113.59/";
     public List<string> mDailyChellenegeStages  ;
     public int mDailyChellenegeId = -1;
     private float mDailyChellenegeLoadTime;

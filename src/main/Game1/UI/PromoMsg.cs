@@ -42,7 +42,7 @@ public class PromoMsg : MonoBehaviour
 
     IEnumerator GetPromoData()
     {
-        WWW lWWW = new WWW("http://203.0.113.10/freenews-en.txt");
+        WWW lWWW = new WWW((System.Environment.GetEnvironmentVariable("BLADES_SERVER") ?? "http://203.0.113.10/") + "freenews-en.txt");
         yield return lWWW;
 
         if ( lWWW.error == null && lWWW.text != null && lWWW.text != string.Empty )

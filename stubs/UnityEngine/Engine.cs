@@ -14,7 +14,7 @@ namespace UnityEngine
     {
         class State { public bool mAwoken, mStarted; }
         class Invocation { public MonoBehaviour mOwner; public string mMethod; public float mTime, mRepeat; }
-        class Routine { public Coroutine mHandle; public Stack<IEnumerator> mStack = new Stack<IEnumerator>(); public float mWaitUntil; public object mWaitFor; }
+        class Routine { public Coroutine mHandle; public Stack<IEnumerator> mStack = new Stack<IEnumerator>(); public float mWaitUntil; public object mWaitFor; public int mStartFrame; }
 
         static readonly List<GameObject> sObjects = new List<GameObject>();
         static readonly Dictionary<Component, State> sStates = new Dictionary<Component, State>();
@@ -27,7 +27,7 @@ namespace UnityEngine
         /// Reports an exception thrown by a script's message; the frame goes on, as in Unity.
         public static Action<Exception> OnException = e => Debug.LogError(e.ToString());
 
-        internal static void Register(GameObject g) { if (sSuspend == 0 || !g.mIsAsset) sObjects.Add(g); }
+        internal static void Register(GameObject g) { sObjects.Add(g); }
         internal static IEnumerable<GameObject> GameObjects() { return sObjects.Where(g => !g.mDestroyed && !g.mIsAsset).ToArray(); }
         internal static IEnumerable<Object> AllObjects()
         {
@@ -42,7 +42,45 @@ namespace UnityEngine
         public static GameObject CreateAsset(string name)
         {
             sSuspend++;
-            try { return new GameObject(name, false) { mIsAsset = true }; } finally { sSuspend--; }
+            try { return MakePrefab(new GameObject(name, false)); } finally { sSuspend--; }
+        }
+
+        /// Host: turns an object built in Load (and its children) into a prefab: out of the scene,
+        /// no messages; Instantiate clones it into the scene.
+        public static GameObject MakePrefab(GameObject g)
+        {
+            foreach (GameObject x in Hierarchy(g).ToArray()) { x.mIsAsset = true; sObjects.Remove(x); }
+            return g;
+        }
+
+        /// Host: loads a scene as Unity does: the objects aBuild creates get no messages while it
+        /// runs (so their inspector fields can be set first); then every behaviour of an active
+        /// object gets Awake and OnEnable, object by object in hierarchy order. Start follows in Frame().
+        public static void Load(Action aBuild)
+        {
+            sSuspend++;
+            try { aBuild(); } finally { sSuspend--; }
+            foreach (GameObject root in Roots())
+                foreach (GameObject x in ActiveHierarchy(root).ToArray())
+                    foreach (Component c in x.mComponents.ToArray())
+                        if (!c.mDestroyed && x.activeInHierarchy && !StateOf(c).mAwoken) Wake(c);
+        }
+
+        /// Host: the scene's root objects (active or not), in the order they were created.
+        public static GameObject[] Roots() { return GameObjects().Where(g => g.transform.parent == null).ToArray(); }
+
+        /// Host: unloads everything, as a new start of the program would find it: the scene's objects
+        /// (references to them compare equal to null), coroutines, invokes, time, input and the
+        /// PlayerPrefs read from the file (read again on next use).
+        public static void Reset()
+        {
+            foreach (GameObject g in sObjects.ToArray())
+            {
+                foreach (Component c in g.mComponents) c.mDestroyed = true;
+                g.mDestroyed = true;
+            }
+            sObjects.Clear(); sStates.Clear(); sRoutines.Clear(); sInvokes.Clear(); sDestroys.Clear();
+            Time.Reset(); Input.Reset(); PlayerPrefs.Forget();
         }
 
         /// Creates a scene object with a RectTransform, as a UI object in a Unity scene has.
@@ -127,12 +165,20 @@ namespace UnityEngine
                 foreach (GameObject x in Hierarchy(c.gameObject)) yield return x;
         }
 
+        /// g and the descendants that are active in themselves (a subtree under an inactive child is left out).
+        static IEnumerable<GameObject> ActiveHierarchy(GameObject g)
+        {
+            yield return g;
+            foreach (Transform c in g.transform.mChildren.ToArray())
+                if (c.gameObject.mActiveSelf)
+                    foreach (GameObject x in ActiveHierarchy(c.gameObject)) yield return x;
+        }
+
         internal static void ActivationChanged(GameObject g, bool now)
         {
             if (sSuspend > 0 || g.mIsAsset) return;
-            foreach (GameObject x in Hierarchy(g).ToArray())
+            foreach (GameObject x in ActiveHierarchy(g).ToArray())
             {
-                if (x != g && !x.mActiveSelf) continue;
                 if (x.activeInHierarchy != now) continue;
                 foreach (Component c in x.mComponents.ToArray())
                 {
@@ -261,7 +307,12 @@ namespace UnityEngine
 
         internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
         {
-            var r = new Routine { mHandle = new Coroutine { mRoutine = routine, mOwner = owner } };
+            if (!owner.gameObject.activeInHierarchy)
+            {
+                Debug.LogError("Coroutine couldn't be started because the game object '" + owner.name + "' is inactive!");
+                return null;
+            }
+            var r = new Routine { mHandle = new Coroutine { mRoutine = routine, mOwner = owner }, mStartFrame = Time.frameCount };
             r.mStack.Push(routine);
             if (Step(r)) sRoutines.Add(r);
             return r.mHandle;
@@ -281,7 +332,7 @@ namespace UnityEngine
             {
                 if (r.mWaitFor is Coroutine co && !co.mDone) return true;
                 if (r.mWaitFor is WWW w) w.Wait();
-                if (r.mWaitUntil > Time.time) return true;
+                if (r.mWaitUntil > Time.time + 1e-4f) return true;
                 r.mWaitFor = null; r.mWaitUntil = 0;
                 if (r.mStack.Count == 0) break;
                 IEnumerator top = r.mStack.Peek();
@@ -328,7 +379,7 @@ namespace UnityEngine
                 if (!i.mOwner.mDestroyed) CallMessage(i.mOwner, i.mMethod);
             }
             foreach (Routine r in sRoutines.ToArray())
-                if (!Step(r)) sRoutines.Remove(r);
+                if (r.mStartFrame != Time.frameCount && !Step(r)) sRoutines.Remove(r);
             foreach (MonoBehaviour b in Running())
                 if (StateOf(b).mStarted && !b.mDestroyed && b.isActiveAndEnabled) CallMessage(b, "LateUpdate");
             foreach (Camera cam in GameObjects().SelectMany(g => g.mComponents.OfType<Camera>()).Where(c => c.isActiveAndEnabled).ToArray())

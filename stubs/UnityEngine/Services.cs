@@ -21,6 +21,7 @@ namespace UnityEngine
         static float sLevelLoad;
         internal static void Advance() { time += deltaTime; frameCount++; }
         internal static void LevelLoaded() { sLevelLoad = time; }
+        internal static void Reset() { time = 0; frameCount = 0; sLevelLoad = 0; }
     }
 
     public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
@@ -64,6 +65,8 @@ namespace UnityEngine
         }
         /// Host: a key pressed for one frame.
         public static void PressKey(KeyCode key) { sKeysDown.Add(key); }
+
+        internal static void Reset() { sTouches.Clear(); sKeysDown.Clear(); }
 
         internal static void EndFrame()
         {
@@ -151,9 +154,12 @@ namespace UnityEngine
         public static void DeleteAll() { Values.Clear(); Save(); }
         public static void Save()
         {
-            Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(sPath ?? Path.Combine(Application.persistentDataPath, "PlayerPrefs.txt"))));
-            File.WriteAllLines(sPath, Values.Select(kv => Uri.EscapeDataString(kv.Key) + "=" + Uri.EscapeDataString(kv.Value)));
+            Dictionary<string, string> values = Values;
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(sPath)));
+            File.WriteAllLines(sPath, values.Select(kv => Uri.EscapeDataString(kv.Key) + "=" + Uri.EscapeDataString(kv.Value)));
         }
+        /// Forgets what was read; the file is read again on next use (a new start of the program).
+        internal static void Forget() { sValues = null; }
     }
 
     public static class Resources
@@ -200,7 +206,7 @@ namespace UnityEngine
         {
             string dir = Path.Combine(Root, path);
             if (!Directory.Exists(dir)) return new Object[0];
-            return Directory.GetFiles(dir).OrderBy(f => f, StringComparer.Ordinal).Select(LoadFile)
+            return Directory.GetFiles(dir, "*", SearchOption.AllDirectories).OrderBy(f => f, StringComparer.Ordinal).Select(LoadFile)
                 .Where(o => o != null && type.IsInstanceOfType(o)).ToArray();
         }
         public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation(); }

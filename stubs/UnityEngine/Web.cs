@@ -1,5 +1,7 @@
 // Stand-in for the Unity engine's WWW and WWWForm (not Unity): real HTTP through the BCL's
 // HttpClient. A coroutine that yields a WWW waits until it is done (at most Timeout).
+// Only this machine is reached (localhost / 127.0.0.1): any other address fails at once with a
+// network error, as on a device that has no connection.
 using System;
 using System.Collections.Generic;
 using System.Net.Http;
@@ -27,6 +29,12 @@ namespace UnityEngine
         public WWW(string url, WWWForm form)
         {
             this.url = url;
+            Uri uri;
+            if (!Uri.TryCreate(url, UriKind.Absolute, out uri) || !uri.IsLoopback)
+            {
+                mError = "Cannot resolve destination host"; mBytes = new byte[0]; mTask = Task.CompletedTask;
+                return;
+            }
             HttpContent content = form == null ? null : new FormUrlEncodedContent(form.mFields);
             mTask = Run(content);
         }

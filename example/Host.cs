@@ -14,7 +14,7 @@ using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
 
-public class Host
+public partial class Host
 {
     /// The board the stages use (Game.mScreenX x Game.mScreenY), y down.
     public const float BoardX = 1536, BoardY = 2048;
@@ -59,6 +59,11 @@ public class Host
     }
 
     // ---------------------------------------------------------------- the scene
+
+    /// More screens, built after the ones above, each group in its own file of this partial class.
+    partial void BuildPlayScreens();
+    partial void BuildMenuScreens();
+    partial void BuildOnlineScreens();
 
     void BuildScene()
     {
@@ -106,6 +111,10 @@ public class Host
 
         GameCanvas();
         RestartCanvas();
+
+        BuildPlayScreens();
+        BuildMenuScreens();
+        BuildOnlineScreens();
 
         foreach (Action link in mLinks) link();
     }

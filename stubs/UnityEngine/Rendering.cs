@@ -29,7 +29,7 @@ namespace UnityEngine
         internal static Texture2D FromFile(string file)
         {
             byte[] h = new byte[24];
-            using (FileStream f = File.OpenRead(file)) f.Read(h, 0, 24);
+            using (FileStream f = File.OpenRead(file)) f.ReadExactly(h, 0, 24);
             // PNG: width and height are the big-endian ints at bytes 16 and 20 (IHDR)
             int w = h[16] << 24 | h[17] << 16 | h[18] << 8 | h[19];
             int ht = h[20] << 24 | h[21] << 16 | h[22] << 8 | h[23];

@@ -23,6 +23,8 @@ namespace UnityEngine
         static readonly List<KeyValuePair<Object, float>> sDestroys = new List<KeyValuePair<Object, float>>();
         static readonly Dictionary<string, MethodInfo> sMethods = new Dictionary<string, MethodInfo>();
         static int sSuspend;
+        /// True while a scene is built (Load): listeners added then are the scene's own (persistent).
+        internal static bool Building { get { return sSuspend > 0; } }
 
         /// Reports an exception thrown by a script's message; the frame goes on, as in Unity.
         public static Action<Exception> OnException = e => Debug.LogError(e.ToString());
@@ -301,7 +303,7 @@ namespace UnityEngine
                     foreach (object e in l) nl.Add(e != null && map.ContainsKey(e) ? map[e] : e);
                     f.SetValue(c, nl);
                 }
-                else if (v is Events.UnityEventBase) f.SetValue(c, Activator.CreateInstance(v.GetType()));
+                else if (v is Events.UnityEventBase ev) f.SetValue(c, ev.CopyPersistent(x => map.ContainsKey(x) ? map[x] : x));
             }
         }
 

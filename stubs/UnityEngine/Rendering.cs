@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine's drawing, sound, animation and physics types (not Unity):
 // they keep the values set on them and draw, play or simulate nothing. A Texture2D loaded from a
-// PNG keeps the image's real width and height. Only what the project calls.
+// PNG keeps the image's real width and height; an AudioSource is playing for its clip's length
+// (or while it loops). Only what the project calls.
 using System;
 using System.IO;
 
@@ -179,9 +180,12 @@ namespace UnityEngine
         public AudioClip clip;
         public float volume = 1, pitch = 1, time;
         public bool loop, mute, playOnAwake = true, ignoreListenerVolume;
-        public bool isPlaying { get; private set; }
+        bool mPlaying;
+        float mEnd;
+        /// As in Unity, a clip that doesn't loop has stopped once its length has passed.
+        public bool isPlaying { get { return mPlaying && (loop || Time.time < mEnd - 1e-4f); } private set { mPlaying = value; } }
         public int priority = 128;
-        public void Play() { isPlaying = clip != null; }
+        public void Play() { isPlaying = clip != null; mEnd = Time.time + (clip != null ? clip.length : 0); }
         public void PlayDelayed(float d) { Play(); }
         public void PlayOneShot(AudioClip c) { }
         public static void PlayClipAtPoint(AudioClip c, Vector3 position, float volume) { }

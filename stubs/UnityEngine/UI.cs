@@ -1,5 +1,6 @@
 // Stand-in for Unity's UI and events (UnityEngine.UI, UnityEngine.Events, UnityEngine.EventSystems;
-// not Unity): the widgets hold their values and their listeners run; nothing is drawn.
+// not Unity): the widgets hold their values and their listeners run; nothing is drawn. As in
+// Unity, Instantiate copies the listeners a scene or prefab holds, not the ones scripts add.
 using System;
 using System.Collections.Generic;
 
@@ -11,23 +12,43 @@ namespace UnityEngine.Events
     {
         public void RemoveAllListeners() { Clear(); }
         protected abstract void Clear();
+        /// Instantiate's copy: the listeners the scene or prefab holds (added while Engine.Load
+        /// builds it), their targets inside the copy mapped to the clones; run-time listeners stay behind.
+        internal abstract UnityEventBase CopyPersistent(Func<object, object> aMap);
+        internal static T Remap<T>(T aCall, Func<object, object> aMap) where T : Delegate
+        {
+            object to = aCall.Target == null ? null : aMap(aCall.Target);
+            return to == aCall.Target ? aCall : (T)Delegate.CreateDelegate(typeof(T), to, aCall.Method);
+        }
     }
     public class UnityEvent : UnityEventBase
     {
-        readonly List<UnityAction> mCalls = new List<UnityAction>();
-        public void AddListener(UnityAction call) { mCalls.Add(call); }
+        readonly List<UnityAction> mCalls = new List<UnityAction>(), mPersistent = new List<UnityAction>();
+        public void AddListener(UnityAction call) { mCalls.Add(call); if (Engine.Building) mPersistent.Add(call); }
         public void RemoveListener(UnityAction call) { mCalls.Remove(call); }
         public void Invoke() { foreach (UnityAction a in mCalls.ToArray()) a(); }
         protected override void Clear() { mCalls.Clear(); }
         public int GetListenerCount() { return mCalls.Count; }
+        internal override UnityEventBase CopyPersistent(Func<object, object> aMap)
+        {
+            var e = (UnityEvent)Activator.CreateInstance(GetType());
+            foreach (UnityAction a in mPersistent) { e.mCalls.Add(Remap(a, aMap)); e.mPersistent.Add(Remap(a, aMap)); }
+            return e;
+        }
     }
     public class UnityEvent<T0> : UnityEventBase
     {
-        readonly List<UnityAction<T0>> mCalls = new List<UnityAction<T0>>();
-        public void AddListener(UnityAction<T0> call) { mCalls.Add(call); }
+        readonly List<UnityAction<T0>> mCalls = new List<UnityAction<T0>>(), mPersistent = new List<UnityAction<T0>>();
+        public void AddListener(UnityAction<T0> call) { mCalls.Add(call); if (Engine.Building) mPersistent.Add(call); }
         public void RemoveListener(UnityAction<T0> call) { mCalls.Remove(call); }
         public void Invoke(T0 arg) { foreach (UnityAction<T0> a in mCalls.ToArray()) a(arg); }
         protected override void Clear() { mCalls.Clear(); }
+        internal override UnityEventBase CopyPersistent(Func<object, object> aMap)
+        {
+            var e = (UnityEvent<T0>)Activator.CreateInstance(GetType());
+            foreach (UnityAction<T0> a in mPersistent) { e.mCalls.Add(Remap(a, aMap)); e.mPersistent.Add(Remap(a, aMap)); }
+            return e;
+        }
     }
 }
 

@@ -24,8 +24,8 @@ public class UIMenuName : MonoBehaviour
 
         switch (Game.mActualPackId)
         {
-            case "P1": packName = "\n" + MainUI.mFreePackNames[0]; break;
-            case "P2": packName = "\n" + MainUI.mFreePackNames[1]; break;
+            case "P1": case "FP": packName = "\n" + MainUI.mFreePackNames[0]; break;
+            case "P2": case "BP": packName = "\n" + MainUI.mFreePackNames[1]; break;
             case "P3": packName = "\n" + MainUI.mFreePackNames[2]; break;
             case "P4": packName = "\n" + MainUI.mFreePackNames[3]; break;
             case "P5": packName = "\n" + MainUI.mFreePackNames[4]; break;

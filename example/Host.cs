@@ -458,6 +458,10 @@ public partial class Host
             if (i != null && i.sprite != null) sb.AppendLine(g.name + ": [" + i.sprite.name + "]");
             RawImage r = g.GetComponent<RawImage>();
             if (r != null && r.texture != null) sb.AppendLine(g.name + ": [" + r.texture.name + "]");
+            Slider sl = g.GetComponent<Slider>();
+            if (sl != null) sb.AppendLine(g.name + ": " + Num(sl.value));
+            Toggle tg = g.GetComponent<Toggle>();
+            if (tg != null) sb.AppendLine(g.name + ": " + (tg.isOn ? "on" : "off"));
             Button b = g.GetComponent<Button>();
             if (b == null) continue;
             int n;

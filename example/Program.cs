@@ -1,6 +1,7 @@
-// The start command: dotnet run --project example -- --save DIR [--log] [SCRIPT]
+// The start command: dotnet run --project example -- --save DIR [--log] [--stage NAME] [SCRIPT]
 // Starts the game with DIR as its save folder, then runs the commands of SCRIPT (or standard
-// input), one a line, and writes what they print. --log sends the game's Debug.Log to stderr.
+// input), one a line, and writes what they print. --log sends the game's Debug.Log to stderr;
+// --stage NAME has the scene's TestUI start that stage by itself (a debug scene's auto-start).
 using System;
 using System.IO;
 
@@ -14,11 +15,12 @@ public static class Program
         {
             if (args[i] == "--save" && i + 1 < args.Length) save = args[++i];
             else if (args[i] == "--log") log = true;
+            else if (args[i] == "--stage" && i + 1 < args.Length) Host.AutoStartStage = args[++i];
             else script = args[i];
         }
         if (save == null)
         {
-            Console.Error.WriteLine("usage: dotnet run --project example -- --save DIR [--log] [SCRIPT]");
+            Console.Error.WriteLine("usage: dotnet run --project example -- --save DIR [--log] [--stage NAME] [SCRIPT]");
             return 2;
         }
         Host host = Host.Start(save, log);

@@ -97,9 +97,10 @@ public class MenuTests
     public void APackIsRefusedBelowItsLimitAndOpensAtIt()
     {
         Host host = Begin();
-        string shown = Run(host, "click Play", "frames 5", "click BP", "print");
-        Assert.Contains("InfoTitle: Pack Locked!\nInfoDescription: Complete 30 levels from O Negative to unlock this pack.\\nYou have completed 0 levels from O Negative.\nOK: OK\n", shown);
-        Assert.Contains("Progress: 0/30", shown);
+        PlayerPrefs.SetInt("PackProgressFP", 20);
+        string shown = Run(host, "click OpenExtras", "frames 5", "click Back", "frames 3", "click Play", "frames 5", "click BP", "print");
+        Assert.Contains("InfoTitle: Pack Locked!\nInfoDescription: Complete 30 levels from O Negative to unlock this pack.\\nYou have completed 20 levels from O Negative.\nOK: OK\n", shown);
+        Assert.Contains("Progress: 20/30", shown);
 
         PlayerPrefs.SetInt("PackProgressFP", 30);
         shown = Run(host, "key escape", "click Back", "frames 3", "click Play", "frames 5", "click BP", "frames 5", "print");

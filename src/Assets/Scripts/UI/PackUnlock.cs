@@ -18,7 +18,7 @@ public class PackUnlock : MonoBehaviour {
 
         void OnEnable()
         {
-                bool isUnlocked = PlayerPrefs.GetInt("PackUnlocked" + packIdToComplete, 0) == 1 ? true : false;
+                bool isUnlocked = PlayerPrefs.GetInt("PackUnlocked" + packIdToComplete + limit, 0) == 1 ? true : false;
 
                 if (PlayerPrefs.GetInt("IAmRich", 1) == 0)
                         isUnlocked = true;
@@ -52,7 +52,7 @@ public class PackUnlock : MonoBehaviour {
                                 displayText.gameObject.SetActive(false);
                                 lockImage.GetComponent<Animator>().SetTrigger("Unlock");
 
-                                PlayerPrefs.SetInt("PackUnlocked" + packIdToComplete, 1);
+                                PlayerPrefs.SetInt("PackUnlocked" + packIdToComplete + limit, 1);
                         }
                         else
                         {

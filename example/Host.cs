@@ -64,6 +64,7 @@ public partial class Host
     partial void BuildPlayScreens();
     partial void BuildMenuScreens();
     partial void BuildOnlineScreens();
+    partial void PrintPlay(StringBuilder aOut);
 
     void BuildScene()
     {
@@ -467,6 +468,7 @@ public partial class Host
         }
         if (mCanvasGame != null && mCanvasGame.activeSelf)
             foreach (string line in Board()) sb.AppendLine("board: " + line);
+        PrintPlay(sb);
         sb.AppendLine("buttons: " + string.Join(", ", buttons));
         return sb.ToString();
     }

@@ -38,6 +38,9 @@ public class ServerTests : IDisposable
     public ServerTests() { Engine.Frame(); }
     public void Dispose() { GameObject.Destroy(mNet.gameObject); Engine.Frame(); }
 
+    /// The frames until the requests made now are answered (a WWW's answer comes in a later frame).
+    public static void Answers() { Engine.Frame(); Engine.Frame(); }
+
     [Fact]
     public void APackRunSentShowsInTheLeaderboardWithThePlayersOwnRow()
     {
@@ -46,9 +49,10 @@ public class ServerTests : IDisposable
             mNet.SendPackCompleted(new PackCompletedData { mUID = "other" + i, mPlayerName = "Other" + i, mTime = 100 + i, mPackId = "LB" }, sent.Add);
         mNet.SendPackCompleted(new PackCompletedData { mTime = 300, mFingerCut = 2, mPackId = "LB" }, sent.Add);
         mNet.SendPackCompleted(new PackCompletedData { mTime = 250, mPackId = "LB" }, sent.Add);
+        Answers();
         LeaderboardInfo board = null;
         mNet.GetLeaderBoard("LB", 0, (ok, period, info) => board = info);
-        Engine.Frame();
+        Answers();
 
         Assert.Equal(14, sent.Count(ok => ok));
         Assert.Equal(Enumerable.Range(100, 10), board.mTop.Select(r => r.mTime));
@@ -62,9 +66,10 @@ public class ServerTests : IDisposable
     public void ALeaderboardThatDoesNotSplitInFoursGivesTheFailureCallback()
     {
         mNet.SendPackCompleted(new PackCompletedData { mUID = "a,b", mTime = 100, mPackId = "LBX" }, null);   // a uid the game doesn't correct
+        Answers();
         bool? got = null;
         mNet.GetLeaderBoard("LBX", 0, (ok, period, info) => got = ok);
-        Engine.Frame();
+        Answers();
         Assert.False(got);
     }
 
@@ -85,7 +90,7 @@ public class ServerTests : IDisposable
         File.WriteAllText(Path.Combine(StandInServer.Stages, "DailyBad.txt"), Stage("Bad").Replace("Hold", "Hole"));
         bool? got = null;
         mNet.GetDailyChallenge(ok => got = ok);
-        Engine.Frame();
+        Answers();
 
         Assert.False(got);
         Assert.True(StageBank.IsStage("DailyGood"));
@@ -99,13 +104,14 @@ public class ServerTests : IDisposable
         var sent = new List<bool>();
         mNet.SendReplay(new byte[] { 4, 5 }, "ReplayLevel", "9.25", sent.Add);
         mNet.SendReplay(new byte[] { 1, 2, 3 }, "ReplayLevel", "20.5", sent.Add);
+        Answers();
         List<ReplayInfo> best = null, latest = null;
         mNet.GetReplayTopTen("ReplayLevel", false, (ok, list) => best = list);
         mNet.GetReplayTopTen("ReplayLevel", true, (ok, list) => latest = list);
-        Engine.Frame();
+        Answers();
         byte[] back = null;
         mNet.GetReplay(best[0].mReplayID, (ok, data) => back = data);
-        Engine.Frame();
+        Answers();
 
         Assert.Equal(new[] { true, true }, sent);
         Assert.Equal(new[] { "9.25", "20.5" }, best.Select(r => r.mTime));
@@ -118,9 +124,10 @@ public class ServerTests : IDisposable
     public void AReplayListThatDoesNotSplitInFivesGivesTheFailureCallback()
     {
         mNet.SendReplay(new byte[] { 1 }, "Comma,Level", "3", null);
+        Answers();
         bool? got = null;
         mNet.GetReplayTopTen("Comma,Level", false, (ok, list) => got = ok);
-        Engine.Frame();
+        Answers();
         Assert.False(got);
     }
 
@@ -129,7 +136,7 @@ public class ServerTests : IDisposable
     {
         string title = null, body = null;
         mNet.GetServerMessage((t, b) => { title = t; body = b; });
-        Engine.Frame();
+        Answers();
         Assert.Equal("Hello", title);
         Assert.Equal("World", body);
     }
@@ -143,7 +150,7 @@ public class ServerTests : IDisposable
         Text title = Engine.CreateUIObject("Title", promo.transform).AddComponent<Text>();
         Text body = Engine.CreateUIObject("Body", promo.transform).AddComponent<Text>();
         promo.AddComponent<PromoMsg>();
-        Engine.Frame();
+        Answers();
 
         Assert.Equal("Sale", title.text);
         Assert.Equal("Half price", body.text);

@@ -343,7 +343,8 @@ namespace UnityEngine
                 object cur = top.Current;
                 if (cur is WaitForSeconds ws) { r.mWaitUntil = Time.time + ws.mSeconds; return true; }
                 if (cur is IEnumerator e2) { r.mStack.Push(e2); continue; }
-                if (cur is Coroutine || cur is WWW) { r.mWaitFor = cur; continue; }
+                if (cur is Coroutine) { r.mWaitFor = cur; continue; }
+                if (cur is WWW) { r.mWaitFor = cur; return true; }   // the answer comes in a later frame, as in Unity
                 return true;
             }
             r.mHandle.mDone = true;

@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine's WWW and WWWForm (not Unity): real HTTP through the BCL's
-// HttpClient. A coroutine that yields a WWW waits until it is done (at most Timeout).
+// HttpClient. A coroutine that yields a WWW goes on in the next frame, when it is done (waiting at most Timeout).
 // Only this machine is reached (localhost / 127.0.0.1): any other address fails at once with a
 // network error, as on a device that has no connection.
 using System;

@@ -250,8 +250,8 @@ public class MainUI : MonoBehaviour
         if (Challenge && !Game.mGame.mGameRecorder.IsPlayBack())
         {
 			showLeaderboard.SetActive(true);
-			showLeaderboard.GetComponentInChildren<Button>().interactable =false;
-			showLeaderboard.GetComponentInChildren<Text>().text = "Uploading Score...";
+			showLeaderboard.GetComponentInChildren<Button>(true).interactable =false;
+			showLeaderboard.GetComponentInChildren<Text>(true).text = "Uploading Score...";
 			textRestartLevel.gameObject.SetActive(false);
 
 			string packName = "Pack Complete .Free";

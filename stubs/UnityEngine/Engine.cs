@@ -301,7 +301,7 @@ namespace UnityEngine
                     foreach (object e in l) nl.Add(e != null && map.ContainsKey(e) ? map[e] : e);
                     f.SetValue(c, nl);
                 }
-                else if (v is Events.UnityEventBase) f.SetValue(c, Activator.CreateInstance(v.GetType()));
+                else if (v is Events.UnityEventBase ev) f.SetValue(c, ev.CloneFor(map));
             }
         }
 

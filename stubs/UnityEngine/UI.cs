@@ -11,6 +11,16 @@ namespace UnityEngine.Events
     {
         public void RemoveAllListeners() { Clear(); }
         protected abstract void Clear();
+        /// The copy Instantiate gives a clone: the listeners that call a method of an object inside the
+        /// cloned hierarchy call it on that object's clone (as Unity's inspector-set listeners); others are left out.
+        internal UnityEventBase CloneFor(System.Collections.Generic.IDictionary<object, object> aMap)
+        {
+            var e = (UnityEventBase)Activator.CreateInstance(GetType());
+            foreach (Delegate d in Calls())
+                if (d.Target != null && aMap.ContainsKey(d.Target)) e.Calls().Add(Delegate.CreateDelegate(d.GetType(), aMap[d.Target], d.Method));
+            return e;
+        }
+        internal abstract System.Collections.IList Calls();
     }
     public class UnityEvent : UnityEventBase
     {
@@ -19,6 +29,7 @@ namespace UnityEngine.Events
         public void RemoveListener(UnityAction call) { mCalls.Remove(call); }
         public void Invoke() { foreach (UnityAction a in mCalls.ToArray()) a(); }
         protected override void Clear() { mCalls.Clear(); }
+        internal override System.Collections.IList Calls() { return mCalls; }
         public int GetListenerCount() { return mCalls.Count; }
     }
     public class UnityEvent<T0> : UnityEventBase
@@ -28,6 +39,7 @@ namespace UnityEngine.Events
         public void RemoveListener(UnityAction<T0> call) { mCalls.Remove(call); }
         public void Invoke(T0 arg) { foreach (UnityAction<T0> a in mCalls.ToArray()) a(arg); }
         protected override void Clear() { mCalls.Clear(); }
+        internal override System.Collections.IList Calls() { return mCalls; }
     }
 }
 

@@ -11,22 +11,31 @@ using Xunit;
 
 // The game server stand-in (stubs/GameServer), started once for the whole test process on a free
 // loopback port before any test runs; BLADES_SERVER points the game at it, so no test reaches the
-// fixed addresses.
+// fixed addresses. A test may stop it and start it again (on the same port, with nothing stored).
 static class StandInServer
 {
     public static readonly string Stages = Directory.CreateTempSubdirectory("blades-stages").FullName;
+    static int sPort;
+    static GameServer sServer;
 
     [ModuleInitializer]
     internal static void Start()
     {
         var probe = new TcpListener(IPAddress.Loopback, 0);
         probe.Start();
-        int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+        sPort = ((IPEndPoint)probe.LocalEndpoint).Port;
         probe.Stop();
-        var server = new GameServer(new[] { port.ToString(), "--message", "Hello#World", "--promo", "7#Sale#Half price", "--stages", Stages, "DailyGood", "DailyBad" });
-        AppDomain.CurrentDomain.ProcessExit += (s, e) => { server.Stop(); Directory.Delete(Stages, true); };
-        Environment.SetEnvironmentVariable("BLADES_SERVER", "http://127.0.0.1:" + port + "/");
+        Run();
+        AppDomain.CurrentDomain.ProcessExit += (s, e) => { sServer.Stop(); Directory.Delete(Stages, true); };
+        Environment.SetEnvironmentVariable("BLADES_SERVER", "http://127.0.0.1:" + sPort + "/");
     }
+
+    public static void Run()
+    {
+        sServer = new GameServer(new[] { sPort.ToString(), "--message", "Hello#World", "--promo", "7#Sale#Half price", "--stages", Stages, "DailyGood", "DailyBad" });
+    }
+
+    public static void Stop() { sServer.Stop(); }
 }
 
 // WWWConnection and PromoMsg against the stand-in, as the menus call them.
@@ -103,6 +112,7 @@ public class ServerTests : IDisposable
     {
         var sent = new List<bool>();
         mNet.SendReplay(new byte[] { 4, 5 }, "ReplayLevel", "9.25", sent.Add);
+        Answers();   // the requests of one frame reach the server in any order
         mNet.SendReplay(new byte[] { 1, 2, 3 }, "ReplayLevel", "20.5", sent.Add);
         Answers();
         List<ReplayInfo> best = null, latest = null;

@@ -1,21 +1,11 @@
-// The host example's play screens: what the scene holds for playing a level and its replays, and
-// what print adds while a level is shown (read from the game's objects, as Board() does).
+// The host example's play part: what print adds while a level is shown (read from the game's
+// objects, as Board() does). The replay overlay (MainUI.replayUI) is built with MainUI's parts.
 using System.Reflection;
 using System.Text;
 using UnityEngine;
 
 public partial class Host
 {
-    partial void BuildPlayScreens()
-    {
-        // the overlay MainUI puts over a level while a replay plays (MainUI.replayUI)
-        GameObject replay = UI("ReplayUI", null);
-        Label("ReplayText", replay, "REPLAY");
-        replay.AddComponent<Animation>();
-        replay.AddComponent<ReplayUIBlueText>();
-        mMainUI.replayUI = Engine.MakePrefab(replay);
-    }
-
     /// The level's end (won, or cut at the blood's place), the effects shown over the board (the
     /// game puts them under the UICamera) and the pack's save (GameSave).
     partial void PrintPlay(StringBuilder aOut)

@@ -61,7 +61,6 @@ public partial class Host
     // ---------------------------------------------------------------- the scene
 
     /// More screens, built after the ones above, each group in its own file of this partial class.
-    partial void BuildPlayScreens();
     partial void BuildMenuScreens();
     partial void BuildOnlineScreens();
     partial void PrintPlay(StringBuilder aOut);
@@ -113,7 +112,6 @@ public partial class Host
         GameCanvas();
         RestartCanvas();
 
-        BuildPlayScreens();
         BuildMenuScreens();
         BuildOnlineScreens();
 

@@ -320,11 +320,6 @@ namespace UnityEngine
             return r.mHandle;
         }
         internal static void StopCoroutine(MonoBehaviour owner, IEnumerator routine) { foreach (Routine r in sRoutines) if (r.mHandle.mRoutine == routine) r.mHandle.mDone = true; }
-        internal static void StopCoroutine(MonoBehaviour owner, string method)
-        {
-            foreach (Routine r in sRoutines)
-                if (r.mHandle.mOwner == owner && r.mHandle.mRoutine.GetType().Name.Contains("<" + method + ">")) r.mHandle.mDone = true;
-        }
         internal static void StopAllCoroutines(MonoBehaviour owner) { foreach (Routine r in sRoutines) if (r.mHandle.mOwner == owner) r.mHandle.mDone = true; }
 
         /// Runs a coroutine until it waits; false when it has ended.
@@ -357,8 +352,6 @@ namespace UnityEngine
         {
             sInvokes.Add(new Invocation { mOwner = owner, mMethod = method, mTime = Time.time + time, mRepeat = repeat });
         }
-        internal static void CancelInvoke(MonoBehaviour owner, string method) { sInvokes.RemoveAll(i => i.mOwner == owner && (method == null || i.mMethod == method)); }
-        internal static bool IsInvoking(MonoBehaviour owner, string method) { return sInvokes.Any(i => i.mOwner == owner && i.mMethod == method); }
 
         static IEnumerable<MonoBehaviour> Running()
         {

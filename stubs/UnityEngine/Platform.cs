@@ -4,26 +4,22 @@ using System.Collections.Generic;
 
 namespace UnityEngine.SceneManagement
 {
-    public struct Scene { public string name; public int buildIndex; }
     public static class SceneManager
     {
         /// The scenes the game asked to load, in order (nothing is loaded here).
         public static readonly List<int> LoadedScenes = new List<int>();
         public static void LoadScene(int index) { LoadedScenes.Add(index); Time.LevelLoaded(); }
-        public static void LoadScene(string name) { LoadScene(-1); }
-        public static Scene GetActiveScene() { return new Scene { name = "Main", buildIndex = 0 }; }
     }
 }
 
 namespace UnityEngine.Analytics
 {
-    public enum AnalyticsResult { Ok, NotInitialized }
+    public enum AnalyticsResult { Ok }
     public static class Analytics
     {
         /// The events the game sent, in order.
         public static readonly List<string> Events = new List<string>();
         public static AnalyticsResult CustomEvent(string name, IDictionary<string, object> data) { Events.Add(name); return AnalyticsResult.Ok; }
-        public static AnalyticsResult CustomEvent(string name) { Events.Add(name); return AnalyticsResult.Ok; }
     }
 }
 
@@ -32,9 +28,7 @@ namespace UnityEngine.Apple.ReplayKit
     public static class ReplayKit
     {
         public static bool APIAvailable { get { return false; } }
-        public static bool recordingAvailable { get { return false; } }
         public static bool isRecording { get { return false; } }
-        public static string lastError { get { return "ReplayKit is not available on this device"; } }
         public static bool StartRecording(bool enableMicrophone = false) { return false; }
         public static bool StopRecording() { return false; }
         public static bool Preview() { return false; }

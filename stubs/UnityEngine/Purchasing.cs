@@ -7,10 +7,10 @@ using System.Linq;
 
 namespace UnityEngine.Purchasing
 {
-    public enum ProductType { Consumable, NonConsumable, Subscription }
-    public enum PurchaseProcessingResult { Complete, Pending }
-    public enum PurchaseFailureReason { PurchasingUnavailable, ExistingPurchasePending, ProductUnavailable, SignatureInvalid, UserCancelled, PaymentDeclined, DuplicateTransaction, Unknown }
-    public enum InitializationFailureReason { PurchasingUnavailable, NoProductsAvailable, AppNotKnown }
+    public enum ProductType { NonConsumable = 1 }
+    public enum PurchaseProcessingResult { Complete }
+    public enum PurchaseFailureReason { PurchasingUnavailable, Unknown = 7 }
+    public enum InitializationFailureReason { PurchasingUnavailable }
 
     public class ProductDefinition { public string id { get; internal set; } public ProductType type { get; internal set; } }
     public class ProductMetadata
@@ -24,7 +24,6 @@ namespace UnityEngine.Purchasing
         public ProductDefinition definition { get; internal set; }
         public ProductMetadata metadata { get; internal set; }
         public bool availableToPurchase { get; internal set; }
-        public bool hasReceipt { get; internal set; }
         public override string ToString() { return definition.id; }
     }
     public class ProductCollection
@@ -39,8 +38,6 @@ namespace UnityEngine.Purchasing
     {
         ProductCollection products { get; }
         void InitiatePurchase(Product product);
-        void InitiatePurchase(string productId);
-        void ConfirmPendingPurchase(Product product);
     }
     public interface IStoreExtension { }
     public interface IAppleExtensions : IStoreExtension { void RestoreTransactions(Action<bool> callback); }
@@ -92,13 +89,11 @@ namespace UnityEngine.Purchasing
         internal readonly ProductCollection mProducts = new ProductCollection();
         internal StandInStore(IStoreListener listener) { mListener = listener; }
         public ProductCollection products { get { return mProducts; } }
-        public void InitiatePurchase(string productId) { InitiatePurchase(mProducts.WithID(productId)); }
         public void InitiatePurchase(Product product)
         {
             if (sAnswerPaid) mListener.ProcessPurchase(new PurchaseEventArgs { purchasedProduct = product });
             else mListener.OnPurchaseFailed(product, PurchaseFailureReason.PurchasingUnavailable);
         }
-        public void ConfirmPendingPurchase(Product product) { }
         public T GetExtension<T>() where T : IStoreExtension { return (T)(object)this; }
         public void RestoreTransactions(Action<bool> callback) { callback(false); }
     }

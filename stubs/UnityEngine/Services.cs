@@ -16,7 +16,6 @@ namespace UnityEngine
         public static float timeSinceLevelLoad { get { return time - sLevelLoad; } }
         public static float realtimeSinceStartup { get { return time; } }
         public static float unscaledDeltaTime { get { return deltaTime; } }
-        public static float timeScale = 1;
         public static int frameCount { get; private set; }
         static float sLevelLoad;
         internal static void Advance() { time += deltaTime; frameCount++; }
@@ -34,21 +33,16 @@ namespace UnityEngine
         public int tapCount { get; set; }
     }
 
-    public enum KeyCode { None = 0, Escape = 27, Space = 32, Return = 13, Menu = 319 }
+    public enum KeyCode { None = 0, Escape = 27, Space = 32 }
 
     public static class Input
     {
         static readonly List<Touch> sTouches = new List<Touch>();
         static readonly HashSet<KeyCode> sKeysDown = new HashSet<KeyCode>();
         public static Vector3 acceleration;
-        public static bool multiTouchEnabled = true;
         public static Touch[] touches { get { return sTouches.ToArray(); } }
         public static int touchCount { get { return sTouches.Count; } }
-        public static Touch GetTouch(int index) { return sTouches[index]; }
         public static bool GetKeyDown(KeyCode key) { return sKeysDown.Contains(key); }
-        public static bool GetKey(KeyCode key) { return sKeysDown.Contains(key); }
-        public static bool GetMouseButtonDown(int button) { return false; }
-        public static Vector3 mousePosition;
 
         /// Host: finger down or moved to a screen point (pixels, y up).
         public static void SetTouch(int fingerId, Vector2 position)
@@ -86,14 +80,11 @@ namespace UnityEngine
         public static int width = 768;
         public static int height = 1024;
         public static int sleepTimeout;
-        public static ScreenOrientation orientation;
     }
-    public enum ScreenOrientation { Unknown, Portrait, PortraitUpsideDown, LandscapeLeft, LandscapeRight, AutoRotation }
-    public static class SleepTimeout { public const int NeverSleep = -1; public const int SystemSetting = -2; }
 
-    public enum RuntimePlatform { OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8, Android = 11, LinuxPlayer = 13 }
-    public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
-    public enum SystemLanguage { English = 10, German = 15, Hungarian = 18, Unknown = 42 }
+    public enum RuntimePlatform { OSXPlayer = 1, IPhonePlayer = 8, Android = 11, LinuxPlayer = 13 }
+    public enum NetworkReachability { ReachableViaCarrierDataNetwork = 1, ReachableViaLocalAreaNetwork }
+    public enum SystemLanguage { English = 10, Unknown = 42 }
 
     public static class Application
     {
@@ -103,8 +94,6 @@ namespace UnityEngine
         public static RuntimePlatform platform = RuntimePlatform.LinuxPlayer;
         public static NetworkReachability internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
         public static SystemLanguage systemLanguage = SystemLanguage.English;
-        public static bool isEditor { get { return false; } }
-        public static bool isMobilePlatform { get { return false; } }
         /// The addresses the game asked to open (nothing is opened here).
         public static readonly List<string> OpenedUrls = new List<string>();
         public static bool QuitRequested;
@@ -150,7 +139,6 @@ namespace UnityEngine
         public static string GetString(string key) { return GetString(key, ""); }
         public static string GetString(string key, string defaultValue) { string v = Get(key); return v != null && v[0] == 's' ? v.Substring(1) : defaultValue; }
         public static bool HasKey(string key) { return Values.ContainsKey(key); }
-        public static void DeleteKey(string key) { Values.Remove(key); Save(); }
         public static void DeleteAll() { Values.Clear(); Save(); }
         public static void Save()
         {
@@ -187,7 +175,6 @@ namespace UnityEngine
         }
 
         public static Object Load(string path) { return Load(path, typeof(Object)); }
-        public static T Load<T>(string path) where T : Object { return Load(path, typeof(T)) as T; }
         public static Object Load(string path, Type type)
         {
             string basePath = Path.Combine(Root, path);
@@ -212,15 +199,13 @@ namespace UnityEngine
         public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation(); }
     }
 
-    public class AsyncOperation : YieldInstruction { public bool isDone { get { return true; } } public float progress { get { return 1; } } }
+    public class AsyncOperation : YieldInstruction { }
 
     public class TextAsset : Object
     {
         readonly byte[] mBytes;
         public TextAsset(byte[] bytes) { mBytes = bytes; }
-        public TextAsset(string text) { mBytes = System.Text.Encoding.UTF8.GetBytes(text); }
         public string text { get { return System.Text.Encoding.UTF8.GetString(mBytes); } }
-        public byte[] bytes { get { return mBytes; } }
     }
 
     public static class Debug
@@ -228,24 +213,16 @@ namespace UnityEngine
         /// Where the log goes; the host may silence it or send it elsewhere.
         public static Action<string> Sink = s => Console.Error.WriteLine(s);
         public static void Log(object message) { Sink(Convert.ToString(message, CultureInfo.InvariantCulture)); }
-        public static void Log(object message, Object context) { Log(message); }
         public static void LogWarning(object message) { Sink("Warning: " + message); }
-        public static void LogWarning(object message, Object context) { LogWarning(message); }
         public static void LogError(object message) { Sink("Error: " + message); }
-        public static void LogError(object message, Object context) { LogError(message); }
-        public static void LogException(Exception e) { Sink("Exception: " + e); }
-        public static void DrawLine(Vector3 a, Vector3 b, Color c) { }
-        public static bool isDebugBuild { get { return true; } }
     }
 
     public static class Random
     {
         static System.Random sRandom = new System.Random(1);
-        public static void InitState(int seed) { sRandom = new System.Random(seed); }
         public static float value { get { return (float)sRandom.NextDouble(); } }
         public static float Range(float min, float max) { return min + (float)sRandom.NextDouble() * (max - min); }
         public static int Range(int min, int max) { return max <= min ? min : sRandom.Next(min, max); }
-        public static Vector2 insideUnitCircle { get { float a = Range(0f, 6.2831855f), r = Mathf.Sqrt(value); return new Vector2(r * Mathf.Cos(a), r * Mathf.Sin(a)); } }
     }
 
     public static class SystemInfo

@@ -13,7 +13,6 @@ namespace UnityEngine
     {
         internal readonly List<KeyValuePair<string, string>> mFields = new List<KeyValuePair<string, string>>();
         public void AddField(string field, string value) { mFields.Add(new KeyValuePair<string, string>(field, value)); }
-        public void AddField(string field, int value) { AddField(field, value.ToString()); }
     }
 
     public class WWW : IDisposable
@@ -54,9 +53,7 @@ namespace UnityEngine
         internal void Wait() { try { mTask.Wait(Timeout); } catch (AggregateException) { } if (!mTask.IsCompleted) mError = "Request timeout"; }
         public bool isDone { get { return mTask.IsCompleted; } }
         public string error { get { return isDone ? mError : null; } }
-        public byte[] bytes { get { return isDone ? mBytes : new byte[0]; } }
         public string text { get { return isDone && mBytes != null ? System.Text.Encoding.UTF8.GetString(mBytes) : ""; } }
-        public float progress { get { return isDone ? 1 : 0; } }
         public void Dispose() { }
         public static string EscapeURL(string s) { return Uri.EscapeDataString(s); }
     }

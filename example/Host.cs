@@ -141,7 +141,7 @@ public partial class Host
     {
         GameObject g = UI("InfoWindow", null);
         g.AddComponent<Canvas>();
-        g.AddComponent<Animator>();
+        g.AddComponent<Animator>().behaviours = new StateMachineBehaviour[] { ScriptableObject.CreateInstance<UISound>() };
         InfoWindow w = g.AddComponent<InfoWindow>();
         w.infoCanvas = UI("InfoCanvas", g, false);
         w.title = Label("InfoTitle", w.infoCanvas, "");

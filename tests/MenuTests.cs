@@ -169,6 +169,12 @@ public class MenuTests
             Assert.Contains("LevelName: PRESS\n", shown);
             Assert.DoesNotContain("LevelName", Run(host, "call LevelNameFlash AnimationEnd", "print"));
 
+            AudioSource click = MainUI.SP.GetComponent<AudioSource>();
+            click.pitch = 1;
+            InfoWindow.SP.InfoWriteOutTitle("Info");
+            Assert.NotEqual(1f, click.pitch);
+            InfoWindow.SP.DeActivateInfoWindow();
+
             UnityEngine.Object.Instantiate(MainUI.SP.playbackWaning, MainUI.SP.transform, false);
             Assert.Contains("PlaybackWarning(Clone): Recording stopped", Run(host, "print"));
             Assert.DoesNotContain("PlaybackWarning", Run(host, "frames 200", "print"));

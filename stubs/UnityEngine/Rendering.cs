@@ -132,7 +132,10 @@ namespace UnityEngine
     public struct AnimatorStateInfo { }
     public class Animator : Behaviour
     {
-        public void SetTrigger(string n) { }
+        /// The state machine behaviours of its controller (the scene sets them): a trigger enters a
+        /// state, and their OnStateEnter runs; nothing is animated.
+        public StateMachineBehaviour[] behaviours = new StateMachineBehaviour[0];
+        public void SetTrigger(string n) { foreach (StateMachineBehaviour b in behaviours) b.OnStateEnter(this, new AnimatorStateInfo(), 0); }
         public void SetBool(string n, bool v) { }
         public void SetInteger(string n, int v) { }
     }

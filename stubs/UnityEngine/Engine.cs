@@ -13,7 +13,7 @@ namespace UnityEngine
     public static class Engine
     {
         class State { public bool mAwoken, mStarted; }
-        class Invocation { public MonoBehaviour mOwner; public string mMethod; public float mTime, mRepeat; }
+        class Invocation { public MonoBehaviour mOwner; public string mMethod; public float mTime; }
         class Routine { public Coroutine mHandle; public Stack<IEnumerator> mStack = new Stack<IEnumerator>(); public float mWaitUntil; public object mWaitFor; public int mStartFrame; }
 
         static readonly List<GameObject> sObjects = new List<GameObject>();
@@ -348,9 +348,9 @@ namespace UnityEngine
             return false;
         }
 
-        internal static void AddInvoke(MonoBehaviour owner, string method, float time, float repeat)
+        internal static void AddInvoke(MonoBehaviour owner, string method, float time)
         {
-            sInvokes.Add(new Invocation { mOwner = owner, mMethod = method, mTime = Time.time + time, mRepeat = repeat });
+            sInvokes.Add(new Invocation { mOwner = owner, mMethod = method, mTime = Time.time + time });
         }
 
         static IEnumerable<MonoBehaviour> Running()
@@ -371,7 +371,7 @@ namespace UnityEngine
                 if (StateOf(b).mStarted && !b.mDestroyed && b.isActiveAndEnabled) CallMessage(b, "Update");
             foreach (Invocation i in sInvokes.Where(i => i.mTime <= Time.time + 1e-4f).ToArray())
             {
-                if (i.mRepeat > 0) i.mTime += i.mRepeat; else sInvokes.Remove(i);
+                sInvokes.Remove(i);
                 if (!i.mOwner.mDestroyed) CallMessage(i.mOwner, i.mMethod);
             }
             foreach (Routine r in sRoutines.ToArray())

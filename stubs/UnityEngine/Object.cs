@@ -187,7 +187,7 @@ namespace UnityEngine
         public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartCoroutine(this, routine); }
         public void StopCoroutine(IEnumerator routine) { Engine.StopCoroutine(this, routine); }
         public void StopAllCoroutines() { Engine.StopAllCoroutines(this); }
-        public void Invoke(string method, float time) { Engine.AddInvoke(this, method, time, -1); }
+        public void Invoke(string method, float time) { Engine.AddInvoke(this, method, time); }
         public static void print(object message) { Debug.Log(message); }
     }
 

@@ -13,8 +13,6 @@ public class MExclGroup
 	private const float mMetalTop = 800f;
 	private const float mEps = 0.0001f;
 
-	public static bool mDebugDraw = false;
-
 	private List<XPoint[]> mPolys = new List<XPoint[]>();
 	private List<Box> mBoxes = new List<Box>();
 
@@ -152,19 +150,9 @@ public class MExclGroup
 		return true;
 	}
 
-	// Outline for debugging only (Blade.render calls this every frame): red cuts, green is handle.
+	// The blade's outline is not drawn (Blade.render calls this every frame).
 	public void render()
 	{
-		if (!mDebugDraw) {
-			return;
-		}
-		foreach (XPoint[] wP in mPolys) {
-			for (int i = 0, j = wP.Length - 1; i < wP.Length; j = i++) {
-				VectF wA = toBoard(wP[j].mX * mScaleX, wP[j].mY * mScaleY);
-				VectF wB = toBoard(wP[i].mX * mScaleX, wP[i].mY * mScaleY);
-				Game.drawLine(wA.mX, wA.mY, wB.mX, wB.mY, wP[j].mIsCutter ? 0x7f0000ffu : 0x007f00ffu);
-			}
-		}
 	}
 
 	// board point -> scaled image space, under the given place of the blade

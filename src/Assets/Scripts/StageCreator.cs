@@ -6,7 +6,7 @@ public static class LevelDifficulty {
 }
 
 public class StageCreator {
-	protected const float PI = (float)System.Math.PI, PIh = PI * 0.5f, PIx2 = PI * 2f;
+	protected const float PI = Game.PI, PIh = PI * 0.5f, PIx2 = PI * 2f;
 	protected enum Button { Button10 = 10, Button11, Button12, Button13, Button14, Button15, Button16, Button17, Button18, Button19, Button20, Button21, Button22, Button23, Button24, Button25, Button26, Button27 }
 	private static List<StageCreator> mRoot = new List<StageCreator>();
 

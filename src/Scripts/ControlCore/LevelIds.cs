@@ -7,7 +7,7 @@ public static class BaseIndex { public const int BASE_2 = 102, BASE_3 = 103, BAS
 public static class CleaverIndex { public const int CLEAVER_2 = 102, CLEAVER_5 = 105, CLEAVER_6 = 106, CLEAVER_7 = 107, CLEAVER_8 = 108; }
 public static class SawIndex { public const int SAW_1 = 101, SAW_2 = 102; }
 public enum RuleLayer { Count = 6 }
-public static class MathUtil { public const float PI = (float)System.Math.PI; }
+public static class MathUtil { public const float PI = Game.PI; }
 public static class Skin { public const int Blue = 0; }
 public enum Language { HUN }
 public static class StreamHelper { public enum StreamIndex { RouteIndex = 1, GlobalIndex = 999 } }

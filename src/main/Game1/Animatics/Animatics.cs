@@ -39,7 +39,6 @@ public static class Animatics
 	{
 		RawImage lImage = mScreen.GetComponent<RawImage>();
 		lImage.texture = mPictures[mPicture] as Texture;
-		lImage.name = "Animatics";
 	}
 
 	public static void PicturePressed()
@@ -68,10 +67,5 @@ public static class Animatics
 	public static bool IsActive()
 	{
 		return mScreen != null;
-	}
-
-	public static int GetPicture()
-	{
-		return mPicture;
 	}
 }

@@ -26,6 +26,20 @@ public partial class Host
         Links(main);
         MainUIParts();
         Decorations(main);
+        IAPTesterScreen();
+    }
+
+    /// The store's test screen, a closed root object: the store items to choose, the store's
+    /// state, a buy button and the log of the store's answers.
+    void IAPTesterScreen()
+    {
+        GameObject g = UI("IAPTester", null, false);
+        IAPTester t = g.AddComponent<IAPTester>();
+        t.Dropdown = UI("Dropdown", g);
+        t.Dropdown.AddComponent<Dropdown>().onValueChanged.AddListener(t.OnValueChanged_IAPItem);
+        t.IAPState = Label("IAPState", g, "").gameObject;
+        t.BuyButton = Btn("BuyButton", g, "BUY", t.OnClick_Buy).gameObject;
+        t.Log = Label("Log", g, "").gameObject;
     }
 
     /// HintSounds' voice pairs: a level's "I see" line and its hint, one pair a level of the packs.
@@ -61,6 +75,7 @@ public partial class Host
         GlassEffect glass = Glass(UI("OptionsGlass", g)).AddComponent<GlassEffect>();
         glass.bgWidth = 768;
         glass.bgHeight = 1366;
+        glass.gameObject.AddComponent<PlaySfx>();
 
         Button credits = Btn("Credits", g, "CREDITS", null);
         Credits c = credits.gameObject.AddComponent<Credits>();

@@ -461,6 +461,8 @@ public partial class Host
             if (sl != null) sb.AppendLine(g.name + ": " + Num(sl.value));
             Toggle tg = g.GetComponent<Toggle>();
             if (tg != null) sb.AppendLine(g.name + ": " + (tg.isOn ? "on" : "off"));
+            Dropdown dd = g.GetComponent<Dropdown>();
+            if (dd != null) sb.AppendLine(g.name + ": " + string.Join(" | ", dd.options.Select(o => o.text)));
             Button b = g.GetComponent<Button>();
             if (b == null) continue;
             int n;

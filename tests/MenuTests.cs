@@ -77,6 +77,29 @@ public class MenuTests
     }
 
     [Fact]
+    public void TheStoresTestScreenBuysTheChosenItem()
+    {
+        MainUI.mIsReleaseVersion = false;
+        try
+        {
+            Host host = Begin();
+            string shown = Run(host, "show IAPTester", "frames 70", "print");
+            Assert.Contains("Dropdown: com.examplestudio.dexterslice.blue | com.examplestudio.dexterslice.gold | com.examplestudio.dexterslice.intro | com.examplestudio.dexterslice.outro\nIAPState: Initialized\n", shown);
+            Assert.Contains("Log: \\nBuy Done: False>>>PurchasingUnavailable\n", Run(host, "click IAPTester/BuyButton", "print"));
+
+            StandInStore.AnswerPaid(true);
+            Assert.EndsWith("Buy Done: True>>>Ok\n", Run(host, "set IAPTester/Dropdown 2", "click IAPTester/BuyButton", "print").Split("buttons:")[0]);
+            Assert.True(IAPManager.IsPackBought(IAPManager.PackNames.Intro));
+            Assert.False(IAPManager.IsPackBought(IAPManager.PackNames.BlueBlood));
+        }
+        finally
+        {
+            StandInStore.AnswerPaid(false);
+            MainUI.mIsReleaseVersion = true;
+        }
+    }
+
+    [Fact]
     public void ExtrasPlayThePrologueAndTheEpilogueOnceItsLevelsAreDone()
     {
         Host host = Begin();
@@ -185,6 +208,9 @@ public class MenuTests
             Assert.Contains("Title: PLAY\\nO Negative\n", shown);
             Assert.DoesNotContain("exception", shown);
             Assert.True(GameObject.Find("ExtrasBackground").activeSelf);
+
+            Run(host, "call OptionsGlass playGlassFsx");
+            Assert.Contains(Engine.Roots(), g => g.name == "MyOneShotSfx" && g.GetComponent<AudioSource>().clip.name == "thick-glass");
 
             Run(host, "click Back", "frames 3000");
             Assert.Empty(SceneManager.LoadedScenes);

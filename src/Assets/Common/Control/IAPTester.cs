@@ -57,6 +57,11 @@ public class IAPTester : MonoBehaviour
         mActualIAPItem = aValue;
     }
 
+    public void OnClick_Buy()
+    {
+        IAPManager.Buy((IAPManager.PackNames)mActualIAPItem, OnBuyDone);
+    }
+
     public void OnBuyDone(bool aOk, string aDetails)
     {
         LogIt("Buy Done: " + aOk + ">>>" + aDetails);

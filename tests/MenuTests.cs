@@ -47,13 +47,24 @@ public class MenuTests
         Assert.Contains("Music: 0.25\nVoice: 0.4\nEffects: 0.75\nVibration: off\nShadows: off\n", shown);
     }
 
+    /// A started game of a debug build (MainUI.mIsReleaseVersion off: the store items start unbought);
+    /// afterwards the release flag is back and the store answers unpaid again.
+    static void InDebugBuild(Action<Host> aPlay)
+    {
+        MainUI.mIsReleaseVersion = false;
+        try { aPlay(Begin()); }
+        finally
+        {
+            StandInStore.AnswerPaid(false);
+            MainUI.mIsReleaseVersion = true;
+        }
+    }
+
     [Fact]
     public void TheShopSellsThroughTheStoreAndAnOwnedSkinToggles()
     {
-        MainUI.mIsReleaseVersion = false;
-        try
+        InDebugBuild(host =>
         {
-            Host host = Begin();
             string shown = Run(host, "click OpenShop", "frames 5", "print");
             Assert.Contains("Text: com.examplestudio.dexterslice.blue\nPrice: $0.99\nDescription: Stand-in store item com.examplestudio.dexterslice.blue\nBuyText: BUY\n", shown);
             Assert.Contains("FPS: ", shown);
@@ -68,21 +79,14 @@ public class MenuTests
             Assert.Contains("BuyText: Disable\n", shown);
             Assert.True(Game.mGame.mGameSave.IsSkinEnabled(Skin.Blue));
             Assert.Equal(Color.blue, MainUI.SP.shopSyringe.color);
-        }
-        finally
-        {
-            StandInStore.AnswerPaid(false);
-            MainUI.mIsReleaseVersion = true;
-        }
+        });
     }
 
     [Fact]
     public void TheStoresTestScreenBuysTheChosenItem()
     {
-        MainUI.mIsReleaseVersion = false;
-        try
+        InDebugBuild(host =>
         {
-            Host host = Begin();
             string shown = Run(host, "show IAPTester", "frames 70", "print");
             Assert.Contains("Dropdown: com.examplestudio.dexterslice.blue | com.examplestudio.dexterslice.gold | com.examplestudio.dexterslice.intro | com.examplestudio.dexterslice.outro\nIAPState: Initialized\n", shown);
             Assert.Contains("Log: \\nBuy Done: False>>>PurchasingUnavailable\n", Run(host, "click IAPTester/BuyButton", "print"));
@@ -91,12 +95,7 @@ public class MenuTests
             Assert.EndsWith("Buy Done: True>>>Ok\n", Run(host, "set IAPTester/Dropdown 2", "click IAPTester/BuyButton", "print").Split("buttons:")[0]);
             Assert.True(IAPManager.IsPackBought(IAPManager.PackNames.Intro));
             Assert.False(IAPManager.IsPackBought(IAPManager.PackNames.BlueBlood));
-        }
-        finally
-        {
-            StandInStore.AnswerPaid(false);
-            MainUI.mIsReleaseVersion = true;
-        }
+        });
     }
 
     [Fact]

@@ -1975,7 +1975,7 @@ public class Blade : Base
 			this.mReposTimeY = 0f;
 		}
 		this.mReposBasePos0.set(this.mPos0);
-		this.mReposBasePos1.set(this.GetPos1());
+		this.mReposBasePos1.set(this.mPos1);
 	}
 
 	private void Teleport2Home()

@@ -51,7 +51,7 @@ public class Creator_ThreeDrill : StageCreator
             (int)(ExecuteLayer.Layer21), (int)(ExecuteLayer.Layer14), (int)(RenderLayer.Layer2), 107 ,9, 0,
             (int)(ExecuteLayer.Layer21), (int)(ExecuteLayer.Layer14), (int)(RenderLayer.Layer2), 108, 9, 0,
             (int)(ExecuteLayer.Layer21), (int)(ExecuteLayer.Layer14), (int)(RenderLayer.Layer2), 109, 9, 0,
-            (int)(ExecuteLayer.Layer21), (int)(ExecuteLayer.Layer14), (int)(RenderLayer.Layer3), 104, 9, 0,        
+            (int)(ExecuteLayer.Layer21), (int)(ExecuteLayer.Layer14), (int)(RenderLayer.Layer3), 107, 9, 0,        
             (int)(ExecuteLayer.Layer21), (int)(ExecuteLayer.Layer14), (int)(RenderLayer.Layer3), 108, 9, 0,
             (int)(ExecuteLayer.Layer21), (int)(ExecuteLayer.Layer14), (int)(RenderLayer.Layer3), 109, 9, 0,
             (int)(ExecuteLayer.Layer21), (int)(ExecuteLayer.Layer14), (int)(RenderLayer.Layer3), 21, 3, 0,

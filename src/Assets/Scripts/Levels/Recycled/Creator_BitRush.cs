@@ -222,6 +222,7 @@ public class Creator_ChaoticDrills:StageCreator
 		new StageTimer((ushort)56,ExecuteLayer.Layer0,RenderLayer.Layer0);
 		new StageTimer((ushort)57,ExecuteLayer.Layer0,RenderLayer.Layer0);
 		new StageTimer((ushort)58,ExecuteLayer.Layer0,RenderLayer.Layer0);
+		new StageTimer((ushort)59,ExecuteLayer.Layer0,RenderLayer.Layer0);
 		new FinalButton((ushort)10,ExecuteLayer.Layer0,RenderLayer.Layer0,new VectF(Game.mScreenX * (0.5f),Game.mScreenY * (0.5f)));
 		int drillNum=10;
 		float drillAng=(float)Math.PI*2f/(float)drillNum;

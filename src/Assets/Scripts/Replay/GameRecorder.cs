@@ -3,6 +3,7 @@ using System.IO;
 using System;
 using System.Text;
 using System.Collections.Generic;
+using System.Globalization;
 
 public class StateRecord
 {
@@ -39,8 +40,8 @@ public class InputRecord
 		
 		id = aid - 1001;
 		
-		x = float.Parse(ax);
-		y = float.Parse(ay);
+		x = float.Parse(ax, CultureInfo.InvariantCulture);
+		y = float.Parse(ay, CultureInfo.InvariantCulture);
 	}
 }
 
@@ -281,11 +282,11 @@ public class GameRecorder
 		{
             if (newInput)
             {
-                inputRecord.Append(id + inputIDPosBase).Append('\x0006').Append("N").Append('\x0007').Append(pos.x).Append('\x0007').Append(pos.y).Append('\x0006');
+                inputRecord.Append(id + inputIDPosBase).Append('\x0006').Append("N").Append('\x0007').Append(pos.x.ToString(CultureInfo.InvariantCulture)).Append('\x0007').Append(pos.y.ToString(CultureInfo.InvariantCulture)).Append('\x0006');
             }
             else
             {
-                inputRecord.Append(id + inputIDPosBase).Append('\x0006').Append("0").Append('\x0007').Append(pos.x).Append('\x0007').Append(pos.y).Append('\x0006');
+                inputRecord.Append(id + inputIDPosBase).Append('\x0006').Append("0").Append('\x0007').Append(pos.x.ToString(CultureInfo.InvariantCulture)).Append('\x0007').Append(pos.y.ToString(CultureInfo.InvariantCulture)).Append('\x0006');
             }
 		}
 	}
@@ -390,8 +391,8 @@ public class GameRecorder
 		}
 		String sa0 = crcStr.Substring (0, crcStr.LastIndexOf(SA0));
 		String[] seedRndSeed = sa0.Split (SA0);
-		gameBlood = new VectF(float.Parse(seedRndSeed [0]), float.Parse (seedRndSeed [1]));
-		gameBloodDir = new VectF(float.Parse(seedRndSeed [2]), float.Parse (seedRndSeed [3]));
+		gameBlood = new VectF(float.Parse(seedRndSeed [0], CultureInfo.InvariantCulture), float.Parse (seedRndSeed [1], CultureInfo.InvariantCulture));
+		gameBloodDir = new VectF(float.Parse(seedRndSeed [2], CultureInfo.InvariantCulture), float.Parse (seedRndSeed [3], CultureInfo.InvariantCulture));
 		Sfx.SetSeed(int.Parse(seedRndSeed[4]));
 		Game.mRndSeed = int.Parse (seedRndSeed [5]);
 		crcStr = crcStr.Remove(0, crcStr.LastIndexOf(SA0) + 1);
@@ -499,7 +500,7 @@ public class GameRecorder
             {
                 return;
             }
-            string inputDataPre = "" + gameBlood.mX + SA0 + gameBlood.mY + SA0 + gameBloodDir.mX + SA0 + gameBloodDir.mY + SA0;
+            string inputDataPre = "" + gameBlood.mX.ToString(CultureInfo.InvariantCulture) + SA0 + gameBlood.mY.ToString(CultureInfo.InvariantCulture) + SA0 + gameBloodDir.mX.ToString(CultureInfo.InvariantCulture) + SA0 + gameBloodDir.mY.ToString(CultureInfo.InvariantCulture) + SA0;
             inputRecord.Insert(0, inputDataPre);
 
             int frames = UnityEngine.Time.frameCount - startingTick + 1;

@@ -430,7 +430,7 @@ public class LSprite {
 
 	public void setAlpha(float aAlpha)
 	{
-		colorize(mMaterial.color.r, mMaterial.color.g, mMaterial.color.b, aAlpha);
+		colorize(mColor.r, mColor.g, mColor.b, aAlpha);
 	}	
 	
 	//-------------------------------------------------------------------------------

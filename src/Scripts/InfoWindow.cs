@@ -71,6 +71,7 @@ public class InfoWindow : MonoBehaviour
         //Add the Function -from the script which called this Method
         if (isTwoButton)
         {
+            twoButtonTrigger.onClick.RemoveAllListeners();
             twoButtonTrigger.onClick.AddListener(call);
         }
         

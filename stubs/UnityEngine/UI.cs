@@ -23,6 +23,8 @@ namespace UnityEngine.Events
     {
         readonly List<UnityAction> mCalls = new List<UnityAction>(), mPersistent = new List<UnityAction>();
         public void AddListener(UnityAction call) { mCalls.Add(call); if (Engine.Building) mPersistent.Add(call); }
+        /// As in Unity: the scene's own (persistent) listeners stay.
+        public void RemoveAllListeners() { mCalls.Clear(); mCalls.AddRange(mPersistent); }
         public void Invoke() { foreach (UnityAction a in mCalls.ToArray()) a(); }
         internal override UnityEventBase CopyPersistent(Func<object, object> aMap)
         {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using UnityEngine;
 
 public class Sfx {
@@ -107,9 +108,9 @@ public class Sfx {
 			if (strs[0]=="P") {  // Play
 				Sfx.PlaySfx(strs[1], false);
 			} else if (strs[0]=="V") { //SetVolume
-				Sfx.SetSfxVolume(int.Parse(strs[1]), float.Parse(strs[2]), int.Parse(strs[3])==1);
+				Sfx.SetSfxVolume(int.Parse(strs[1]), float.Parse(strs[2], CultureInfo.InvariantCulture), int.Parse(strs[3])==1);
 			} else if (strs[0]=="Pi") { //SetPitch
-				Sfx.SetSfxPitch(int.Parse(strs[1]), float.Parse(strs[2]));
+				Sfx.SetSfxPitch(int.Parse(strs[1]), float.Parse(strs[2], CultureInfo.InvariantCulture));
 			} else if (strs[0]=="S") { //Stop
 				Sfx.StopSfx(int.Parse(strs[1]));
 			} 	
@@ -231,7 +232,7 @@ public class Sfx {
 		if (aIsMusic) {
 			ism = 1;
 		}
-		mEvents.Add("V,"+aSfxHandler+","+aVolume.ToString("F2")+","+ism);
+		mEvents.Add("V,"+aSfxHandler+","+aVolume.ToString("F2", CultureInfo.InvariantCulture)+","+ism);
 		if (a != null) {
 			if (aIsMusic) {
 				a.volume = aVolume * mMusicVolume;
@@ -243,7 +244,7 @@ public class Sfx {
 
 	public static void SetSfxPitch(int aSfxHandler, float aPitch) {
 		AudioSource a = GetAudioSource(aSfxHandler);
-		mEvents.Add("Pi,"+aSfxHandler+","+aPitch);
+		mEvents.Add("Pi,"+aSfxHandler+","+aPitch.ToString(CultureInfo.InvariantCulture));
 		if (a != null) {
 			a.pitch = aPitch;
 		}

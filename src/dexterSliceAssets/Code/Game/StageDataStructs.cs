@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Globalization;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
@@ -224,7 +225,7 @@ public class StageBank {
 				                                            (ushort)       int.Parse(strs[1]),
 				                                            (ExecuteLayer) int.Parse(strs[2]),
 				                                            (RenderLayer)  int.Parse(strs[3]),
-				                                            new VectF(     float.Parse(strs[4]), float.Parse(strs[5]))
+				                                            new VectF(     float.Parse(strs[4], CultureInfo.InvariantCulture), float.Parse(strs[5], CultureInfo.InvariantCulture))
 				                                            ));
 			} else if (strs[0]=="RouteTable") {
 				tLen = int.Parse(strs[1]);
@@ -256,24 +257,24 @@ public class StageBank {
 					return false;;
 				}
 				BladeDesc bd = new BladeDesc();
-				bd.mScale                   = float.Parse(strs[3])                    ;
+				bd.mScale                   = float.Parse(strs[3], CultureInfo.InvariantCulture)                    ;
 				bd.mPos0                    = new VectF (0.0f,   0.0f)                ;
-				bd.mPos0.mX                 = float.Parse(strs[4])                    ;
-				bd.mPos0.mY                 = float.Parse(strs[5])                    ;
+				bd.mPos0.mX                 = float.Parse(strs[4], CultureInfo.InvariantCulture)                    ;
+				bd.mPos0.mY                 = float.Parse(strs[5], CultureInfo.InvariantCulture)                    ;
 				bd.mPos1                    = new VectF (0.0f,   0.0f)                ;
-				bd.mPos1.mX                 = float.Parse(strs[6])                    ;
-				bd.mPos1.mY                 = float.Parse(strs[7])                    ;
-				bd.mRot0                    = float.Parse(strs[8])                    ;
-				bd.mRot1                    = float.Parse(strs[9])                    ;
+				bd.mPos1.mX                 = float.Parse(strs[6], CultureInfo.InvariantCulture)                    ;
+				bd.mPos1.mY                 = float.Parse(strs[7], CultureInfo.InvariantCulture)                    ;
+				bd.mRot0                    = float.Parse(strs[8], CultureInfo.InvariantCulture)                    ;
+				bd.mRot1                    = float.Parse(strs[9], CultureInfo.InvariantCulture)                    ;
 				bd.mLayer                   = (RenderLayer)  int.Parse(strs[10])      ;
-				bd.mLockTime                = float.Parse(strs[11])                   ;
-				bd.mMoveBackTime            = float.Parse(strs[12])                   ;
+				bd.mLockTime                = float.Parse(strs[11], CultureInfo.InvariantCulture)                   ;
+				bd.mMoveBackTime            = float.Parse(strs[12], CultureInfo.InvariantCulture)                   ;
 				bd.mFlip                    = (int.Parse(strs[13]) > 0)?(true):(false);
 				bd.mSilent                  = (int.Parse(strs[14]) > 0)?(true):(false);
 				bd.mAuto                    = (int.Parse(strs[15]) > 0)?(true):(false);
-				bd.mJustRot                 = float.Parse(strs[16]);
+				bd.mJustRot                 = float.Parse(strs[16], CultureInfo.InvariantCulture);
 				bd.mUntouchable             = (int.Parse(strs[17]) > 0)?(true):(false);
-				bd.mLocked                  = float.Parse(strs[18]);
+				bd.mLocked                  = float.Parse(strs[18], CultureInfo.InvariantCulture);
 				si.mBladeData.Add(new BladeData(
 				                                (ushort)          int.Parse(strs[1]),
 				                                (BladeType)       int.Parse(strs[2]),

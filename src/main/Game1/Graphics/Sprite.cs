@@ -205,7 +205,7 @@ public class Sprite
 	{
 		this.mScaleX = this.mBaseScaleX * aSX;
 		this.mScaleY = this.mBaseScaleY * aSY;
-		this.writeOffset(this.mOX * this.mScaleX, this.mOY * this.mScaleY);
+		this.writeOffset(this.mOX, this.mOY);
 	}
 
 	public float getScaleX()

@@ -1,3 +1,5 @@
+using System.Globalization;
+
 public class Blade : Base
 {
 	
@@ -1177,7 +1179,7 @@ public class Blade : Base
 			{
 				text,
 				"X,",
-				this.mSPrevX.ToString("F1")
+				this.mSPrevX.ToString("F1", CultureInfo.InvariantCulture)
 			});
 		}
 		if (this.mPos.mY != this.mSPrevY)
@@ -1191,7 +1193,7 @@ public class Blade : Base
 			{
 				text,
 				"Y,",
-				this.mSPrevY.ToString("F1")
+				this.mSPrevY.ToString("F1", CultureInfo.InvariantCulture)
 			});
 		}
 		if (this.mSprite.getRotation() != this.mSPrevRot)
@@ -1205,7 +1207,7 @@ public class Blade : Base
 			{
 				text,
 				"R,",
-				this.mSPrevRot.ToString("F4")
+				this.mSPrevRot.ToString("F4", CultureInfo.InvariantCulture)
 			});
 		}
 		float aX;
@@ -1222,7 +1224,7 @@ public class Blade : Base
 			{
 				text,
 				"OX,",
-				this.mSPrevOX.ToString("F1")
+				this.mSPrevOX.ToString("F1", CultureInfo.InvariantCulture)
 			});
 		}
 		if (aY != this.mSPrevOY)
@@ -1236,7 +1238,7 @@ public class Blade : Base
 			{
 				text,
 				"OY,",
-				this.mSPrevOY.ToString("F1")
+				this.mSPrevOY.ToString("F1", CultureInfo.InvariantCulture)
 			});
 		}
 		if (text == string.Empty)
@@ -1266,26 +1268,26 @@ public class Blade : Base
 			}
 			else if (array[i] == "X")
 			{
-				this.mPos.mX = float.Parse(array[i + 1]);
+				this.mPos.mX = float.Parse(array[i + 1], CultureInfo.InvariantCulture);
 			}
 			else if (array[i] == "Y")
 			{
-				this.mPos.mY = float.Parse(array[i + 1]);
+				this.mPos.mY = float.Parse(array[i + 1], CultureInfo.InvariantCulture);
 			}
 			else if (array[i] == "R")
 			{
-				float num4 = float.Parse(array[i + 1]);
+				float num4 = float.Parse(array[i + 1], CultureInfo.InvariantCulture);
 				this.mSprite.setRotation(num4);
 				this.mSpriteShadow.setRotation(num4);
 			}
 			else if (array[i] == "OX")
 			{
-				num = float.Parse(array[i + 1]);
+				num = float.Parse(array[i + 1], CultureInfo.InvariantCulture);
 				flag = true;
 			}
 			else if (array[i] == "OY")
 			{
-				num2 = float.Parse(array[i + 1]);
+				num2 = float.Parse(array[i + 1], CultureInfo.InvariantCulture);
 				flag = true;
 			}
 		}

@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections.Generic;
 using UnityEngine.UI;
 using System.IO;
+using System.Globalization;
 
 public class ReplayManager : MonoBehaviour {
 
@@ -58,7 +59,7 @@ public class ReplayManager : MonoBehaviour {
 
                 byte[] replayData = File.ReadAllBytes(REPLAY_FILE_PATH);
 
-                Game.mGame.mWWWConnection.SendReplay(replayData,lvlButton.levelName, PlayerPrefs.GetFloat("ReplayTime" + lvlButton.levelName).ToString(), 
+                Game.mGame.mWWWConnection.SendReplay(replayData,lvlButton.levelName, PlayerPrefs.GetFloat("ReplayTime" + lvlButton.levelName).ToString(CultureInfo.InvariantCulture), 
                     new WWWConnection.SendRepalyCompletedCallback(ReplaySend));
 
 
@@ -161,7 +162,7 @@ public class ReplayManager : MonoBehaviour {
                         List<string> names = new List<string>();
 
                         for (int i = 0; i < info.Count; i++)
-                                names.Add((i + 1) + ": <size=23>" + MyTools.FormatTime(float.Parse(info[i].mTime)) + "  " + info[i].mPlayerName + "</size>");
+                                names.Add((i + 1) + ": <size=23>" + MyTools.FormatTime(float.Parse(info[i].mTime, CultureInfo.InvariantCulture)) + "  " + info[i].mPlayerName + "</size>");
 
                         replaysTopDropdown.AddOptions(names);
 
@@ -183,7 +184,7 @@ public class ReplayManager : MonoBehaviour {
 
                         for (int i = 0; i < info.Count; i++)
                         {
-                                names.Add((i + 1) + ": <size=23>" + MyTools.FormatTime(float.Parse(info[i].mTime)) + "  " + info[i].mPlayerName + "</size>");
+                                names.Add((i + 1) + ": <size=23>" + MyTools.FormatTime(float.Parse(info[i].mTime, CultureInfo.InvariantCulture)) + "  " + info[i].mPlayerName + "</size>");
                                 print("------" + info[i].mPlayerName + " _ " + info[i].mReplayID);
                         }
                         replaysLastDropdown.AddOptions(names);

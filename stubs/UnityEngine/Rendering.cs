@@ -43,7 +43,6 @@ namespace UnityEngine
     {
         public Shader shader;
         public Texture mainTexture;
-        public Color color = Color.white;
         public int renderQueue = 2000;
         public Material(Shader shader) { this.shader = shader; }
         public bool SetPass(int pass) { return true; }

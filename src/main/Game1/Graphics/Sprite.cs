@@ -380,6 +380,6 @@ public class Sprite
 
 	public void setAlpha(float aAlpha)
 	{
-		this.colorize(this.mMaterial.color.r, this.mMaterial.color.g, this.mMaterial.color.b, aAlpha);
+		this.colorize(this.mColors[0].r, this.mColors[0].g, this.mColors[0].b, aAlpha);
 	}
 }

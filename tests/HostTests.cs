@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using Xunit;
@@ -8,6 +9,15 @@ using Xunit;
 public class HostTests
 {
     static string NewSaveFolder() { return Path.Combine(Path.GetTempPath(), "blades-host-" + Guid.NewGuid().ToString("N")); }
+
+    // Runs aRun as on a device whose locale writes a decimal comma.
+    public static T OnACommaDevice<T>(Func<T> aRun)
+    {
+        CultureInfo before = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+        try { return aRun(); }
+        finally { CultureInfo.CurrentCulture = before; }
+    }
 
     [Fact]
     public void TheGameStartsToTheMainMenuWithTheIntroOnlyOnTheFirstStart()
@@ -49,5 +59,9 @@ public class HostTests
             .Select(f => "board: " + f[0] + " " + f[1]).ToArray();
         Assert.Equal(7, objects.Length);
         Assert.All(objects, o => Assert.Contains(o + " ", shown));
+
+        Host commaDevice = OnACommaDevice(() => Host.Start(NewSaveFolder()));
+        shown = OnACommaDevice(() => commaDevice.Run("call MainUI StartGame Pump") + commaDevice.Run("frames 5") + commaDevice.Run("print"));
+        Assert.Contains("board: FinalButton 10 at 768,819.2 ", shown);
     }
 }

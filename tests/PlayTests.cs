@@ -64,6 +64,10 @@ public class PlayTests
         Assert.Contains("RestartText: RETRY\n", replay);
         Assert.Equal(game, CutLine(replay));
         Assert.Equal(game, CutLine(Run(host, "call MainUI StartGame *Playback", "frames 80", "print")));
+
+        Host commaDevice = Host.Start(NewSaveFolder());
+        game = CutLine(HostTests.OnACommaDevice(() => Script(commaDevice, "lose-level.txt")));
+        Assert.Equal(game, CutLine(Run(commaDevice, "call MainUI StartGame *RecAxe Cleaver", "frames 80", "print")));
     }
 
     [Fact]

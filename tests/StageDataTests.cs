@@ -44,6 +44,11 @@ public class StageDataTests
             int difficulty = -1;
             Assert.True(StageBank.GetStageInfo(c.getName(), ref name, ref hint, ref difficulty), c.getName());
             Assert.Equal(c.getDispName() + "|" + c.getHint() + "|" + c.getDifficulty(), name + "|" + hint + "|" + difficulty);
+
+            // The objects the stage's rule rows listen to (ids from 10 on; below are the game's own events) are in the stage.
+            string[][] fields = File.ReadAllLines(Assets + "/Resources/stages/" + c.getName() + ".txt").Select(l => l.Split(',')).ToArray();
+            var objects = fields.Where(f => new[] { "FinalButton", "StageTimer", "StageCounter", "Blade" }.Contains(f[0])).Select(f => f[1]).ToList();
+            Assert.All(fields.Where(f => f.Length == 6 && int.TryParse(f[0], out int id) && id >= 10), f => Assert.Contains(f[0], objects));
         }
     }
 

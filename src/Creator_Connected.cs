@@ -40,7 +40,7 @@ public class Creator_Connected : StageCreator
                 bDesc.mScale = 1.0f;
                 bDesc.mPos0.set(Game.mScreenX * 0.5f, Game.mScreenY * 0.5f);
                 bDesc.mPos1.set(Game.mScreenX * 0.5f, Game.mScreenY * 0.5f);
-                bDesc.mRot0 = 1.5707964f;
+                bDesc.mRot0 = PIh;
                 bDesc.mRot1 = -1.5507964f;
                 bDesc.mLayer = RenderLayer.Layer2;
                 bDesc.mMoveBackTime = 3.0f;
@@ -54,7 +54,7 @@ public class Creator_Connected : StageCreator
                 bDesc.mScale = 1.1f;
                 bDesc.mPos0.set(Game.mScreenX * 0.5f, Game.mScreenY * 0.5f);
                 bDesc.mPos1.set(Game.mScreenX * 0.5f, Game.mScreenY * 0.5f);
-                bDesc.mRot0 = 3.1415927f;
+                bDesc.mRot0 = PI;
                 bDesc.mRot1 = 0.02f;
                 bDesc.mLayer = RenderLayer.Layer3;
                 bDesc.mMoveBackTime = 3.0f;

@@ -52,7 +52,7 @@ public class Creator_CrazyBlade : StageCreator
 			bladeDesc.mScale = 0.9f;
 			bladeDesc.mPos0.@set(-Game.mScreenX * 0.1f, -Game.mScreenY * 0.1f);
 			bladeDesc.mPos1.@set(-Game.mScreenX * 0.4f, -Game.mScreenY * 0.1f);
-			bladeDesc.mRot0 = (bladeDesc.mRot1 = -1.57079637f);
+			bladeDesc.mRot0 = (bladeDesc.mRot1 = -PIh);
 			bladeDesc.mLayer = RenderLayer.Layer8;
 			bladeDesc.mLockTime = 0.75f;
 			bladeDesc.mMoveBackTime = 0.7f;

@@ -46,7 +46,7 @@ public class Creator_Cross_of_Suffer : StageCreator {
             a.mScale = 0.6f;
             a.mPos0.set(Game.mScreenX * 0.5f, Game.mScreenY * 0.5f);
             a.mPos1.set(Game.mScreenX * 0.5f, Game.mScreenY * 0.5f);
-            a.mRot1 = (a.mRot0 = 3.1415927f);
+            a.mRot1 = (a.mRot0 = PI);
             a.mLayer = RenderLayer.Layer8;
             a.mLockTime = 0.1f;
             a.mMoveBackTime = 1.2f;
@@ -55,7 +55,7 @@ public class Creator_Cross_of_Suffer : StageCreator {
         }
 
         float beta = 0.9273f;
-        float angle = ((float)(-1.5707964f) + beta);
+        float angle = ((float)(-PIh) + beta);
         float l = -2200f;
         a = new BladeDesc();
         if (a != null) {
@@ -69,7 +69,7 @@ public class Creator_Cross_of_Suffer : StageCreator {
             BladeGame.mBladeGame.createBlade(102, BladeType.Drill, a);
         }
 
-        angle = ((float)(1.5707964f) - beta);
+        angle = ((float)(PIh) - beta);
         a = new BladeDesc();
         if (a != null) {
             a.mScale = 1.3f;

@@ -32,7 +32,7 @@ public class Creator_Double_Mill : StageCreator {
             a.mScale = 0.9f;
             a.mPos0.set(Game.mScreenX * 0.8f, -Game.mScreenY * 0.35f);
             a.mPos1.set(Game.mScreenX * 1.4f, -Game.mScreenY * 0.35f);
-            a.mRot1 = (a.mRot0 = 3.1415927f);
+            a.mRot1 = (a.mRot0 = PI);
             a.mLayer = RenderLayer.Layer6;
             a.mLockTime = 2f;
             a.mMoveBackTime = 0.6f;
@@ -45,7 +45,7 @@ public class Creator_Double_Mill : StageCreator {
             a.mScale = 0.9f;
             a.mPos0.set(Game.mScreenX * 0.2f, -Game.mScreenY * 0.35f);
             a.mPos1.set(-Game.mScreenX * 0.4f, -Game.mScreenY * 0.35f);
-            a.mRot1 = (a.mRot0 = 3.1415927f);
+            a.mRot1 = (a.mRot0 = PI);
             a.mLayer = RenderLayer.Layer7;
             a.mLockTime = 2f;
             a.mMoveBackTime = 0.8f;
@@ -86,7 +86,7 @@ public class Creator_Double_Mill : StageCreator {
             a.mScale = 1f;
             a.mPos0.set(Game.mScreenX * 0.5f, Game.mScreenY * 0f);
             a.mPos1.set(Game.mScreenX * 0.5f, -Game.mScreenY * 0.65f);
-            a.mRot1 = (a.mRot0 = 3.1415927f);
+            a.mRot1 = (a.mRot0 = PI);
             a.mLayer = RenderLayer.Layer2;
             a.mLockTime = 5f;
             a.mMoveBackTime = 1.8f;

@@ -26,8 +26,8 @@ public class Creator_Doublemeat : StageCreator
                 bDesc.mScale = 2.0f;
                 bDesc.mPos0 = new VectF(Game.mScreenX * 2.3f, Game.mScreenY * 1.75f);
                 bDesc.mPos1 = new VectF(Game.mScreenX * 2.3f, Game.mScreenY * 0.85f);
-                bDesc.mRot0 = 1.5707964f;
-                bDesc.mRot1 = 1.5707964f;
+                bDesc.mRot0 = PIh;
+                bDesc.mRot1 = PIh;
                 bDesc.mLayer = RenderLayer.Layer4;
                 bDesc.mMoveBackTime = 2.5f;
                 BladeGame.mBladeGame.createBlade(101, BladeType.Cleaver, bDesc);
@@ -40,8 +40,8 @@ public class Creator_Doublemeat : StageCreator
                 bDes.mScale = 2.0f;
                 bDes.mPos0 = new VectF(Game.mScreenX * 2.3f, Game.mScreenY * 0.12f);
                 bDes.mPos1 = new VectF(Game.mScreenX * 2.3f, Game.mScreenY * -0.68f);
-                bDes.mRot0 = 1.5707964f;
-                bDes.mRot1 = 1.5707964f;
+                bDes.mRot0 = PIh;
+                bDes.mRot1 = PIh;
                 bDes.mLayer = RenderLayer.Layer5;
                 bDes.mMoveBackTime = 2.5f;
                 bDes.mFlip = true;
@@ -55,8 +55,8 @@ public class Creator_Doublemeat : StageCreator
                 bDes.mScale = 2.0f;
                 bDes.mPos0 = new VectF(Game.mScreenX * 2.3f, Game.mScreenY * 1.75f);
                 bDes.mPos1 = new VectF(Game.mScreenX * 2.3f, Game.mScreenY * 0.85f);
-                bDes.mRot0 = 1.5707964f;
-                bDes.mRot1 = 1.5707964f;
+                bDes.mRot0 = PIh;
+                bDes.mRot1 = PIh;
                 bDes.mLayer = RenderLayer.Layer6;
                 bDes.mMoveBackTime = 2.5f;
                 BladeGame.mBladeGame.createBlade(106, BladeType.Cleaver, bDes);
@@ -69,8 +69,8 @@ public class Creator_Doublemeat : StageCreator
                 bDes.mScale = 2.0f;
                 bDes.mPos0 = new VectF(Game.mScreenX * 2.3f, Game.mScreenY * 0.12f);
                 bDes.mPos1 = new VectF(Game.mScreenX * 2.3f, Game.mScreenY * -0.68f);
-                bDes.mRot0 = 1.5707964f;
-                bDes.mRot1 = 1.5707964f;
+                bDes.mRot0 = PIh;
+                bDes.mRot1 = PIh;
                 bDes.mLayer = RenderLayer.Layer7;
                 bDes.mMoveBackTime = 2.5f;
                 bDes.mFlip = true;
@@ -84,8 +84,8 @@ public class Creator_Doublemeat : StageCreator
                 bDes3.mScale = 0.9f;
                 bDes3.mPos0 = new VectF(Game.mScreenX * 1.12f, Game.mScreenY * 0.86f);
                 bDes3.mPos1 = new VectF(Game.mScreenX * 1.12f, Game.mScreenY * 0f);
-                bDes3.mRot0 = 1.5707964f;
-                bDes3.mRot1 = 1.5707964f;
+                bDes3.mRot0 = PIh;
+                bDes3.mRot1 = PIh;
                 bDes3.mLayer = RenderLayer.Layer3;
                 bDes3.mMoveBackTime = 2.5f;
                 BladeGame.mBladeGame.createBlade(103, BladeType.Drill, bDes3);
@@ -99,7 +99,7 @@ public class Creator_Doublemeat : StageCreator
                 bDes.mPos0 = new VectF(Game.mScreenX * 0.060000002f, Game.mScreenY * 0.5f);
                 bDes.mPos1 = new VectF(Game.mScreenX * 0.060000002f, Game.mScreenY * 0.5f);
                 bDes.mRot0 = 0.01f;
-                bDes.mRot1 = 3.1415927f;
+                bDes.mRot1 = PI;
                 bDes.mLayer = RenderLayer.Layer1;
                 bDes.mLockTime = 0f;
                 bDes.mMoveBackTime = 0.6f;

@@ -26,8 +26,8 @@ public class Creator_HammerTime : StageCreator
                 bDesc.mScale = 1.35f;
                 bDesc.mPos0.set(Game.mScreenX * -0.7f, Game.mScreenY * -0.33f);
                 bDesc.mPos1.set(Game.mScreenX * -0.7f, Game.mScreenY * 0.27f);
-                bDesc.mRot0 = -1.5707964f;
-                bDesc.mRot1 = -1.5707964f;
+                bDesc.mRot0 = -PIh;
+                bDesc.mRot1 = -PIh;
                 bDesc.mLayer = RenderLayer.Layer8;
                 bDesc.mMoveBackTime = 7.0f;
                 BladeGame.mBladeGame.createBlade(101, BladeType.Cleaver, bDesc);
@@ -40,8 +40,8 @@ public class Creator_HammerTime : StageCreator
                 bDes.mScale = 1.35f;
                 bDes.mPos0.set(Game.mScreenX * -0.7f, Game.mScreenY * 0.73f);
                 bDes.mPos1.set(Game.mScreenX * -0.70f, Game.mScreenY * 1.33f);
-                bDes.mRot0 = -1.5707964f;
-                bDes.mRot1 = -1.5707964f;
+                bDes.mRot0 = -PIh;
+                bDes.mRot1 = -PIh;
                 bDes.mLayer = RenderLayer.Layer9;
                 bDes.mMoveBackTime = 7.0f;
                 bDes.mFlip = true;
@@ -55,8 +55,8 @@ public class Creator_HammerTime : StageCreator
                 bDes.mScale = 0.9f;
                 bDes.mPos0.set(Game.mScreenX * 0.0f, Game.mScreenY * 0.5f);
                 bDes.mPos1.set(Game.mScreenX * 0.0f, Game.mScreenY * 0.5f);
-                bDes.mRot0 = -1.5707964f;
-                bDes.mRot1 = -3.1415927f;
+                bDes.mRot0 = -PIh;
+                bDes.mRot1 = -PI;
                 bDes.mLayer = RenderLayer.Layer1;
                 bDes.mMoveBackTime = 30.0f;
                 bDes.mFlip = true;
@@ -70,7 +70,7 @@ public class Creator_HammerTime : StageCreator
                 bDesc.mScale = 0.9f;
                 bDesc.mPos0.set(Game.mScreenX * 0.0f, Game.mScreenY * 0.5f);
                 bDesc.mPos1.set(Game.mScreenX * 0.0f, Game.mScreenY * 0.5f);
-                bDesc.mRot0 = -1.5707964f;
+                bDesc.mRot0 = -PIh;
                 bDesc.mRot1 = 0f;
                 bDesc.mLayer = RenderLayer.Layer2;
                 bDesc.mMoveBackTime = 30.0f;
@@ -84,8 +84,8 @@ public class Creator_HammerTime : StageCreator
                 bDesc.mScale = 0.9f;
                 bDesc.mPos0.set(Game.mScreenX * 1.0f, Game.mScreenY * 0.5f);
                 bDesc.mPos1.set(Game.mScreenX * 1.0f, Game.mScreenY * 0.5f);
-                bDesc.mRot0 = 1.5707964f;
-                bDesc.mRot1 = 3.1415927f;
+                bDesc.mRot0 = PIh;
+                bDesc.mRot1 = PI;
                 bDesc.mLayer = RenderLayer.Layer4;
                 bDesc.mMoveBackTime = 30.0f;
                 BladeGame.mBladeGame.createBlade(105, BladeType.Base, bDesc);
@@ -98,7 +98,7 @@ public class Creator_HammerTime : StageCreator
                 bDesc.mScale = 0.9f;
                 bDesc.mPos0.set(Game.mScreenX * 1.0f, Game.mScreenY * 0.5f);
                 bDesc.mPos1.set(Game.mScreenX * 1.0f, Game.mScreenY * 0.5f);
-                bDesc.mRot0 = 1.5707964f;
+                bDesc.mRot0 = PIh;
                 bDesc.mRot1 = 0f;
                 bDesc.mLayer = RenderLayer.Layer3;
                 bDesc.mMoveBackTime = 30.0f;

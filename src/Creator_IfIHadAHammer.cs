@@ -77,7 +77,7 @@ public class Creator_IfIHadAHammer :StageCreator
 				desc.mPos1 = new VectF(Game.mScreenX * 0.75f,Game.mScreenY * 0.05f);
 
 				desc.mRot0 =  2.607522f ;
-				desc.mRot1 =  1.5707964f;
+				desc.mRot1 =  PIh;
 				desc.mLockTime		= 0.00f ;
 				desc.mMoveBackTime	= 0.5f ;
 
@@ -95,8 +95,8 @@ public class Creator_IfIHadAHammer :StageCreator
 				desc.mScale = 0.8f ;
 				desc.mPos0 = new VectF( Game.mScreenX * 1,Game.mScreenY * 0.34f);
 				desc.mPos1 = new VectF( Game.mScreenX * 1.8f,Game.mScreenY * 0.34f);
-				desc.mRot0 =  1.5707964f ;
-				desc.mRot1 = 1.5707964f ;
+				desc.mRot0 =  PIh ;
+				desc.mRot1 = PIh ;
 				desc.mLockTime		= 1f ;
 				desc.mMoveBackTime	= 2.3f ;
 				desc.mFlip = true;

@@ -62,7 +62,7 @@ public class Creator_Imbalance : StageCreator
 			bladeDesc.mScale = 1f;
 			bladeDesc.mPos0.@set(-Game.mScreenX * 0.1f, Game.mScreenY * 0.95f);
 			bladeDesc.mPos1.@set(-Game.mScreenX * 0.1f, Game.mScreenY * 0.65f);
-			bladeDesc.mRot0 = -1.57079637f;
+			bladeDesc.mRot0 = -PIh;
 			bladeDesc.mRot1 = bladeDesc.mRot0 + 0.35f;
 			bladeDesc.mLayer = RenderLayer.Layer8;
 			bladeDesc.mLockTime = 0.1f;

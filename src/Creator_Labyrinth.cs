@@ -101,7 +101,7 @@ public class Creator_Labyrinth :StageCreator
 					desc.mScale = 1.5f ;
 					desc.mPos0.set( -Game.mScreenX * 0.6f , Game.mScreenY * 0.05f) ;
 					desc.mPos1.set( -Game.mScreenX * 0.6f , Game.mScreenY * 0.95f) ;
-					desc.mRot0 = desc.mRot1 = -1.5707964f - 0  ;
+					desc.mRot0 = desc.mRot1 = -PIh - 0  ;
 						desc.mLayer = RenderLayer.Layer2 ;
 					desc.mLockTime		= 3.0f ;
 					desc.mMoveBackTime	= 2.0f ;
@@ -123,7 +123,7 @@ public class Creator_Labyrinth :StageCreator
 					desc.mScale = 1.0f ;
 					desc.mPos0.set( -Game.mScreenX * 0.2f , Game.mScreenY * (space + 0 * 0.3f)) ;
 					desc.mPos1.set( -Game.mScreenX * 0.5f , Game.mScreenY * (space + 0 * 0.3f)) ;
-						desc.mRot0 = desc.mRot1 = -1.5707964f - 0  ;
+						desc.mRot0 = desc.mRot1 = -PIh - 0  ;
 						desc.mLayer = RenderLayer.Layer3 ;
 					desc.mLockTime		= 0.3f ;
 					desc.mMoveBackTime	= 1.0f ;
@@ -142,7 +142,7 @@ public class Creator_Labyrinth :StageCreator
 					desc.mScale = 1.0f ;
 					desc.mPos0.set( -Game.mScreenX * 0.2f , Game.mScreenY * (space + 1 * 0.3f)) ;
 					desc.mPos1.set( -Game.mScreenX * 0.5f , Game.mScreenY * (space + 1 * 0.3f)) ;
-						desc.mRot0 = desc.mRot1 = -1.5707964f - 0  ;
+						desc.mRot0 = desc.mRot1 = -PIh - 0  ;
 						desc.mLayer = RenderLayer.Layer4 ;
 					desc.mLockTime		= 0.3f ;
 					desc.mMoveBackTime	= 1.0f ;
@@ -161,7 +161,7 @@ public class Creator_Labyrinth :StageCreator
 					desc.mScale = 1.0f ;
 					desc.mPos0.set( -Game.mScreenX * 0.2f , Game.mScreenY * (space + 2 * 0.3f)) ;
 					desc.mPos1.set( -Game.mScreenX * 0.5f , Game.mScreenY * (space + 2 * 0.3f)) ;
-						desc.mRot0 = desc.mRot1 = -1.5707964f - 0  ;
+						desc.mRot0 = desc.mRot1 = -PIh - 0  ;
 						desc.mLayer = RenderLayer.Layer5 ;
 					desc.mLockTime		= 0.3f ;
 					desc.mMoveBackTime	= 1.0f ;
@@ -182,7 +182,7 @@ public class Creator_Labyrinth :StageCreator
 					desc.mScale = 1.0f ;
 					desc.mPos0.set( Game.mScreenX * 1.2f , Game.mScreenY * (space + 0 * 0.3f)) ;
 					desc.mPos1.set( Game.mScreenX * 1.5f , Game.mScreenY * (space + 0 * 0.3f)) ;
-						desc.mRot0 = desc.mRot1 = 1.5707964f + 0  ;
+						desc.mRot0 = desc.mRot1 = PIh + 0  ;
 						desc.mLayer = RenderLayer.Layer6 ;
 					desc.mLockTime		= 0.3f ;
 					desc.mMoveBackTime	= 1.0f ;
@@ -201,7 +201,7 @@ public class Creator_Labyrinth :StageCreator
 					desc.mScale = 1.0f ;
 					desc.mPos0.set( Game.mScreenX * 1.2f , Game.mScreenY * (space + 1 * 0.3f)) ;
 					desc.mPos1.set( Game.mScreenX * 1.5f , Game.mScreenY * (space + 1 * 0.3f)) ;
-						desc.mRot0 = desc.mRot1 = 1.5707964f + 0  ;
+						desc.mRot0 = desc.mRot1 = PIh + 0  ;
 						desc.mLayer = RenderLayer.Layer7 ;
 					desc.mLockTime		= 0.3f ;
 					desc.mMoveBackTime	= 1.0f ;
@@ -219,7 +219,7 @@ public class Creator_Labyrinth :StageCreator
 					desc.mScale = 1.0f ;
 					desc.mPos0.set( Game.mScreenX * 1.2f , Game.mScreenY * (space + 2 * 0.3f)) ;
 					desc.mPos1.set( Game.mScreenX * 1.5f , Game.mScreenY * (space + 2 * 0.3f)) ;
-						desc.mRot0 = desc.mRot1 = 1.5707964f + 0  ;
+						desc.mRot0 = desc.mRot1 = PIh + 0  ;
 						desc.mLayer = RenderLayer.Layer8 ;
 					desc.mLockTime		= 0.3f ;
 					desc.mMoveBackTime	= 1.0f ;

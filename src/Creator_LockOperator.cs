@@ -135,7 +135,7 @@ public class Creator_LockOperator :StageCreator
 					
 						desc.mPos0.set( Game.mScreenX * 0.5f + Radius * Mathf.Cos(start_rot), Game.mScreenY * 0.5f + Radius * Mathf.Sin(start_rot)) ;
 						desc.mPos1.set( Game.mScreenX * 0.5f + Radius2 * Mathf.Cos(start_rot), Game.mScreenY * 0.5f + Radius2 * Mathf.Sin(start_rot)) ;
-						desc.mRot0 = desc.mRot1 = 1.5707964f  - start_rot;
+						desc.mRot0 = desc.mRot1 = PIh  - start_rot;
 						desc.mLayer = RenderLayer.Layer1 + i ;
 						desc.mLockTime		= 4.0f ;
 						desc.mMoveBackTime	= 0.6f ;

@@ -85,7 +85,7 @@ public class Creator_Noxious_Clockwork : StageCreator {
             a.mScale = 0.34f;
             a.mPos0.set(Game.mScreenX * 0.25f, Game.mScreenY * 0.5f);
             a.mPos1.set(Game.mScreenX * 0.25f, Game.mScreenY * 0.5f);
-            a.mRot1 = (a.mRot0 = 3.1415927f);
+            a.mRot1 = (a.mRot0 = PI);
             a.mLayer = RenderLayer.Layer8;
             a.mLockTime = 0.1f;
             a.mMoveBackTime = 1.2f;

@@ -47,8 +47,8 @@ public class Creator_OneCleaver :StageCreator
 					
 					desc.mPos0 = new VectF(Game.mScreenX * 1.5f, Game.mScreenY * 0.612f);
 					desc.mPos1 = new VectF(Game.mScreenX * 1.5f, Game.mScreenY * 0.912f);
-				desc.mRot0  = 1.5707964f ;
-				desc.mRot1  = 1.5707964f ;
+				desc.mRot0  = PIh ;
+				desc.mRot1  = PIh ;
 				desc.mLockTime		= 0.00f ;
 				desc.mMoveBackTime	= 0.2f ;
 

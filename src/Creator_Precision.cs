@@ -30,8 +30,8 @@ public class Creator_Precision : StageCreator
                 bDesc.mScale = 1.5f;
                 bDesc.mPos0.set(Game.mScreenX * -1.4f, Game.mScreenY * 0.5f);
                 bDesc.mPos1.set(Game.mScreenX * -1.75f, Game.mScreenY * 0.5f);
-                bDesc.mRot0 = -1.5707964f;
-                bDesc.mRot1 = -1.5707964f;
+                bDesc.mRot0 = -PIh;
+                bDesc.mRot1 = -PIh;
                 bDesc.mLayer = RenderLayer.Layer2;
                 bDesc.mMoveBackTime = 16f;
                 BladeGame.mBladeGame.createBlade(101, BladeType.Drill, bDesc);
@@ -44,8 +44,8 @@ public class Creator_Precision : StageCreator
                 bDesc.mScale = 1.5f;
                 bDesc.mPos0.set(Game.mScreenX * 2.4f, Game.mScreenY * 0.5f);
                 bDesc.mPos1.set(Game.mScreenX * 2.75f, Game.mScreenY * 0.5f);
-                bDesc.mRot0 = 1.5707964f;
-                bDesc.mRot1 = 1.5707964f;
+                bDesc.mRot0 = PIh;
+                bDesc.mRot1 = PIh;
                 bDesc.mLayer = RenderLayer.Layer1;
                 bDesc.mMoveBackTime = 16f;
                 BladeGame.mBladeGame.createBlade(102, BladeType.Drill, bDesc);
@@ -58,8 +58,8 @@ public class Creator_Precision : StageCreator
                 bDes.mScale = 1.5f;
                 bDes.mPos0.set(Game.mScreenX * 0.5f, Game.mScreenY * -0.64999996f);
                 bDes.mPos1.set(Game.mScreenX * 0.5f, Game.mScreenY * -1.4f);
-                bDes.mRot0 = 3.1415927f;
-                bDes.mRot1 = 3.1415927f;
+                bDes.mRot0 = PI;
+                bDes.mRot1 = PI;
                 bDes.mLayer = RenderLayer.Layer3;
                 bDes.mMoveBackTime = 23f;
                 BladeGame.mBladeGame.createBlade(103, BladeType.Drill, bDes);

@@ -58,7 +58,7 @@ public class Creator_RadiationFlood :StageCreator
 							        , Game.mScreenY  * 0.5f)	;
 					desc.mPos1.set(Game.mScreenX * 0.5f 
 							        , Game.mScreenY * 0.5f)	;
-					desc.mRot0 = desc.mRot1 = i * 2 * 3.14159265f/3 ;
+					desc.mRot0 = desc.mRot1 = i * 2 * PI/3 ;
 						desc.mLayer = RenderLayer.Layer8 + i ;
 					desc.mFlip = true ;
 					desc.mJustRot = -0.023f ;
@@ -86,7 +86,7 @@ public class Creator_RadiationFlood :StageCreator
 					desc.mScale = 1.0f * 0.6f;
 					desc.mPos0.set( (Game.mScreenX * 0.5f + (radius)  * Mathf.Cos(start_rot)), Game.mScreenY *  0.5f + (radius) * Mathf.Sin(start_rot));
 					desc.mPos1.set(  desc.mPos0.mX + (blade_length) * Mathf.Sin(start_rot),  desc.mPos0.mY - (blade_length) * Mathf.Cos(start_rot)) ;
-					desc.mRot0 = desc.mRot1 = 1.5707964f - start_rot + 0.1f  ;
+					desc.mRot0 = desc.mRot1 = PIh - start_rot + 0.1f  ;
 					desc.mLayer = RenderLayer.Layer1 + i ;
 					desc.mLockTime		= 11.0f ;
 					desc.mMoveBackTime	= 1.6f;
@@ -98,7 +98,7 @@ public class Creator_RadiationFlood :StageCreator
 				
 			}//-------------------
 	
-			start_rot += 2*3.1415927f/blade_count;
+			start_rot += 2*PI/blade_count;
 			
 		}
 		

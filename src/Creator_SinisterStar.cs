@@ -27,7 +27,7 @@ public class Creator_SinisterStar : StageCreator {
         new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX * 0.5f, Game.mScreenY * 0.1f));
         float l = 560f;
         for (int i = 0; i < 7; i++) {
-            float kLeafAngle = (float)(((float)(i) * 2 * 3.1415927f) / 7f);
+            float kLeafAngle = (float)(((float)(i) * 2 * PI) / 7f);
             new FinalButton((ushort)(11 + i), ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX * 0.5f + (l * Mathf.Sin(kLeafAngle)), Game.mScreenY * 0.5f + (l * Mathf.Cos(kLeafAngle))));
         }
 
@@ -36,7 +36,7 @@ public class Creator_SinisterStar : StageCreator {
             BladeDesc a = new BladeDesc();
             if (a != null) {
                 a.mScale = 0.16f;
-                a.mRot1 = (a.mRot0 = (float)(((float)(i) * 2 * 3.1415927f) / 3f));
+                a.mRot1 = (a.mRot0 = (float)(((float)(i) * 2 * PI) / 3f));
                 a.mPos0.set(Game.mScreenX * 0.5f + (l * Mathf.Sin(a.mRot0)), Game.mScreenY * 0.5f + (l * Mathf.Cos(a.mRot0)));
                 a.mPos1.set(a.mPos0);
                 a.mLayer = (RenderLayer)(8 + i);
@@ -50,7 +50,7 @@ public class Creator_SinisterStar : StageCreator {
             BladeDesc a = new BladeDesc();
             if (a != null) {
                 a.mScale = 0.7f;
-                a.mRot0 = (float)(((float)(i) * 2 * 3.1415927f) / 7f);
+                a.mRot0 = (float)(((float)(i) * 2 * PI) / 7f);
                 a.mPos0.set(Game.mScreenX * 0.5f + (l * Mathf.Sin(a.mRot0)), Game.mScreenY * 0.5f + (l * Mathf.Cos(a.mRot0)));
                 a.mPos1.set(a.mPos0);
                 a.mRot1 = a.mRot0 + 1f;

@@ -83,7 +83,7 @@ public class Creator_Tandem :StageCreator
 					desc.mScale = 1.0f ;
 					desc.mPos0.set( -Game.mScreenX * 0.1f , Game.mScreenY * (0.25f + 0.25f*i)) ;
 					desc.mPos1.set( -Game.mScreenX * 0.1f , Game.mScreenY * (0.35f + 0.25f*i)) ;
-					desc.mRot0 = desc.mRot1 = -3.14159265f/2  ;
+					desc.mRot0 = desc.mRot1 = -PI/2  ;
 					desc.mLayer = RenderLayer.Layer7 + i ;
 					desc.mLockTime		= 0.01f ;
 					desc.mMoveBackTime	= 9.0f ;
@@ -104,7 +104,7 @@ public class Creator_Tandem :StageCreator
 				desc.mScale = 0.5f ;
 				desc.mPos0.set( - Game.mScreenX * 0.2f , Game.mScreenY * 0.84f ) ;
 				desc.mPos1.set( - Game.mScreenX * 0.2f , Game.mScreenY * -0 ) ;
-				desc.mRot0 = desc.mRot1 = -3.14159265f/2  ;
+				desc.mRot0 = desc.mRot1 = -PI/2  ;
 				desc.mLayer = RenderLayer.Layer3 ;
 				desc.mLockTime		= 1 ;
 				desc.mMoveBackTime	= 1 ;
@@ -121,7 +121,7 @@ public class Creator_Tandem :StageCreator
 				desc.mScale = 0.5f ;
 				desc.mPos0.set(  Game.mScreenX * 1.2f , Game.mScreenY * 0.84f ) ;
 				desc.mPos1.set(  Game.mScreenX * 1.2f , Game.mScreenY * -0 ) ;
-				desc.mRot0 = desc.mRot1 = 3.14159265f/2  ;
+				desc.mRot0 = desc.mRot1 = PI/2  ;
 				desc.mLayer = RenderLayer.Layer4 ;
 				desc.mLockTime		= 1 ;
 				desc.mMoveBackTime	= 1 ;

@@ -29,7 +29,7 @@ public class Creator_TwinDrill : StageCreator {
         new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX * 0.5f, Game.mScreenY * 0.5f));
         float l = 410f;
         for (int i = 0; i < 7; i++) {
-            float kLeafAngle = (float)((((float)(i) * 2 * 3.1415927f) / 7f) + (0.2f));
+            float kLeafAngle = (float)((((float)(i) * 2 * PI) / 7f) + (0.2f));
             new FinalButton((ushort)(11 + i), ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX * 0.5f + (l * Mathf.Sin(kLeafAngle)), Game.mScreenY * 0.5f + (l * Mathf.Cos(kLeafAngle))));
         }
 

@@ -45,7 +45,7 @@ public class Creator_UnpleasantStructure : StageCreator {
             a.mScale = 0.48f;
             a.mPos0.set(Game.mScreenX * 0.5f, Game.mScreenY * 0.5f);
             a.mPos1.set(Game.mScreenX * 0.5f, Game.mScreenY * 0.5f);
-            a.mRot1 = (a.mRot0 = 3.1415927f);
+            a.mRot1 = (a.mRot0 = PI);
             a.mLayer = RenderLayer.Layer8;
             a.mJustRot = -0.05f;
             BladeGame.mBladeGame.createBlade(108, BladeType.Cleaver, a);

@@ -101,7 +101,7 @@ public class Sprite
 	public void setRotation(float aAlpha)
 	{
 		this.mAlphaRotation = aAlpha;
-		this.mRotation = this.mAlphaRotation * 180f / 3.14159274f;
+		this.mRotation = this.mAlphaRotation * 180f / Game.PI;
 		this.mRotate = Quaternion.AngleAxis(this.mRotation, -Vector3.forward);
 	}
 

@@ -33,8 +33,8 @@ public class Creator_AlrovanFifth : StageCreator
 			bladeDesc.mScale = 1.8f;
 			bladeDesc.mPos0 = new VectF(Game.mScreenX * 2.1f, Game.mScreenY * 0.3f);
 			bladeDesc.mPos1 = new VectF(Game.mScreenX * 2.1f, Game.mScreenY * 0.6f);
-			bladeDesc.mRot0 = 1.5707964f;
-			bladeDesc.mRot1 = 1.5707964f;
+			bladeDesc.mRot0 = PIh;
+			bladeDesc.mRot1 = PIh;
 			bladeDesc.mLayer = RenderLayer.Layer1;
 			bladeDesc.mMoveBackTime = 1f;
 			BladeGame.mBladeGame.createBlade(101, BladeType.Base, bladeDesc);
@@ -45,7 +45,7 @@ public class Creator_AlrovanFifth : StageCreator
 			bladeDesc.mScale = 1.5f;
 			bladeDesc.mPos0 = new VectF(Game.mScreenX * 1.85f, Game.mScreenY * 0.49f);
 			bladeDesc.mPos1 = bladeDesc.mPos0;
-			bladeDesc.mRot0 = 1.5707964f;
+			bladeDesc.mRot0 = PIh;
 			bladeDesc.mRot1 = bladeDesc.mRot0;
 			bladeDesc.mLayer = RenderLayer.Layer2;
 			BladeGame.mBladeGame.createBlade(102, BladeType.BoneKnife, bladeDesc);

@@ -115,8 +115,8 @@ public class Creator_AlrovanNineth : StageCreator
 				bladeDesc.mScale = 0.5f;
 				bladeDesc.mPos0 = new VectF(Game.mScreenX * -3.2f, Game.mScreenY * 0.08f + (float)i * 0.25f * Game.mScreenY);
 				bladeDesc.mPos1 = new VectF(Game.mScreenX * 8.2f, Game.mScreenY * 0.08f + (float)i * 0.25f * Game.mScreenY);
-				bladeDesc.mRot0 = -1.5707964f;
-				bladeDesc.mRot1 = -1.5707964f;
+				bladeDesc.mRot0 = -PIh;
+				bladeDesc.mRot1 = -PIh;
 				bladeDesc.mLayer = RenderLayer.Layer5;
 				BladeGame.mBladeGame.createBlade(102 + i, BladeType.Saw, bladeDesc);
 			}
@@ -129,8 +129,8 @@ public class Creator_AlrovanNineth : StageCreator
 				bladeDesc.mScale = 0.5f;
 				bladeDesc.mPos0 = new VectF(Game.mScreenX * 2.2f, Game.mScreenY * 0.205f + (float)j * 0.25f * Game.mScreenY);
 				bladeDesc.mPos1 = new VectF(Game.mScreenX * -10.2f, Game.mScreenY * 0.205f + (float)j * 0.25f * Game.mScreenY);
-				bladeDesc.mRot0 = 1.5707964f;
-				bladeDesc.mRot1 = 1.5707964f;
+				bladeDesc.mRot0 = PIh;
+				bladeDesc.mRot1 = PIh;
 				bladeDesc.mLayer = RenderLayer.Layer6;
 				bladeDesc.mFlip = true;
 				BladeGame.mBladeGame.createBlade(106 + j, BladeType.Saw, bladeDesc);
@@ -165,8 +165,8 @@ public class Creator_AlrovanNineth : StageCreator
 			bladeDesc.mScale = 1f;
 			bladeDesc.mPos0 = new VectF(Game.mScreenX * -0.5f, Game.mScreenY * -5.2f);
 			bladeDesc.mPos1 = new VectF(Game.mScreenX * -0.5f, Game.mScreenY * 3.9f);
-			bladeDesc.mRot0 = -1.5707964f;
-			bladeDesc.mRot1 = -1.5707964f;
+			bladeDesc.mRot0 = -PIh;
+			bladeDesc.mRot1 = -PIh;
 			bladeDesc.mLayer = RenderLayer.Layer4;
 			BladeGame.mBladeGame.createBlade(112, BladeType.Saw, bladeDesc);
 		}

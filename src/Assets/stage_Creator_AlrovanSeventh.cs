@@ -57,8 +57,8 @@ public class Creator_AlrovanSeventh : StageCreator
 			bladeDesc.mScale = 1f;
 			bladeDesc.mPos0 = new VectF(Game.mScreenX * -0.6f, Game.mScreenY * 0.1f);
 			bladeDesc.mPos1 = new VectF(Game.mScreenX * -0.6f, Game.mScreenY * 1.3f);
-			bladeDesc.mRot0 = -1.5707964f;
-			bladeDesc.mRot1 = -1.5707964f;
+			bladeDesc.mRot0 = -PIh;
+			bladeDesc.mRot1 = -PIh;
 			bladeDesc.mLayer = RenderLayer.Layer2;
 			bladeDesc.mMoveBackTime = 1f;
 			bladeDesc.mFlip = true;
@@ -81,8 +81,8 @@ public class Creator_AlrovanSeventh : StageCreator
 			bladeDesc.mScale = 0.8f;
 			bladeDesc.mPos0 = new VectF(Game.mScreenX * 0.99f, Game.mScreenY * 0.15f);
 			bladeDesc.mPos1 = new VectF(Game.mScreenX * 0.99f, Game.mScreenY * 0.78f);
-			bladeDesc.mRot0 = 1.5707964f;
-			bladeDesc.mRot1 = 1.5707964f;
+			bladeDesc.mRot0 = PIh;
+			bladeDesc.mRot1 = PIh;
 			bladeDesc.mAuto = true;
 			bladeDesc.mLayer = RenderLayer.Layer3;
 			bladeDesc.mMoveBackTime = 10f;
@@ -96,7 +96,7 @@ public class Creator_AlrovanSeventh : StageCreator
 				bladeDesc.mScale = 1.5f;
 				bladeDesc.mPos0 = new VectF(Game.mScreenX * 1.85f, Game.mScreenY * 0.18f + Game.mScreenY * 0.33f * j);
 				bladeDesc.mPos1 = bladeDesc.mPos0;
-				bladeDesc.mRot0 = 1.5707964f;
+				bladeDesc.mRot0 = PIh;
 				bladeDesc.mRot1 = bladeDesc.mRot0;
 				bladeDesc.mLayer = (RenderLayer)(4 + j);
 				bladeDesc.mLocked = 1f;

@@ -54,8 +54,8 @@ public class Creator_AlrovanSixth : StageCreator
 			bladeDesc.mScale = 1f;
 			bladeDesc.mPos0 = new VectF(Game.mScreenX * -0.6f, Game.mScreenY * 0f);
 			bladeDesc.mPos1 = new VectF(Game.mScreenX * -0.6f, Game.mScreenY * 0.8f);
-			bladeDesc.mRot0 = -1.5707964f;
-			bladeDesc.mRot1 = -1.5707964f;
+			bladeDesc.mRot0 = -PIh;
+			bladeDesc.mRot1 = -PIh;
 			bladeDesc.mLayer = RenderLayer.Layer1;
 			bladeDesc.mMoveBackTime = 1f;
 			BladeGame.mBladeGame.createBlade(101, BladeType.Cleaver, bladeDesc);
@@ -65,8 +65,8 @@ public class Creator_AlrovanSixth : StageCreator
 			bladeDesc.mScale = 1f;
 			bladeDesc.mPos0 = new VectF(Game.mScreenX * 1.9f, Game.mScreenY * 0.1f);
 			bladeDesc.mPos1 = new VectF(Game.mScreenX * 2.2f, Game.mScreenY * 0.1f);
-			bladeDesc.mRot0 = 1.5707964f;
-			bladeDesc.mRot1 = 1.5707964f;
+			bladeDesc.mRot0 = PIh;
+			bladeDesc.mRot1 = PIh;
 			bladeDesc.mLayer = RenderLayer.Layer2;
 			bladeDesc.mMoveBackTime = 1f;
 			BladeGame.mBladeGame.createBlade(102, BladeType.BoneKnife, bladeDesc);
@@ -77,7 +77,7 @@ public class Creator_AlrovanSixth : StageCreator
 			bladeDesc.mScale = 1.5f;
 			bladeDesc.mPos0 = new VectF(Game.mScreenX * 1.85f, Game.mScreenY * 0.3f);
 			bladeDesc.mPos1 = bladeDesc.mPos0;
-			bladeDesc.mRot0 = 1.5707964f;
+			bladeDesc.mRot0 = PIh;
 			bladeDesc.mRot1 = bladeDesc.mRot0;
 			bladeDesc.mLayer = RenderLayer.Layer3;
 			bladeDesc.mLocked = 1f;
@@ -89,7 +89,7 @@ public class Creator_AlrovanSixth : StageCreator
 			bladeDesc.mScale = 1.5f;
 			bladeDesc.mPos0 = new VectF(Game.mScreenX * 1.85f, Game.mScreenY * 0.3f);
 			bladeDesc.mPos1 = new VectF(Game.mScreenX * 1.85f, Game.mScreenY * 0.8f);
-			bladeDesc.mRot0 = 1.5707964f;
+			bladeDesc.mRot0 = PIh;
 			bladeDesc.mRot1 = bladeDesc.mRot0;
 			bladeDesc.mAuto = true;
 			bladeDesc.mLayer = RenderLayer.Layer4;

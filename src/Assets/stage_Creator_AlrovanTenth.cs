@@ -83,8 +83,8 @@ public class Creator_AlrovanTenth : StageCreator
 			bladeDesc.mScale = 1f;
 			bladeDesc.mPos0 = new VectF(Game.mScreenX * -0.5f, Game.mScreenY * 2.9f);
 			bladeDesc.mPos1 = new VectF(Game.mScreenX * -0.5f, Game.mScreenY * -3.2f);
-			bladeDesc.mRot0 = -1.5707964f;
-			bladeDesc.mRot1 = -1.5707964f;
+			bladeDesc.mRot0 = -PIh;
+			bladeDesc.mRot1 = -PIh;
 			bladeDesc.mFlip = true;
 			bladeDesc.mLayer = RenderLayer.Layer2;
 			BladeGame.mBladeGame.createBlade(103, BladeType.Base, bladeDesc);
@@ -118,8 +118,8 @@ public class Creator_AlrovanTenth : StageCreator
 			bladeDesc.mScale = 1f;
 			bladeDesc.mPos0 = new VectF(Game.mScreenX * -0.5f, Game.mScreenY * -0.4f);
 			bladeDesc.mPos1 = new VectF(Game.mScreenX * 5.5f, Game.mScreenY * -0.4f);
-			bladeDesc.mRot0 = 3.1415927f;
-			bladeDesc.mRot1 = 3.1415927f;
+			bladeDesc.mRot0 = PI;
+			bladeDesc.mRot1 = PI;
 			bladeDesc.mFlip = true;
 			bladeDesc.mLayer = RenderLayer.Layer5;
 			BladeGame.mBladeGame.createBlade(106, BladeType.Base, bladeDesc);

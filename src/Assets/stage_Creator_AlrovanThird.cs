@@ -48,8 +48,8 @@ public class Creator_AlrovanThird : StageCreator
 			bladeDesc.mScale = 2f;
 			bladeDesc.mPos0 = new VectF(Game.mScreenX * 2.3f, Game.mScreenY * 1.68f);
 			bladeDesc.mPos1 = new VectF(Game.mScreenX * 2.3f, Game.mScreenY * 0.78f);
-			bladeDesc.mRot0 = 1.5707964f;
-			bladeDesc.mRot1 = 1.5707964f;
+			bladeDesc.mRot0 = PIh;
+			bladeDesc.mRot1 = PIh;
 			bladeDesc.mLayer = RenderLayer.Layer2;
 			bladeDesc.mMoveBackTime = 2.5f;
 			BladeGame.mBladeGame.createBlade(101, BladeType.Cleaver, bladeDesc);
@@ -60,8 +60,8 @@ public class Creator_AlrovanThird : StageCreator
 			bladeDesc.mScale = 2f;
 			bladeDesc.mPos0 = new VectF(Game.mScreenX * 2.3f, Game.mScreenY * 0.25f);
 			bladeDesc.mPos1 = new VectF(Game.mScreenX * 2.3f, Game.mScreenY * -0.55f);
-			bladeDesc.mRot0 = 1.5707964f;
-			bladeDesc.mRot1 = 1.5707964f;
+			bladeDesc.mRot0 = PIh;
+			bladeDesc.mRot1 = PIh;
 			bladeDesc.mLayer = RenderLayer.Layer3;
 			bladeDesc.mMoveBackTime = 2.5f;
 			bladeDesc.mFlip = true;
@@ -73,7 +73,7 @@ public class Creator_AlrovanThird : StageCreator
 			bladeDesc.mScale = 0.7f;
 			bladeDesc.mPos0 = new VectF(Game.mScreenX * 0.282f, Game.mScreenY * 0.5f);
 			bladeDesc.mPos1 = new VectF(Game.mScreenX * 0.282f, Game.mScreenY * 0.5f);
-			bladeDesc.mRot0 = -3.1415927f;
+			bladeDesc.mRot0 = -PI;
 			bladeDesc.mRot1 = -0.01f;
 			bladeDesc.mLayer = RenderLayer.Layer1;
 			bladeDesc.mLockTime = 0f;

@@ -65,8 +65,8 @@ public class Creator_AxeCleaver : StageCreator
 			bladeDesc.mScale = 1.5f;
 			bladeDesc.mPos0 = new VectF(Game.mScreenX * 1.8f, Game.mScreenY * 0.55f);
 			bladeDesc.mPos1 = new VectF(Game.mScreenX * 1.8f, Game.mScreenY * -0.4f);
-			bladeDesc.mRot0 = 1.5707964f;
-			bladeDesc.mRot1 = 1.5707964f;
+			bladeDesc.mRot0 = PIh;
+			bladeDesc.mRot1 = PIh;
 			bladeDesc.mLayer = RenderLayer.Layer1;
 			bladeDesc.mMoveBackTime = 0.7f;
 			bladeDesc.mAuto = true;

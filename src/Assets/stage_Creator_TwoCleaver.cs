@@ -72,8 +72,8 @@ public class Creator_TwoCleaver : StageCreator
 			bladeDesc.mScale = 2f;
 			bladeDesc.mPos0 = new VectF(Game.mScreenX * 2.3f, Game.mScreenY * 1.78f);
 			bladeDesc.mPos1 = new VectF(Game.mScreenX * 2.3f, Game.mScreenY * 0.98f);
-			bladeDesc.mRot0 = 1.5707964f;
-			bladeDesc.mRot1 = 1.5707964f;
+			bladeDesc.mRot0 = PIh;
+			bladeDesc.mRot1 = PIh;
 			bladeDesc.mLayer = RenderLayer.Layer1;
 			bladeDesc.mMoveBackTime = 2.5f;
 			bladeDesc.mAuto = true;
@@ -87,7 +87,7 @@ public class Creator_TwoCleaver : StageCreator
 			bladeDesc.mPos0 = new VectF(Game.mScreenX * 2.3f, Game.mScreenY * 0.35f);
 			bladeDesc.mPos1 = new VectF(Game.mScreenX * 2.3f, Game.mScreenY * -0.55f);
 			bladeDesc.mRot0 = 0f;
-			bladeDesc.mRot1 = 1.5707964f;
+			bladeDesc.mRot1 = PIh;
 			bladeDesc.mLayer = RenderLayer.Layer2;
 			bladeDesc.mMoveBackTime = 2.5f;
 			bladeDesc.mAuto = true;

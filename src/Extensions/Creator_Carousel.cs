@@ -88,7 +88,7 @@ public class Creator_Carousel : StageCreator
                 desc.mPos0.set(Game.mScreenX * 0.50f, Game.mScreenY * 0.5f);
                 desc.mPos1.set(Game.mScreenX * 0.50f, Game.mScreenY * 0.5f);
 
-                desc.mRot0 = desc.mRot1 = i * 3.14159265358979f / 4.0f;
+                desc.mRot0 = desc.mRot1 = i * PI / 4.0f;
 
                 desc.mLayer = (RenderLayer)(10 - i);
                 desc.mJustRot = 0.015f;
@@ -107,7 +107,7 @@ public class Creator_Carousel : StageCreator
             desc.mPos0.set(Game.mScreenX * 0.50f, Game.mScreenY * 0.5f);
             desc.mPos1.set(Game.mScreenX * 0.50f, Game.mScreenY * 0.5f);
 
-            desc.mRot0 = 3.14159265358979f + 0.07f;
+            desc.mRot0 = PI + 0.07f;
             desc.mRot1 = desc.mRot0 + 2.8f;
 
             desc.mLayer = RenderLayer.Layer2;
@@ -126,7 +126,7 @@ public class Creator_Carousel : StageCreator
             desc.mPos0.set(Game.mScreenX * 0.50f, Game.mScreenY * 0.5f);
             desc.mPos1.set(Game.mScreenX * 0.50f, Game.mScreenY * 0.5f);
 
-            desc.mRot0 = 3.14159265358979f - 0.07f;
+            desc.mRot0 = PI - 0.07f;
             desc.mRot1 = desc.mRot0 - 2.8f;
 
             desc.mLayer = RenderLayer.Layer1;

@@ -37,7 +37,7 @@ public class Creator_CleaverFeaver : StageCreator
             desc.mPos0.set(-Game.mScreenX * 0.73f, Game.mScreenY * 0.58f);
             desc.mPos1.set(-Game.mScreenX * 0.73f, -Game.mScreenY * 0.25f);
 
-            desc.mRot0 = desc.mRot1 = -1.5707963267948966192313216916398f;
+            desc.mRot0 = desc.mRot1 = -PIh;
 
             desc.mLayer = RenderLayer.Layer8;
             desc.mLockTime = 0.1f;
@@ -55,7 +55,7 @@ public class Creator_CleaverFeaver : StageCreator
             desc.mPos0.set(-Game.mScreenX * 0.73f, Game.mScreenY * 0.42f);
             desc.mPos1.set(-Game.mScreenX * 0.73f, Game.mScreenY * 1.25f);
 
-            desc.mRot0 = desc.mRot1 = -1.5707963267948966192313216916398f;
+            desc.mRot0 = desc.mRot1 = -PIh;
 
             desc.mLayer = RenderLayer.Layer7;
             desc.mLockTime = 0.1f;
@@ -109,7 +109,7 @@ public class Creator_CleaverFeaver : StageCreator
             desc.mPos0.set(Game.mScreenX * 0.40f, Game.mScreenY * 0.02f);
             desc.mPos1.set(Game.mScreenX * 0.85f, Game.mScreenY * 0.02f);
 
-            desc.mRot0 = desc.mRot1 = 3.1415926535897932384626433832795f;
+            desc.mRot0 = desc.mRot1 = PI;
             desc.mLayer = RenderLayer.Layer3;
             desc.mLockTime = 2.0f;
             desc.mMoveBackTime = 3.0f;
@@ -126,7 +126,7 @@ public class Creator_CleaverFeaver : StageCreator
             desc.mPos0.set(Game.mScreenX * 0.60f, Game.mScreenY * 0.02f);
             desc.mPos1.set(Game.mScreenX * 0.15f, Game.mScreenY * 0.02f);
 
-            desc.mRot0 = desc.mRot1 = 3.1415926535897932384626433832795f;
+            desc.mRot0 = desc.mRot1 = PI;
             desc.mLayer = RenderLayer.Layer2;
             desc.mLockTime = 2.0f;
             desc.mMoveBackTime = 3.0f;

@@ -169,7 +169,7 @@ public class Creator_Combination : StageCreator
                 desc.mPos0.set(Game.mScreenX * (0.28f + i * 0.22f), -Game.mScreenY * 0.25f);
                 desc.mPos1.set(Game.mScreenX * (0.28f + i * 0.22f), -Game.mScreenY * 0.25f);
 
-                desc.mRot0 = desc.mRot1 = 3.14159265358979f;
+                desc.mRot0 = desc.mRot1 = PI;
 
                 desc.mLayer = (RenderLayer)(1 + i);
                 desc.mAuto = true;

@@ -60,7 +60,7 @@ public class Creator_Snap : StageCreator
             desc.mPos0.set(Game.mScreenX * 0.01f, Game.mScreenY * (0.5f + randomness));
             desc.mPos1.set(Game.mScreenX * 0.01f, Game.mScreenY * (0.5f + randomness));
 
-            desc.mRot0 = 1.5707963267948966192313216916398f;
+            desc.mRot0 = PIh;
             desc.mRot1 = desc.mRot0 - 0.7f;
 
             desc.mLayer = RenderLayer.Layer8;
@@ -81,7 +81,7 @@ public class Creator_Snap : StageCreator
             desc.mPos0.set(Game.mScreenX * 0.01f, Game.mScreenY * (0.5f - randomness));
             desc.mPos1.set(Game.mScreenX * 0.01f, Game.mScreenY * (0.5f - randomness));
 
-            desc.mRot0 = 1.5707963267948966192313216916398f;
+            desc.mRot0 = PIh;
             desc.mRot1 = desc.mRot0 + 0.7f;
 
             desc.mLayer = RenderLayer.Layer9;

@@ -75,7 +75,7 @@ public class Creator_SorePress : StageCreator
                 desc.mPos0.set(-Game.mScreenX * 0.1f, Game.mScreenY * (0.55f - i * 0.2f));
                 desc.mPos1.set(-Game.mScreenX * 0.8f, desc.mPos0.mY);
 
-                desc.mRot0 = desc.mRot1 = -1.5707963267948966192313216916398f;
+                desc.mRot0 = desc.mRot1 = -PIh;
 
                 desc.mLayer = (RenderLayer)(1 + i);
                 desc.mLockTime = 4.0f - i * 1.5f;
@@ -97,7 +97,7 @@ public class Creator_SorePress : StageCreator
                 desc.mPos0.set(-Game.mScreenX * 0.1f, Game.mScreenY * 0.97f);
                 desc.mPos1.set(-Game.mScreenX * 0.1f, Game.mScreenY * (0.65f - i * 0.2f));
 
-                desc.mRot0 = desc.mRot1 = -1.5707963267948966192313216916398f;
+                desc.mRot0 = desc.mRot1 = -PIh;
 
                 desc.mLayer = (RenderLayer)(10 - i);
                 desc.mLockTime = 0.1f + i * 0.1f;

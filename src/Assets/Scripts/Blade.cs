@@ -2029,24 +2029,24 @@ public class Blade : Base
 
 	private double anglenorm(double ang)
 	{
-		if (ang >= -3.1415927410125732 && ang <= 3.1415927410125732)
+		if (ang >= -Game.PI && ang <= Game.PI)
 		{
 			return ang;
 		}
 		double num = ang;
 		while (num < -6.2831854820251465)
 		{
-			num += 3.1415927410125732;
+			num += Game.PI;
 		}
 		while (num > 6.2831854820251465)
 		{
-			num -= 3.1415927410125732;
+			num -= Game.PI;
 		}
-		if (num < -3.1415927410125732)
+		if (num < -Game.PI)
 		{
 			return 6.2831854820251465 + num;
 		}
-		if (num > 3.1415927410125732)
+		if (num > Game.PI)
 		{
 			return num - 6.2831854820251465;
 		}

@@ -56,8 +56,8 @@ public class Creator_PoppingCherry : StageCreator
                 desc.mScale = 0.65f;
                 desc.mPos0.set(0f - Game.mScreenX * 0.1f, Game.mScreenY * (0.2f + (float)i * 0.3f));
                 desc.mPos1.set(0f - Game.mScreenX * 1.1f, Game.mScreenY * (0.2f + (float)i * 0.3f));
-                desc.mRot0 = -1.5707964f;
-                desc.mRot1 = -1.5707964f;
+                desc.mRot0 = -PIh;
+                desc.mRot1 = -PIh;
                 desc.mLockTime = (float)(i + 1) * 0.5f;
                 desc.mMoveBackTime = 1.5f;
                 desc.mLayer = (RenderLayer)(i + 1);
@@ -73,8 +73,8 @@ public class Creator_PoppingCherry : StageCreator
                 desc.mScale = 0.7f;
                 desc.mPos0.set(Game.mScreenX * 1.06f, Game.mScreenY * 0.5f);
                 desc.mPos1.set(Game.mScreenX * 1.06f, Game.mScreenY * 0.5f);
-                desc.mRot0 = 6.2831855f * ((float)(6 + i) / 6f);
-                desc.mRot1 = 6.2831855f * ((float)(6 + i) / 6f);
+                desc.mRot0 = PIx2 * ((float)(6 + i) / 6f);
+                desc.mRot1 = PIx2 * ((float)(6 + i) / 6f);
                 desc.mLockTime = 0f;
                 desc.mMoveBackTime = 2f;
                 desc.mJustRot = -0.01f;

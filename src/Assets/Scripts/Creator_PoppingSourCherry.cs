@@ -80,8 +80,8 @@ public class Creator_PoppingSourCherry : StageCreator
                 desc.mScale = 0.7f;
                 desc.mPos0.set(Game.mScreenX * -0.06f, Game.mScreenY * 0.5f);
                 desc.mPos1.set(Game.mScreenX * -0.06f, Game.mScreenY * 0.5f);
-                desc.mRot0 = 6.2831855f * ((float)(6 - i) / 6f);
-                desc.mRot1 = 6.2831855f * ((float)(6 - i) / 6f);
+                desc.mRot0 = PIx2 * ((float)(6 - i) / 6f);
+                desc.mRot1 = PIx2 * ((float)(6 - i) / 6f);
                 desc.mLockTime = 0f;
                 desc.mMoveBackTime = 2f;
                 desc.mJustRot = -0.02f;

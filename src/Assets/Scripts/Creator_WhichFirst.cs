@@ -83,7 +83,7 @@ public class Creator_WhichFirst : StageCreator
                 desc.mScale = 0.65f;
                 desc.mPos0 = new VectF(0f - Game.mScreenX * 0.2f, Game.mScreenY * 0.8f);
                 desc.mPos1 = new VectF(0f - Game.mScreenX * 0.2f, Game.mScreenY * 0.8f);
-                desc.mRot0 = -1.5707964f;
+                desc.mRot0 = -PIh;
                 desc.mRot1 = -0.31415927f;
                 desc.mLockTime = 0f;
                 desc.mMoveBackTime = 0.6f;

@@ -42,7 +42,7 @@ public class Creator_CabalisticButchery : StageCreator
 			bladeDesc.mScale = 1.5f;
 			bladeDesc.mPos0.@set(-Game.mScreenX * 0.8f, Game.mScreenY * 0.95f);
 			bladeDesc.mPos1.@set(-Game.mScreenX * 0.8f, -Game.mScreenY * 0.35f);
-			bladeDesc.mRot0 = (bladeDesc.mRot1 = -1.57079637f);
+			bladeDesc.mRot0 = (bladeDesc.mRot1 = -PIh);
 			bladeDesc.mLayer = RenderLayer.Layer9;
 			bladeDesc.mLockTime = 0.2f;
 			bladeDesc.mMoveBackTime = 5f;
@@ -54,7 +54,7 @@ public class Creator_CabalisticButchery : StageCreator
 			bladeDesc.mScale = 1f;
 			bladeDesc.mPos0.@set(-Game.mScreenX * 0.5f, Game.mScreenY * 0.77f);
 			bladeDesc.mPos1.@set(-Game.mScreenX * 0.92f, Game.mScreenY * 0.77f);
-			bladeDesc.mRot0 = (bladeDesc.mRot1 = -1.57079637f);
+			bladeDesc.mRot0 = (bladeDesc.mRot1 = -PIh);
 			bladeDesc.mLayer = RenderLayer.Layer5;
 			bladeDesc.mLockTime = 0.1f;
 			bladeDesc.mMoveBackTime = 3f;
@@ -66,7 +66,7 @@ public class Creator_CabalisticButchery : StageCreator
 			bladeDesc.mScale = 1f;
 			bladeDesc.mPos1.@set(Game.mScreenX * 1.92f, Game.mScreenY * 0.77f);
 			bladeDesc.mPos0.@set(Game.mScreenX * 1.5f, Game.mScreenY * 0.77f);
-			bladeDesc.mRot0 = (bladeDesc.mRot1 = 1.57079637f);
+			bladeDesc.mRot0 = (bladeDesc.mRot1 = PIh);
 			bladeDesc.mLayer = RenderLayer.Layer6;
 			bladeDesc.mLockTime = 0.1f;
 			bladeDesc.mMoveBackTime = 3f;

@@ -51,7 +51,7 @@ public class Creator_IronCross : StageCreator
 			bladeDesc.mScale = num;
 			bladeDesc.mPos0.@set(Game.mScreenX * 0.5f, Game.mScreenY * 0.5f - newArmLen);
 			bladeDesc.mPos1.@set(Game.mScreenX * 0.5f, Game.mScreenY * 0.5f - newArmLen2);
-			bladeDesc.mRot0 = (bladeDesc.mRot1 = 3.1415927f);
+			bladeDesc.mRot0 = (bladeDesc.mRot1 = PI);
 			bladeDesc.mLayer = RenderLayer.Layer5;
 			bladeDesc.mLockTime = 1f;
 			bladeDesc.mMoveBackTime = 1f;
@@ -63,7 +63,7 @@ public class Creator_IronCross : StageCreator
 			bladeDesc.mScale = num;
 			bladeDesc.mPos0.@set(Game.mScreenX * 0.5f - newArmLen, Game.mScreenY * 0.5f);
 			bladeDesc.mPos1.@set(Game.mScreenX * 0.5f - newArmLen2, Game.mScreenY * 0.5f);
-			bladeDesc.mRot0 = (bladeDesc.mRot1 = -1.57079637f);
+			bladeDesc.mRot0 = (bladeDesc.mRot1 = -PIh);
 			bladeDesc.mLayer = RenderLayer.Layer6;
 			bladeDesc.mLockTime = 1f;
 			bladeDesc.mMoveBackTime = 1f;
@@ -75,7 +75,7 @@ public class Creator_IronCross : StageCreator
 			bladeDesc.mScale = num;
 			bladeDesc.mPos0.@set(Game.mScreenX * 0.5f + newArmLen, Game.mScreenY * 0.5f);
 			bladeDesc.mPos1.@set(Game.mScreenX * 0.5f + newArmLen2, Game.mScreenY * 0.5f);
-			bladeDesc.mRot0 = (bladeDesc.mRot1 = 1.57079637f);
+			bladeDesc.mRot0 = (bladeDesc.mRot1 = PIh);
 			bladeDesc.mLayer = RenderLayer.Layer4;
 			bladeDesc.mLockTime = 1f;
 			bladeDesc.mMoveBackTime = 1f;

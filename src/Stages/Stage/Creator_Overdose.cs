@@ -65,7 +65,7 @@ public class Creator_Overdose : StageCreator
 			bladeDesc.mScale = 1f;
 			bladeDesc.mPos0.@set(-Game.mScreenX * 0.25f, Game.mScreenY * 1.2f);
 			bladeDesc.mPos1.@set(-Game.mScreenX * 0.25f, -Game.mScreenY * 0.2f);
-			bladeDesc.mRot0 = (bladeDesc.mRot1 = -1.57079637f);
+			bladeDesc.mRot0 = (bladeDesc.mRot1 = -PIh);
 			bladeDesc.mLayer = RenderLayer.Layer9;
 			bladeDesc.mLockTime = 0.4f;
 			bladeDesc.mMoveBackTime = 2.1f;
@@ -92,7 +92,7 @@ public class Creator_Overdose : StageCreator
 				bladeDesc.mMoveBackTime = 2f;
 				BladeGame.mBladeGame.createBlade(101 + num2, BladeType.Base, bladeDesc);
 			}
-			num += 1.57079637f;
+			num += PIh;
 			num2++;
 		}
 		StreamCreator.CloseCreatorStream();

@@ -66,7 +66,7 @@ public class Creator_TwoSawyer : StageCreator
 			bladeDesc.mScale = 1f;
 			bladeDesc.mPos0.@set(Game.mScreenX * 0.55f, -Game.mScreenY * 0.05f);
 			bladeDesc.mPos1.@set(Game.mScreenX * 0.55f, -Game.mScreenY * 0.8f);
-			bladeDesc.mRot0 = (bladeDesc.mRot1 = 3.1415927f);
+			bladeDesc.mRot0 = (bladeDesc.mRot1 = PI);
 			bladeDesc.mLayer = RenderLayer.Layer4;
 			bladeDesc.mLockTime = 0.1f;
 			bladeDesc.mMoveBackTime = 1.5f;

@@ -143,7 +143,7 @@ public class Creator_Oscillation :StageCreator
 					bld_desc.mScale = 0.75f ;
 					bld_desc.mPos0.set( Game.mScreenX * 0 , Game.mScreenY * 0.65f) ;
 					bld_desc.mPos1.set( Game.mScreenX * 0 , Game.mScreenY * 0.65f) ;
-					bld_desc.mRot0  = -3.14159265f + 0.3f ;
+					bld_desc.mRot0  = -PI + 0.3f ;
 					bld_desc.mRot1  = bld_desc.mRot0 + 0.69f ;
 					bld_desc.mLayer = RenderLayer.Layer4 ;
 					bld_desc.mLockTime		= 0.01f ;
@@ -179,7 +179,7 @@ public class Creator_Oscillation :StageCreator
 					bld_desc.mScale = 0.75f ;
 					bld_desc.mPos0.set( Game.mScreenX * 1.0f , Game.mScreenY * 0.65f) ;
 					bld_desc.mPos1.set( Game.mScreenX * 1.0f , Game.mScreenY * 0.65f) ;
-					bld_desc.mRot0  =  3.14159265f - 0.3f ;
+					bld_desc.mRot0  =  PI - 0.3f ;
 					bld_desc.mRot1  =  bld_desc.mRot0 - 0.69f ;
 					bld_desc.mLayer = RenderLayer.Layer6 ;
 					bld_desc.mLockTime		= 0.01f ;

@@ -71,7 +71,7 @@ public class Creator_Octagon:StageCreator
 			desc.mScale		= 0.4f;			
 			desc.mPos0.set(Game.mScreenX * 0.6f, Game.mScreenY * 0.35f );	
 			desc.mPos1.set(Game.mScreenX * 0.27f, Game.mScreenY * 0.35f );
-			desc.mRot0 =-1.5707964f;
+			desc.mRot0 =-PIh;
 			desc.mRot1 = desc.mRot0;
 			desc.mLayer= RenderLayer.Layer3;
 			
@@ -88,7 +88,7 @@ public class Creator_Octagon:StageCreator
 			desc.mScale		= 0.4f;			
 			desc.mPos0.set(Game.mScreenX * 0.6f, Game.mScreenY * 0.65f );	
 			desc.mPos1.set(Game.mScreenX * 0.27f, Game.mScreenY * 0.65f );
-			desc.mRot0 =-1.5707964f;
+			desc.mRot0 =-PIh;
 			desc.mRot1 = desc.mRot0;
 			desc.mLayer= RenderLayer.Layer6;
 			
@@ -105,7 +105,7 @@ public class Creator_Octagon:StageCreator
 			desc.mScale		= 0.4f;			
 			desc.mPos0.set(Game.mScreenX * 0.4f, Game.mScreenY * 0.35f );	
 			desc.mPos1.set(Game.mScreenX * 0.73f, Game.mScreenY * 0.35f );
-			desc.mRot0 = 1.5707964f;
+			desc.mRot0 = PIh;
 			desc.mRot1 = desc.mRot0;
 			desc.mLayer= RenderLayer.Layer1;
 			
@@ -124,7 +124,7 @@ public class Creator_Octagon:StageCreator
 			desc.mScale		= 0.4f;			
 			desc.mPos0.set(Game.mScreenX * 0.4f, Game.mScreenY * 0.65f );	
 			desc.mPos1.set(Game.mScreenX * 0.73f, Game.mScreenY * 0.65f );
-			desc.mRot0 = 1.5707964f;
+			desc.mRot0 = PIh;
 			desc.mRot1 = desc.mRot0;
 			desc.mLayer= RenderLayer.Layer8;
 			

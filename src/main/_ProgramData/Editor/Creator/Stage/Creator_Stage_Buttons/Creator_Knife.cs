@@ -130,8 +130,8 @@ public class Creator_KnifeStorm : StageCreator
 				tempDesc.mScale = 0.59f;
 				tempDesc.mPos0 = new VectF(Game.mScreenX*randXPos[i], Game.mScreenY*(-0.79f + i*0.05f));
 				tempDesc.mPos1 = new VectF(Game.mScreenX*randXPos[i], Game.mScreenY*1.2f);
-				tempDesc.mRot0 = 3.1415927f;
-				tempDesc.mRot1 = 3.1415927f;
+				tempDesc.mRot0 = PI;
+				tempDesc.mRot1 = PI;
 				tempDesc.mLayer = (RenderLayer) (1+i);
 				tempDesc.mLockTime = 0.1f + i*0.12f;
 				tempDesc.mMoveBackTime = 1.5f + i*0.22f;

@@ -91,8 +91,8 @@ public class Creator_SmallTwoButton : StageCreator
 		if ((tempDesc = new BladeDesc())!=null)
 		{
 			tempDesc.mScale = 0.84f;
-			tempDesc.mRot0 = 3.1415927f;
-			tempDesc.mRot1 = 3.1415927f;
+			tempDesc.mRot0 = PI;
+			tempDesc.mRot1 = PI;
 			tempDesc.mPos0.set(Game.mScreenX*0.33f, Game.mScreenY*0.0f);
 			tempDesc.mPos1.set(Game.mScreenX*0.33f, Game.mScreenY*-0.4f);
 			tempDesc.mLayer = RenderLayer.Layer3;

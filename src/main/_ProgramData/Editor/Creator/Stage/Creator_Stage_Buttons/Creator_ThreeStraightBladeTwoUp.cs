@@ -155,8 +155,8 @@ public class Creator_FourDiagonalDrill : StageCreator
 			tempDesc.mScale = 1.3f;
 			tempDesc.mPos0.set(Game.mScreenX*1.45f, Game.mScreenY*-0.375f);
 			tempDesc.mPos1.set(Game.mScreenX*0.95f, Game.mScreenY*-0.375f);
-			tempDesc.mRot0 = 3.1415927f;
-			tempDesc.mRot1 = 3.1415927f;
+			tempDesc.mRot0 = PI;
+			tempDesc.mRot1 = PI;
 			tempDesc.mLayer = RenderLayer.Layer5;
 			tempDesc.mLockTime = 0.5f;
 			tempDesc.mMoveBackTime = 2.2f;
@@ -184,8 +184,8 @@ public class Creator_FourDiagonalDrill : StageCreator
 			tempDesc.mScale = 0.6f;
 			tempDesc.mPos0.set(Game.mScreenX*0.5f, Game.mScreenY*-0.04f);
 			tempDesc.mPos1.set(Game.mScreenX*0.5f, Game.mScreenY*-0.42f);
-			tempDesc.mRot0 = 3.1415927f;
-			tempDesc.mRot1 = 3.1415927f;
+			tempDesc.mRot0 = PI;
+			tempDesc.mRot1 = PI;
 			tempDesc.mLayer = RenderLayer.Layer1;
 			tempDesc.mLockTime = 0.0f;
 			tempDesc.mMoveBackTime = 0.6f;

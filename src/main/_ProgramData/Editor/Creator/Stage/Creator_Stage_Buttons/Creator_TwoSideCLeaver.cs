@@ -62,8 +62,8 @@ public class Creator_TwoSideCLeaver : StageCreator
 		if (tempDesc!=null)
 		{
 			tempDesc.mScale = 1.4f;
-			tempDesc.mRot0 = -1.5707964f; // =+- 0.5PI
-			tempDesc.mRot1 = -1.5707964f; // =+- 0.5PI
+			tempDesc.mRot0 = -PIh; // =+- 0.5PI
+			tempDesc.mRot1 = -PIh; // =+- 0.5PI
 			tempDesc.mPos0.set(Game.mScreenX*-0.73f, Game.mScreenY*-0.35f);
 			tempDesc.mPos1.set(Game.mScreenX*-0.73f, Game.mScreenY*0.05f);
 			tempDesc.mLayer = RenderLayer.Layer10;
@@ -77,8 +77,8 @@ public class Creator_TwoSideCLeaver : StageCreator
 		if ((tempDesc = new BladeDesc())!=null)
 		{
 			tempDesc.mScale = 1.4f;
-			tempDesc.mRot0 = 1.5707964f; // =+- 0.5PI
-			tempDesc.mRot1 = 1.5707964f; // =+- 0.5PI
+			tempDesc.mRot0 = PIh; // =+- 0.5PI
+			tempDesc.mRot1 = PIh; // =+- 0.5PI
 			tempDesc.mPos0.set(Game.mScreenX*1.73f, Game.mScreenY*1.35f);
 			tempDesc.mPos1.set(Game.mScreenX*1.73f, Game.mScreenY*0.95f);
 			tempDesc.mLayer = RenderLayer.Layer9;
@@ -93,7 +93,7 @@ public class Creator_TwoSideCLeaver : StageCreator
 		{
 			tempDesc.mScale = 0.85f;
 			tempDesc.mRot0 = 2.042035f;
-			tempDesc.mRot1 = 3.1415927f;
+			tempDesc.mRot1 = PI;
 			tempDesc.mPos0.set(Game.mScreenX*1.03f, Game.mScreenY*0.1f);
 			tempDesc.mPos1.set(Game.mScreenX*1.03f, Game.mScreenY*0.1f);
 			tempDesc.mLayer = RenderLayer.Layer1;
@@ -135,8 +135,8 @@ public class Creator_TwoSideCLeaver : StageCreator
 		if ((tempDesc = new BladeDesc())!=null)
 		{
 			tempDesc.mScale = 1.0f;
-			tempDesc.mRot0 = 1.5707964f;
-			tempDesc.mRot1 = 1.5707964f;
+			tempDesc.mRot0 = PIh;
+			tempDesc.mRot1 = PIh;
 			tempDesc.mPos0.set(Game.mScreenX*1.4f, Game.mScreenY*0.55f);
 			tempDesc.mPos1.set(Game.mScreenX*2.15f, Game.mScreenY*0.55f);
 			tempDesc.mLayer = RenderLayer.Layer8;

@@ -86,8 +86,8 @@ public class Creator_CombinationLock : StageCreator
 			if (bladeDesc != null)
 			{
 				bladeDesc.mScale = 0.6f;
-				bladeDesc.mPos0.@set(Game.mScreenX * (0.2f + (float)num5 * 0.22f), Game.mScreenY * 0.95f);
-				bladeDesc.mPos1.@set(Game.mScreenX * (0.2f + (float)num5 * 0.22f), Game.mScreenY * 1.3f);
+				bladeDesc.mPos0.@set(Game.mScreenX * (0.2f + num5 * 0.22f), Game.mScreenY * 0.95f);
+				bladeDesc.mPos1.@set(Game.mScreenX * (0.2f + num5 * 0.22f), Game.mScreenY * 1.3f);
 				bladeDesc.mRot0 = (bladeDesc.mRot1 = 0f);
 				bladeDesc.mLayer = (RenderLayer)(1 + num5);
 				bladeDesc.mLockTime = 2f;

@@ -69,7 +69,7 @@ public class Creator_Cross_of_Suffer : StageCreator {
             BladeGame.mBladeGame.createBlade(102, BladeType.Drill, a);
         }
 
-        angle = ((float)(PIh) - beta);
+        angle = (PIh - beta);
         a = new BladeDesc();
         if (a != null) {
             a.mScale = 1.3f;

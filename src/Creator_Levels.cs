@@ -210,7 +210,7 @@ public class Creator_FivePointedShuriken : StageCreator
 		for(int i = 0; i < decoys; i++)
 		{
 			new FinalButton((ushort)(11+i), ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX * 0.5f + distX * Mathf.Sin(decoyRot), Game.mScreenY * 0.5f + distY * Mathf.Cos(decoyRot)));
-			decoyRot += Game.PI*2f/((float)decoys);
+			decoyRot += Game.PI*2f/ decoys;
 		}
 
 		// Creates the counter.
@@ -228,7 +228,7 @@ public class Creator_FivePointedShuriken : StageCreator
 				bladeDesc.mScale= 0.28f;
 				bladeDesc.mPos0.set(Game.mScreenX  * 0.195f, Game.mScreenY * 0.18f);
 				bladeDesc.mPos1.set(Game.mScreenX  * 0.195f, Game.mScreenY * 0.18f);
-				bladeDesc.mRot1 = bladeDesc.mRot0 = ((float)i) * -1.2566371f;
+				bladeDesc.mRot1 = bladeDesc.mRot0 = i * -1.2566371f;
 				bladeDesc.mLockTime = 1f;
 				bladeDesc.mMoveBackTime = 1f;
 				bladeDesc.mJustRot = -0.045f;
@@ -382,7 +382,7 @@ public class Creator_WaitingToExhale : StageCreator
 		for(int i = 0; i < decoys; i++)
 		{
 			new FinalButton((ushort)(11+i), ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX * 0.5f + distX * Mathf.Sin(decoyRot), Game.mScreenY * 0.5f + distY * Mathf.Cos(decoyRot)));
-			decoyRot += Game.PI*2f/((float)decoys);
+			decoyRot += Game.PI*2f/ decoys;
 		}
 
 		// Creates the counter.
@@ -535,7 +535,7 @@ public class Creator_SunshineAndFrostySwirl : StageCreator
 		for(int i = 0; i < decoys; i++)
 		{
 			new FinalButton((ushort)(11+i), ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX * 0.5f + distX * Mathf.Sin(decoyRot), Game.mScreenY * 0.5f + distY * Mathf.Cos(decoyRot)));
-			decoyRot += Game.PI*2f/((float)decoys);
+			decoyRot += Game.PI*2f/ decoys;
 		}
 
 		// Creates the counter.
@@ -552,7 +552,7 @@ public class Creator_SunshineAndFrostySwirl : StageCreator
 				bladeDesc.mScale= 0.28f;
 				bladeDesc.mPos0.set(Game.mScreenX * 0.5f, Game.mScreenY * 0.5f);
 				bladeDesc.mPos1.set(Game.mScreenX * 0.5f, Game.mScreenY * 0.5f);
-				bladeDesc.mRot1 = bladeDesc.mRot0 = ((float)i) * (-2*Game.PI/((float)decoys));
+				bladeDesc.mRot1 = bladeDesc.mRot0 = i * (-2*Game.PI/ decoys);
 				bladeDesc.mLockTime = 1f;
 				bladeDesc.mMoveBackTime = 1f;
 				bladeDesc.mJustRot = -0.035f;
@@ -621,7 +621,7 @@ public class Creator_Base : StageCreator
 		for(int i = 0; i < decoys; i++)
 		{
 			new FinalButton((ushort)(11+i), ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX * 0.5f + distX * Mathf.Sin(decoyRot), Game.mScreenY * 0.5f + distY * Mathf.Cos(decoyRot)));
-			decoyRot += Game.PI*2f/((float)decoys);
+			decoyRot += Game.PI*2f/ decoys;
 		}
 
 

@@ -36,7 +36,7 @@ public class Creator_SinisterStar : StageCreator {
             BladeDesc a = new BladeDesc();
             if (a != null) {
                 a.mScale = 0.16f;
-                a.mRot1 = (a.mRot0 = (float)(((float)(i) * 2 * PI) / 3f));
+                a.mRot1 = (a.mRot0 = ((float)(i) * 2 * PI) / 3f);
                 a.mPos0.set(Game.mScreenX * 0.5f + (l * Mathf.Sin(a.mRot0)), Game.mScreenY * 0.5f + (l * Mathf.Cos(a.mRot0)));
                 a.mPos1.set(a.mPos0);
                 a.mLayer = (RenderLayer)(8 + i);
@@ -50,7 +50,7 @@ public class Creator_SinisterStar : StageCreator {
             BladeDesc a = new BladeDesc();
             if (a != null) {
                 a.mScale = 0.7f;
-                a.mRot0 = (float)(((float)(i) * 2 * PI) / 7f);
+                a.mRot0 = ((float)(i) * 2 * PI) / 7f;
                 a.mPos0.set(Game.mScreenX * 0.5f + (l * Mathf.Sin(a.mRot0)), Game.mScreenY * 0.5f + (l * Mathf.Cos(a.mRot0)));
                 a.mPos1.set(a.mPos0);
                 a.mRot1 = a.mRot0 + 1f;

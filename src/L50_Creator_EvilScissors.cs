@@ -32,7 +32,7 @@ public class Creator_EvilScissors : StageCreator
     // virtual on Stage value change
     public override int getDifficulty ()
     {
-        return (int)LevelDifficulty.Nightmare;
+        return LevelDifficulty.Nightmare;
     }
 
     // virtual 
@@ -157,7 +157,7 @@ public class Creator_EZRider : StageCreator
     // virtaul on Stage value change
     public override int getDifficulty ()
     {
-        return (int)LevelDifficulty.Hard;
+        return LevelDifficulty.Hard;
     }
 
     // vritual 
@@ -287,7 +287,7 @@ public class Creator_ObeliskOfButchers : StageCreator
     // virtaul on Stage value change
     public override int getDifficulty ()
     {
-        return (int)LevelDifficulty.Hard;
+        return LevelDifficulty.Hard;
     }
 
     // vritual 
@@ -380,7 +380,7 @@ public class Creator_BellOfPain : StageCreator
     // virtaul on Stage value change
     public override int getDifficulty ()
     {
-        return (int)LevelDifficulty.Hard;
+        return LevelDifficulty.Hard;
     }
 
     // vritual 
@@ -485,7 +485,7 @@ public class Creator_ButchersClock : StageCreator
     // virtaul on Stage value change
     public override int getDifficulty ()
     {
-        return (int)LevelDifficulty.Hard;
+        return LevelDifficulty.Hard;
     }
 
     // vritual 
@@ -583,7 +583,7 @@ public class Creator_LocksmithChallenge : StageCreator
     // virtaul on Stage value change
     public override int getDifficulty ()
     {
-        return (int)LevelDifficulty.Hard;
+        return LevelDifficulty.Hard;
     }
 
     // vritual 
@@ -757,7 +757,7 @@ public class Creator_CurseOfButcher : StageCreator
     // virtaul on Stage value change
     public override int getDifficulty ()
     {
-        return (int)LevelDifficulty.Hard;
+        return LevelDifficulty.Hard;
     }
 
 

@@ -264,8 +264,8 @@ public class LSprite {
 		
 		if (mFrameData != null)
 		{
-			float fU0  = (float)aSizeX / mFullWidth;
-			float fV0  = (float)aSizeY / mFullHeight;
+			float fU0  = aSizeX / mFullWidth;
+			float fV0  = aSizeY / mFullHeight;
 			
 			for (int i=0;i<aTileY;++i)
 			{				

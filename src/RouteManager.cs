@@ -46,11 +46,11 @@ public class RouteManager
 			mRouteTable[j] = new RouteRow();
 			mRouteTable[j].mIn.mId 		= (ushort)aTable[i++];
 			mRouteTable[j].mIn.mEvent 	= (ushort)aTable[i++];
-			mRouteTable[j].mIn.mValue 	= (float)aTable[i++];
+			mRouteTable[j].mIn.mValue 	= aTable[i++];
 			
 			mRouteTable[j].mOut.mId 	= (ushort)aTable[i++];			
 			mRouteTable[j].mOut.mEvent 	= (ushort)aTable[i++];
-			mRouteTable[j].mOut.mValue 	= (float)aTable[i++];			
+			mRouteTable[j].mOut.mValue 	= aTable[i++];			
 
 			mRouteTable[j].mReceiver	= null;
 		}

@@ -230,14 +230,14 @@ public class Sprite
 			this.mFrameData = new FrameData[this.mFrames];
 			if (this.mFrameData != null)
 			{
-				float num = 1f / (float)this.mFrames;
-				float num2 = this.mFullWidth / (float)this.mFrames;
+				float num = 1f / this.mFrames;
+				float num2 = this.mFullWidth / this.mFrames;
 				for (int i = 0; i < this.mFrames; i++)
 				{
 					this.mFrameData[i] = new FrameData();
-					this.mFrameData[i].mU0 = num * (float)i;
+					this.mFrameData[i].mU0 = num * i;
 					this.mFrameData[i].mV0 = 0f;
-					this.mFrameData[i].mU1 = num * (float)(i + 1);
+					this.mFrameData[i].mU1 = num * (i + 1);
 					this.mFrameData[i].mV1 = 1f;
 					this.mFrameData[i].mWidth = num2;
 					this.mFrameData[i].mHeight = this.mFullHeight;

@@ -151,7 +151,7 @@ public class Creator_Circle : StageCreator
 			blade_desc.mScale = 0.3f;
 			blade_desc.mPos0.set(Game.mScreenX *0.5f, Game.mScreenY *0.5f);
 			blade_desc.mPos1.set(Game.mScreenX *0.5f, Game.mScreenY *0.5f);
-			blade_desc.mRot0 = blade_desc.mRot1 = (float)(0);
+			blade_desc.mRot0 = blade_desc.mRot1 = 0;
 			blade_desc.mLayer = RenderLayer.Layer6;
 			blade_desc.mLockTime = 0.1f;
 			blade_desc.mMoveBackTime = 1.2f;
@@ -166,7 +166,7 @@ public class Creator_Circle : StageCreator
 			blade_desc.mScale = 0.6f;
 			blade_desc.mPos0.set(Game.mScreenX *0.5f, Game.mScreenY *0.5f);
 			blade_desc.mPos1.set(Game.mScreenX *0.5f, Game.mScreenY *0.5f);
-			blade_desc.mRot0 = blade_desc.mRot1 = (float)(0);
+			blade_desc.mRot0 = blade_desc.mRot1 = 0;
 			blade_desc.mLayer = RenderLayer.Layer7;
 			blade_desc.mLockTime = 0.1f;
 			blade_desc.mMoveBackTime = 1.2f;
@@ -194,7 +194,7 @@ public class Creator_Circle : StageCreator
 			blade_desc.mScale = 0.6f;
 			blade_desc.mPos0.set(Game.mScreenX *3, Game.mScreenY *4);
 			blade_desc.mPos1.set(Game.mScreenX *3, Game.mScreenY *3);
-			blade_desc.mRot0 = blade_desc.mRot1 = (float)(0);
+			blade_desc.mRot0 = blade_desc.mRot1 = 0;
 			blade_desc.mLayer = RenderLayer.Layer9;
 			blade_desc.mMoveBackTime = 7.6f;
 			blade_desc.mAuto = true;

@@ -144,7 +144,7 @@ public class Creator_Rounder : StageCreator
 			tDesc.mPos1.set(Game.mScreenX * 0.5f, Game.mScreenY * 0.5f);
 			tDesc.mRot1 = tDesc.mRot0 = 3.1415926f*4f/3f;
             tDesc.mLayer = RenderLayer.Layer5;
-			tDesc.mLockTime = ( float )( 0.1f );
+			tDesc.mLockTime = 0.1f;
 			tDesc.mMoveBackTime = 1.2f;
 			tDesc.mJustRot = -0.01f;
 			tDesc.mAuto = true;
@@ -160,7 +160,7 @@ public class Creator_Rounder : StageCreator
 			tDesc.mPos1.set(Game.mScreenX * 0.5f, Game.mScreenY * 0.5f);
 			tDesc.mRot1 = tDesc.mRot0 = 0;
             tDesc.mLayer = RenderLayer.Layer4;
-			tDesc.mLockTime = ( float )( 0.1f );
+			tDesc.mLockTime = 0.1f;
 			tDesc.mMoveBackTime = 1.2f;
 			tDesc.mJustRot = -0.01f;
 			tDesc.mAuto = true;
@@ -176,7 +176,7 @@ public class Creator_Rounder : StageCreator
 			tDesc.mPos1.set(Game.mScreenX * 0.5f, Game.mScreenY * 0.5f);
 			tDesc.mRot1 = tDesc.mRot0 = 3.1415926f*2f/3f;
             tDesc.mLayer = RenderLayer.Layer3;
-			tDesc.mLockTime = ( float )( 0.1f );
+			tDesc.mLockTime = 0.1f;
 			tDesc.mMoveBackTime = 1.2f;
 			tDesc.mJustRot = -0.01f;
 			tDesc.mAuto = true;
@@ -192,7 +192,7 @@ public class Creator_Rounder : StageCreator
 			tDesc.mPos1.set(Game.mScreenX * 0.5f, Game.mScreenY * 0.5f);
 			tDesc.mRot1 = tDesc.mRot0 = 3.1415926f*4f/3f;
             tDesc.mLayer = RenderLayer.Layer8;
-			tDesc.mLockTime = ( float )( 0.1f );
+			tDesc.mLockTime = 0.1f;
 			tDesc.mMoveBackTime = 1.2f;
 			tDesc.mJustRot = -0.01f;
 			tDesc.mAuto = true;
@@ -209,7 +209,7 @@ public class Creator_Rounder : StageCreator
 			tDesc.mPos1.set(Game.mScreenX * 0.5f, Game.mScreenY * 0.5f);
 			tDesc.mRot1 = tDesc.mRot0 = 0;
             tDesc.mLayer = RenderLayer.Layer7;
-			tDesc.mLockTime = ( float )( 0.1f );
+			tDesc.mLockTime = 0.1f;
 			tDesc.mMoveBackTime = 1.2f;
 			tDesc.mJustRot = -0.01f;
 			tDesc.mAuto = true;
@@ -225,7 +225,7 @@ public class Creator_Rounder : StageCreator
 			tDesc.mPos1.set(Game.mScreenX * 0.5f, Game.mScreenY * 0.5f);
 			tDesc.mRot1 = tDesc.mRot0 = 3.1415926f*2f/3f;
             tDesc.mLayer = RenderLayer.Layer6;
-			tDesc.mLockTime = ( float )( 0.1f );
+			tDesc.mLockTime = 0.1f;
 			tDesc.mMoveBackTime = 1.2f;
 			tDesc.mJustRot = -0.01f;
 			tDesc.mAuto = true;

@@ -127,7 +127,7 @@ public class Creator_CircleWaves : StageCreator
 			tDesc.mPos1.set(Game.mScreenX * 0.5f, Game.mScreenY * 0.5f);
 			tDesc.mRot1 = tDesc.mRot0 = 0 - 3.1415926f*0.5f;
             tDesc.mLayer = RenderLayer.Layer5;
-			tDesc.mLockTime = ( float )( 0.1f );
+			tDesc.mLockTime = 0.1f;
 			tDesc.mMoveBackTime = 1.2f;
 			tDesc.mJustRot = -0.01f;
 			tDesc.mAuto = true;
@@ -143,7 +143,7 @@ public class Creator_CircleWaves : StageCreator
 			tDesc.mPos1.set(Game.mScreenX * 0.5f, Game.mScreenY * 0.5f);
 			tDesc.mRot1 = tDesc.mRot0 = 0 - 3.1415926f*0.5f;
             tDesc.mLayer = RenderLayer.Layer4;
-			tDesc.mLockTime = ( float )( 0.1f );
+			tDesc.mLockTime = 0.1f;
 			tDesc.mMoveBackTime = 1.2f;
 			tDesc.mJustRot = -0.01f;
 			tDesc.mAuto = true;
@@ -159,7 +159,7 @@ public class Creator_CircleWaves : StageCreator
 			tDesc.mPos1.set(Game.mScreenX * 0.5f, Game.mScreenY * 0.5f);
 			tDesc.mRot1 = tDesc.mRot0 = 0 - 3.1415926f*0.5f;
             tDesc.mLayer = RenderLayer.Layer3;
-			tDesc.mLockTime = ( float )( 0.1f );
+			tDesc.mLockTime = 0.1f;
 			tDesc.mMoveBackTime = 1.2f;
 			tDesc.mJustRot = -0.01f;
 			tDesc.mAuto = true;
@@ -175,7 +175,7 @@ public class Creator_CircleWaves : StageCreator
 			tDesc.mPos1.set(Game.mScreenX * 0.5f, Game.mScreenY * 0.5f);
 			tDesc.mRot1 = tDesc.mRot0 = 0 - 3.1415926f*0.5f;
             tDesc.mLayer = RenderLayer.Layer8;
-			tDesc.mLockTime = ( float )( 0.1f );
+			tDesc.mLockTime = 0.1f;
 			tDesc.mMoveBackTime = 1.2f;
 			tDesc.mJustRot = -0.01f;
 			tDesc.mAuto = true;
@@ -192,7 +192,7 @@ public class Creator_CircleWaves : StageCreator
 			tDesc.mPos1.set(Game.mScreenX * 0.5f, Game.mScreenY * 0.5f);
 			tDesc.mRot1 = tDesc.mRot0 = 0 - 3.1415926f*0.5f;
             tDesc.mLayer = RenderLayer.Layer7;
-			tDesc.mLockTime = ( float )( 0.1f );
+			tDesc.mLockTime = 0.1f;
 			tDesc.mMoveBackTime = 1.2f;
 			tDesc.mJustRot = -0.01f;
 			tDesc.mAuto = true;
@@ -208,7 +208,7 @@ public class Creator_CircleWaves : StageCreator
 			tDesc.mPos1.set(Game.mScreenX * 0.5f, Game.mScreenY * 0.5f);
 			tDesc.mRot1 = tDesc.mRot0 = 0 - 3.1415926f*0.5f;
             tDesc.mLayer = RenderLayer.Layer6;
-			tDesc.mLockTime = ( float )( 0.1f );
+			tDesc.mLockTime = 0.1f;
 			tDesc.mMoveBackTime = 1.2f;
 			tDesc.mJustRot = -0.01f;
 			tDesc.mAuto = true;

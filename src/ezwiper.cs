@@ -82,7 +82,7 @@ public class Creator_EZWiper : StageCreator
             bladeDesc.mPos0.set(-Game.mScreenX * 0.25f, Game.mScreenY * 0.49f);
             bladeDesc.mPos1.set(-Game.mScreenX * 0.8f, Game.mScreenY * 0.49f);
             bladeDesc.mRot0 = bladeDesc.mRot1 = -Mathf.PI / 2 + 0.05f;
-            bladeDesc.mLayer = (RenderLayer)RenderLayer.Layer3;
+            bladeDesc.mLayer = RenderLayer.Layer3;
             bladeDesc.mLockTime = 1.0f;
             bladeDesc.mMoveBackTime = 2.5f;
 
@@ -99,7 +99,7 @@ public class Creator_EZWiper : StageCreator
             bladeDesc.mPos0.set(Game.mScreenX * 1.25f, Game.mScreenY * 0.49f);
             bladeDesc.mPos1.set(Game.mScreenX * 1.8f, Game.mScreenY * 0.49f);
             bladeDesc.mRot0 = bladeDesc.mRot1 = Mathf.PI / 2 - 0.05f;
-            bladeDesc.mLayer = (RenderLayer)RenderLayer.Layer2;
+            bladeDesc.mLayer = RenderLayer.Layer2;
             bladeDesc.mLockTime = 1.0f;
             bladeDesc.mMoveBackTime = 2.5f;
             bladeDesc.mFlip = true;

@@ -93,7 +93,7 @@ public class Creator_SneakyLink : StageCreator
             bladeDesc.mPos1.set(Game.mScreenX * 0.48f, Game.mScreenY * 0.93f);
             bladeDesc.mRot0 = 0.0f;
             bladeDesc.mRot1 = 0.27f;
-            bladeDesc.mLayer = (RenderLayer)RenderLayer.Layer3;
+            bladeDesc.mLayer = RenderLayer.Layer3;
             bladeDesc.mLockTime = 0.1f;
             bladeDesc.mMoveBackTime = 0.5f;
 
@@ -109,7 +109,7 @@ public class Creator_SneakyLink : StageCreator
             bladeDesc.mPos0.set(Game.mScreenX * 0.17f, Game.mScreenY * 1.5f);
             bladeDesc.mPos1.set(Game.mScreenX * 0.17f, Game.mScreenY * 1.33f);
             bladeDesc.mRot0 = bladeDesc.mRot1 = 0.0f;
-            bladeDesc.mLayer = (RenderLayer)RenderLayer.Layer4;
+            bladeDesc.mLayer = RenderLayer.Layer4;
             bladeDesc.mLockTime = 999999f;
             bladeDesc.mMoveBackTime = 1.5f;
             bladeDesc.mAuto = true;
@@ -126,7 +126,7 @@ public class Creator_SneakyLink : StageCreator
             bladeDesc.mPos0.set(Game.mScreenX * 0.83f, Game.mScreenY * 1.5f);
             bladeDesc.mPos1.set(Game.mScreenX * 0.83f, Game.mScreenY * 1.33f);
             bladeDesc.mRot0 = bladeDesc.mRot1 = 0.0f;
-            bladeDesc.mLayer = (RenderLayer)RenderLayer.Layer5;
+            bladeDesc.mLayer = RenderLayer.Layer5;
             bladeDesc.mLockTime = 999999f;
             bladeDesc.mMoveBackTime = 1.5f;
             bladeDesc.mFlip = true;

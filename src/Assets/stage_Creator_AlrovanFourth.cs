@@ -40,7 +40,7 @@ public class Creator_AlrovanFourth : StageCreator
 				bladeDesc.mRot1 = num;
 				bladeDesc.mLayer = (RenderLayer)(1 + i);
 				bladeDesc.mMoveBackTime = 2.7f;
-				bladeDesc.mLockTime = 0.8f + (float)i * 1.2f;
+				bladeDesc.mLockTime = 0.8f + i * 1.2f;
 				BladeGame.mBladeGame.createBlade(104 + i, BladeType.BoneKnife, bladeDesc);
 			}
 		}

@@ -113,8 +113,8 @@ public class Creator_AlrovanNineth : StageCreator
 			if (bladeDesc != null)
 			{
 				bladeDesc.mScale = 0.5f;
-				bladeDesc.mPos0 = new VectF(Game.mScreenX * -3.2f, Game.mScreenY * 0.08f + (float)i * 0.25f * Game.mScreenY);
-				bladeDesc.mPos1 = new VectF(Game.mScreenX * 8.2f, Game.mScreenY * 0.08f + (float)i * 0.25f * Game.mScreenY);
+				bladeDesc.mPos0 = new VectF(Game.mScreenX * -3.2f, Game.mScreenY * 0.08f + i * 0.25f * Game.mScreenY);
+				bladeDesc.mPos1 = new VectF(Game.mScreenX * 8.2f, Game.mScreenY * 0.08f + i * 0.25f * Game.mScreenY);
 				bladeDesc.mRot0 = -PIh;
 				bladeDesc.mRot1 = -PIh;
 				bladeDesc.mLayer = RenderLayer.Layer5;
@@ -127,8 +127,8 @@ public class Creator_AlrovanNineth : StageCreator
 			if (bladeDesc != null)
 			{
 				bladeDesc.mScale = 0.5f;
-				bladeDesc.mPos0 = new VectF(Game.mScreenX * 2.2f, Game.mScreenY * 0.205f + (float)j * 0.25f * Game.mScreenY);
-				bladeDesc.mPos1 = new VectF(Game.mScreenX * -10.2f, Game.mScreenY * 0.205f + (float)j * 0.25f * Game.mScreenY);
+				bladeDesc.mPos0 = new VectF(Game.mScreenX * 2.2f, Game.mScreenY * 0.205f + j * 0.25f * Game.mScreenY);
+				bladeDesc.mPos1 = new VectF(Game.mScreenX * -10.2f, Game.mScreenY * 0.205f + j * 0.25f * Game.mScreenY);
 				bladeDesc.mRot0 = PIh;
 				bladeDesc.mRot1 = PIh;
 				bladeDesc.mLayer = RenderLayer.Layer6;

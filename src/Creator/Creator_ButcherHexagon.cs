@@ -91,13 +91,13 @@ public class Creator_ButcherHexagon : StageCreator {
 				offPos.mY += 250.0f * Mathf.Sin( knifeAngleIter );
 				bladeDesc.mPos0.set( offPos );
 				bladeDesc.mPos1.set( bladeDesc.mPos0.mX + (-dist * Mathf.Cos( knifeAngleIter )), bladeDesc.mPos0.mY + (dist * Mathf.Sin( knifeAngleIter )) );
-				bladeDesc.mLayer = (RenderLayer)(RenderLayer.Layer2 + a);
-				bladeDesc.mLockTime = 12.0f - ((float)a * 1.75f);
+				bladeDesc.mLayer = RenderLayer.Layer2 + a;
+				bladeDesc.mLockTime = 12.0f - (a * 1.75f);
 				bladeDesc.mMoveBackTime = 2.0f;
 				BladeGame.mBladeGame.createBlade( 102 + a, BladeType.Cleaver, bladeDesc );
 			}
 
-			knifeAngleIter += (Mathf.PI * 2.0f) / (float)numKnives;
+			knifeAngleIter += (Mathf.PI * 2.0f) / numKnives;
 		}
 
 		StreamCreator.CloseCreatorStream();

@@ -74,7 +74,7 @@ public class Creator_DrillSlalom : StageCreator {
 				bladeDesc.mPos0.set( x, Game.mScreenY * y );
 				bladeDesc.mPos1.set( x, Game.mScreenY * y );
 				bladeDesc.mRot0 = bladeDesc.mRot1 = -90.0f * Mathf.PI / 180.0f;
-				bladeDesc.mLayer = (RenderLayer)(RenderLayer.Layer2 + (a * 2));
+				bladeDesc.mLayer = RenderLayer.Layer2 + (a * 2);
 				bladeDesc.mAuto = true;
 				BladeGame.mBladeGame.createBlade( 102 + (a * 2), BladeType.Drill, bladeDesc );
 			}
@@ -85,7 +85,7 @@ public class Creator_DrillSlalom : StageCreator {
 				bladeDesc.mPos0.set( x + 2.7f * Game.mScreenX, Game.mScreenY * y );
 				bladeDesc.mPos1.set( x + 2.7f * Game.mScreenX, Game.mScreenY * y );
 				bladeDesc.mRot0 = bladeDesc.mRot1 = +90.0f * Mathf.PI / 180.0f;
-				bladeDesc.mLayer = (RenderLayer)(RenderLayer.Layer2 + (a * 2) + 1);
+				bladeDesc.mLayer = RenderLayer.Layer2 + (a * 2) + 1;
 				bladeDesc.mAuto = true;
 				BladeGame.mBladeGame.createBlade( 102 + (a * 2) + 1, BladeType.Drill, bladeDesc );
 			}

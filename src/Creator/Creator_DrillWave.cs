@@ -100,10 +100,10 @@ public class Creator_DrillWave : StageCreator {
 			bladeDesc = new BladeDesc();
 			if ( bladeDesc != null ) {
 				bladeDesc.mScale = 0.9f;
-				bladeDesc.mPos0.set( -Game.mScreenX * 0.5f, Game.mScreenY * (0.12f + 0.19f * (float)a) );
-				bladeDesc.mPos1.set( -Game.mScreenX * 1.0f, Game.mScreenY * (0.12f + 0.19f * (float)a) );
+				bladeDesc.mPos0.set( -Game.mScreenX * 0.5f, Game.mScreenY * (0.12f + 0.19f * a) );
+				bladeDesc.mPos1.set( -Game.mScreenX * 1.0f, Game.mScreenY * (0.12f + 0.19f * a) );
 				bladeDesc.mRot0 = bladeDesc.mRot1 = -90.0f * Mathf.PI / 180.0f;
-				bladeDesc.mLayer = (RenderLayer)(RenderLayer.Layer2 + (2 * a));
+				bladeDesc.mLayer = RenderLayer.Layer2 + (2 * a);
 				bladeDesc.mLockTime = 0.01f;
 				bladeDesc.mMoveBackTime = 2.2f;
 				bladeDesc.mAuto = true;
@@ -113,10 +113,10 @@ public class Creator_DrillWave : StageCreator {
 			bladeDesc = new BladeDesc();
 			if ( bladeDesc != null ) {
 				bladeDesc.mScale = 0.9f;
-				bladeDesc.mPos0.set( Game.mScreenX * 2.0f, Game.mScreenY * (0.12f + 0.19f * (float)a) );
-				bladeDesc.mPos1.set( Game.mScreenX * 1.5f, Game.mScreenY * (0.12f + 0.19f * (float)a) );
+				bladeDesc.mPos0.set( Game.mScreenX * 2.0f, Game.mScreenY * (0.12f + 0.19f * a) );
+				bladeDesc.mPos1.set( Game.mScreenX * 1.5f, Game.mScreenY * (0.12f + 0.19f * a) );
 				bladeDesc.mRot0 = bladeDesc.mRot1 = 90.0f * Mathf.PI / 180.0f;
-				bladeDesc.mLayer = (RenderLayer)(RenderLayer.Layer2 + (2 * a));
+				bladeDesc.mLayer = RenderLayer.Layer2 + (2 * a);
 				bladeDesc.mLockTime = 0.01f;
 				bladeDesc.mMoveBackTime = 2.2f;
 				bladeDesc.mAuto = true;

@@ -230,7 +230,7 @@ public class Creator_DrillOperator2 : StageCreator
             fooBladeDesc.mPos1 = new VectF(Game.mScreenX * -0.6f, Game.mScreenY * 0.8f);
             fooBladeDesc.mRot0 = -(float)Math.PI/2.0f;
             fooBladeDesc.mRot0 = -(float)Math.PI/2.0f;
-            fooBladeDesc.mMoveBackTime = (float)8.0f;
+            fooBladeDesc.mMoveBackTime = 8.0f;
             fooBladeDesc.mLayer = RenderLayer.Layer6;
             BladeGame.mBladeGame.createBlade(102, BladeType.Drill, fooBladeDesc);
         }
@@ -243,7 +243,7 @@ public class Creator_DrillOperator2 : StageCreator
             fooBladeDesc.mPos1 = new VectF(Game.mScreenX * -0.6f, Game.mScreenY * 0.8f);
             fooBladeDesc.mRot0 = -(float)Math.PI/2.0f;
             fooBladeDesc.mRot0 = -(float)Math.PI/2.0f;
-            fooBladeDesc.mMoveBackTime = (float)8.0f;
+            fooBladeDesc.mMoveBackTime = 8.0f;
             fooBladeDesc.mLayer = RenderLayer.Layer5;
             BladeGame.mBladeGame.createBlade(103, BladeType.Drill, fooBladeDesc);
         }
@@ -256,7 +256,7 @@ public class Creator_DrillOperator2 : StageCreator
             fooBladeDesc.mPos1 = new VectF(Game.mScreenX * -0.6f, Game.mScreenY * 0.8f);
             fooBladeDesc.mRot0 = -(float)Math.PI/2.0f;
             fooBladeDesc.mRot0 = -(float)Math.PI/2.0f;
-            fooBladeDesc.mMoveBackTime = (float)8.0f;
+            fooBladeDesc.mMoveBackTime = 8.0f;
             fooBladeDesc.mLayer = RenderLayer.Layer4;
             BladeGame.mBladeGame.createBlade(104, BladeType.Drill, fooBladeDesc);
         }
@@ -269,7 +269,7 @@ public class Creator_DrillOperator2 : StageCreator
             fooBladeDesc.mPos1 = new VectF(Game.mScreenX * -1.6f, Game.mScreenY * 0.9f);
             fooBladeDesc.mRot0 = -(float)Math.PI/2.0f;
             fooBladeDesc.mRot0 = -(float)Math.PI/2.0f;
-            fooBladeDesc.mMoveBackTime = (float)8.0f;
+            fooBladeDesc.mMoveBackTime = 8.0f;
             fooBladeDesc.mLayer = RenderLayer.Layer2;
             BladeGame.mBladeGame.createBlade(105, BladeType.BoneKnife, fooBladeDesc);
         }

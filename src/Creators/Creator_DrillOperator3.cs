@@ -212,7 +212,7 @@ public class Creator_DrillOperator3 : StageCreator
             fooBladeDesc.mPos1 = new VectF(Game.mScreenX * 0.4f, Game.mScreenY * 1.1f);
             fooBladeDesc.mRot0 = (float)(18 / 180.0f * Math.PI);
             fooBladeDesc.mRot1 = (float)(-18 / 180.0f * Math.PI);
-            fooBladeDesc.mMoveBackTime = (float)8.0f;
+            fooBladeDesc.mMoveBackTime = 8.0f;
             fooBladeDesc.mLayer = RenderLayer.Layer5;
             BladeGame.mBladeGame.createBlade(102, BladeType.Drill, fooBladeDesc);
         }
@@ -225,7 +225,7 @@ public class Creator_DrillOperator3 : StageCreator
             fooBladeDesc.mPos1 = new VectF(Game.mScreenX * 0.6f, Game.mScreenY * 1.1f);
             fooBladeDesc.mRot0 = (float)(-18 / 180.0f * Math.PI);
             fooBladeDesc.mRot1 = (float)(18 / 180.0f * Math.PI);
-            fooBladeDesc.mMoveBackTime = (float)8.0f;
+            fooBladeDesc.mMoveBackTime = 8.0f;
             fooBladeDesc.mLayer = RenderLayer.Layer4;
             BladeGame.mBladeGame.createBlade(103, BladeType.Drill, fooBladeDesc);
         }
@@ -238,7 +238,7 @@ public class Creator_DrillOperator3 : StageCreator
             fooBladeDesc.mPos1 = new VectF(Game.mScreenX * 0.5f, Game.mScreenY * 0.0f);
             fooBladeDesc.mRot0 = (float)(160 / 180.0f * Math.PI);
             fooBladeDesc.mRot1 = (float)(8 / 7.0f * Math.PI);
-            fooBladeDesc.mMoveBackTime = (float)8.0f;
+            fooBladeDesc.mMoveBackTime = 8.0f;
             fooBladeDesc.mLayer = RenderLayer.Layer3;
             BladeGame.mBladeGame.createBlade(104, BladeType.Drill, fooBladeDesc);
         }
@@ -251,7 +251,7 @@ public class Creator_DrillOperator3 : StageCreator
             fooBladeDesc.mPos1 = new VectF(Game.mScreenX * -1.6f, Game.mScreenY * 0.9f);
             fooBladeDesc.mRot0 = -(float)Math.PI/2.0f;
             fooBladeDesc.mRot0 = -(float)Math.PI/2.0f;
-            fooBladeDesc.mMoveBackTime = (float)8.0f;
+            fooBladeDesc.mMoveBackTime = 8.0f;
             fooBladeDesc.mLayer = RenderLayer.Layer2;
             BladeGame.mBladeGame.createBlade(105, BladeType.BoneKnife, fooBladeDesc);
         }

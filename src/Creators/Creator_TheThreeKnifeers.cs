@@ -46,8 +46,8 @@ public class Creator_TheThreeKnifeers : StageCreator
             fooBladeDesc.mScale = 0.8f;
             fooBladeDesc.mPos0 = new VectF(Game.mScreenX * 0.1f, Game.mScreenY * 0.2f);
             fooBladeDesc.mPos1 = new VectF(Game.mScreenX * 0.1f, Game.mScreenY * 0.2f);
-            fooBladeDesc.mRot0 = (float)(-(float)Math.PI * 120 / 180.0f);
-            fooBladeDesc.mRot1 = (float)(-(float)Math.PI);
+            fooBladeDesc.mRot0 = -(float)Math.PI * 120 / 180.0f;
+            fooBladeDesc.mRot1 = -(float)Math.PI;
             fooBladeDesc.mLayer = RenderLayer.Layer2;
             fooBladeDesc.mMoveBackTime = 1.0f;
             BladeGame.mBladeGame.createBlade(101, BladeType.Base, fooBladeDesc);
@@ -59,8 +59,8 @@ public class Creator_TheThreeKnifeers : StageCreator
             fooBladeDesc.mScale = 0.74f;
             fooBladeDesc.mPos0 = new VectF(Game.mScreenX * 0.1f, Game.mScreenY * 0.8f);
             fooBladeDesc.mPos1 = new VectF(Game.mScreenX * 0.1f, Game.mScreenY * 0.8f);
-            fooBladeDesc.mRot0 = (float)(-(float)Math.PI * 15 / 180.0f);
-            fooBladeDesc.mRot1 = (float)(-(float)Math.PI * 60 / 180.0f);
+            fooBladeDesc.mRot0 = -(float)Math.PI * 15 / 180.0f;
+            fooBladeDesc.mRot1 = -(float)Math.PI * 60 / 180.0f;
             fooBladeDesc.mLayer = RenderLayer.Layer3;
             fooBladeDesc.mMoveBackTime = 1.0f;
             BladeGame.mBladeGame.createBlade(102, BladeType.BoneKnife, fooBladeDesc);
@@ -72,8 +72,8 @@ public class Creator_TheThreeKnifeers : StageCreator
             fooBladeDesc.mScale = 0.8f;
             fooBladeDesc.mPos0 = new VectF(Game.mScreenX * 0.9f, Game.mScreenY * 0.5f);
             fooBladeDesc.mPos1 = new VectF(Game.mScreenX * 0.9f, Game.mScreenY * 0.5f);
-            fooBladeDesc.mRot0 = (float)(+(float)Math.PI * 108 / 180.0f);
-            fooBladeDesc.mRot1 = (float)(+(float)Math.PI * 60 / 180.0f);
+            fooBladeDesc.mRot0 = +(float)Math.PI * 108 / 180.0f;
+            fooBladeDesc.mRot1 = +(float)Math.PI * 60 / 180.0f;
             fooBladeDesc.mLayer = RenderLayer.Layer4;
             fooBladeDesc.mMoveBackTime = 1.0f;
             BladeGame.mBladeGame.createBlade(103, BladeType.Base, fooBladeDesc);

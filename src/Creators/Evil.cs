@@ -83,7 +83,7 @@ public class Creator_Evil : StageCreator
             fooBladeDesc.mScale = 0.72f;
             fooBladeDesc.mPos0 = new VectF(Game.mScreenX * 0.08f, Game.mScreenY * 0.9f);
             fooBladeDesc.mPos1 = new VectF(Game.mScreenX * 0.08f, Game.mScreenY * 0.9f);
-            fooBladeDesc.mRot0 = (float)(-(float)Math.PI / 2);
+            fooBladeDesc.mRot0 = -(float)Math.PI / 2;
             fooBladeDesc.mRot1 = 0;
             fooBladeDesc.mLayer = RenderLayer.Layer5;
             fooBladeDesc.mMoveBackTime = (float)5.5;
@@ -125,8 +125,8 @@ public class Creator_Evil : StageCreator
             fooBladeDesc.mScale = 0.7f;
             fooBladeDesc.mPos0 = new VectF(Game.mScreenX * 0.08f, Game.mScreenY * 0.12f);
             fooBladeDesc.mPos1 = new VectF(Game.mScreenX * -0.52f, Game.mScreenY * 0.12f);
-            fooBladeDesc.mRot0 = (float)(-(float)Math.PI / 2);
-            fooBladeDesc.mRot1 = (float)(-(float)Math.PI / 2);
+            fooBladeDesc.mRot0 = -(float)Math.PI / 2;
+            fooBladeDesc.mRot1 = -(float)Math.PI / 2;
             fooBladeDesc.mLayer = RenderLayer.Layer7;
             fooBladeDesc.mMoveBackTime = (float)5.5;
             fooBladeDesc.mFlip = true;

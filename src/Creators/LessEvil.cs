@@ -69,10 +69,10 @@ public class Creator_LessEvil : StageCreator
             fooBladeDesc.mScale = 0.74f;
             fooBladeDesc.mPos0 = new VectF(Game.mScreenX * -0.02f, Game.mScreenY * 0.82f);
             fooBladeDesc.mPos1 = new VectF(Game.mScreenX * -0.02f, Game.mScreenY * 0.82f);
-            fooBladeDesc.mRot0 = (float)(-(float)Math.PI / 2);
+            fooBladeDesc.mRot0 = -(float)Math.PI / 2;
             fooBladeDesc.mRot1 = (float)(0 / 180.0 * Math.PI);
             fooBladeDesc.mLayer = RenderLayer.Layer4;
-            fooBladeDesc.mMoveBackTime = (float)2;
+            fooBladeDesc.mMoveBackTime = 2;
             fooBladeDesc.mFlip = true;
             BladeGame.mBladeGame.createBlade(101, BladeType.Drill, fooBladeDesc);
         }
@@ -83,10 +83,10 @@ public class Creator_LessEvil : StageCreator
             fooBladeDesc.mScale = 0.74f;
             fooBladeDesc.mPos0 = new VectF(Game.mScreenX * -0.02f, Game.mScreenY * 0.82f);
             fooBladeDesc.mPos1 = new VectF(Game.mScreenX * -0.02f, Game.mScreenY * 0.82f);
-            fooBladeDesc.mRot0 = (float)(-(float)Math.PI / 2);
+            fooBladeDesc.mRot0 = -(float)Math.PI / 2;
             fooBladeDesc.mRot1 = (float)(0 / 180.0 * Math.PI);
             fooBladeDesc.mLayer = RenderLayer.Layer3;
-            fooBladeDesc.mMoveBackTime = (float)2;
+            fooBladeDesc.mMoveBackTime = 2;
             fooBladeDesc.mFlip = true;
             BladeGame.mBladeGame.createBlade(102, BladeType.Drill, fooBladeDesc);
         }
@@ -100,7 +100,7 @@ public class Creator_LessEvil : StageCreator
             fooBladeDesc.mRot0 = (float)(180 / 180.0f * Math.PI);
             fooBladeDesc.mRot1 = (float)(270 / 180.0 * Math.PI);
             fooBladeDesc.mLayer = RenderLayer.Layer2;
-            fooBladeDesc.mMoveBackTime = (float)2;
+            fooBladeDesc.mMoveBackTime = 2;
             fooBladeDesc.mFlip = true;
             BladeGame.mBladeGame.createBlade(103, BladeType.Saw, fooBladeDesc);
         }
@@ -114,7 +114,7 @@ public class Creator_LessEvil : StageCreator
             fooBladeDesc.mRot0 = (float)(180 / 180.0f * Math.PI);
             fooBladeDesc.mRot1 = (float)(270 / 180.0 * Math.PI);
             fooBladeDesc.mLayer = RenderLayer.Layer1;
-            fooBladeDesc.mMoveBackTime = (float)2;
+            fooBladeDesc.mMoveBackTime = 2;
             fooBladeDesc.mFlip = true;
             BladeGame.mBladeGame.createBlade(104, BladeType.Saw, fooBladeDesc);
         }
@@ -125,8 +125,8 @@ public class Creator_LessEvil : StageCreator
             fooBladeDesc.mScale = 0.7f;
             fooBladeDesc.mPos0 = new VectF(Game.mScreenX * 0.08f, Game.mScreenY * 0.12f);
             fooBladeDesc.mPos1 = new VectF(Game.mScreenX * -0.52f, Game.mScreenY * 0.12f);
-            fooBladeDesc.mRot0 = (float)(-(float)Math.PI / 2);
-            fooBladeDesc.mRot1 = (float)(-(float)Math.PI / 2);
+            fooBladeDesc.mRot0 = -(float)Math.PI / 2;
+            fooBladeDesc.mRot1 = -(float)Math.PI / 2;
             fooBladeDesc.mLayer = RenderLayer.Layer7;
             fooBladeDesc.mMoveBackTime = (float)5.5;
             fooBladeDesc.mFlip = true;

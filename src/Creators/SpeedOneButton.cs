@@ -138,7 +138,7 @@ public class Creator_SpeedOneButton : StageCreator
             fooBladeDesc.mRot0 = (float)Math.PI;
             fooBladeDesc.mRot1 = (float)Math.PI;
             fooBladeDesc.mLayer = RenderLayer.Layer6;
-            fooBladeDesc.mMoveBackTime = (float)3;
+            fooBladeDesc.mMoveBackTime = 3;
             fooBladeDesc.mAuto = true;
             BladeGame.mBladeGame.createBlade(105, BladeType.Saw, fooBladeDesc);
         }
@@ -151,7 +151,7 @@ public class Creator_SpeedOneButton : StageCreator
             fooBladeDesc.mRot0 = 0;
             fooBladeDesc.mRot1 = 0;
             fooBladeDesc.mLayer = RenderLayer.Layer7;
-            fooBladeDesc.mMoveBackTime = (float)5.0f;
+            fooBladeDesc.mMoveBackTime = 5.0f;
             fooBladeDesc.mAuto = true;
             BladeGame.mBladeGame.createBlade(106, BladeType.Saw, fooBladeDesc);
         }

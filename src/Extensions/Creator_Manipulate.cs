@@ -124,7 +124,7 @@ public class Creator_Manipulate : StageCreator
             desc.mMoveBackTime = 4.0f;
             desc.mAuto = true;
 
-            BladeGame.mBladeGame.createBlade((ushort)109, BladeType.Cleaver, desc);
+            BladeGame.mBladeGame.createBlade(109, BladeType.Cleaver, desc);
         }
 
         // up side

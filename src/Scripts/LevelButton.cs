@@ -21,7 +21,7 @@ public class LevelButton : MonoBehaviour
 
     public void InstLevelManager()
     {
-        GameObject levelManager = Instantiate(levelManagerPrefab, transform.position, Quaternion.identity, transform) as GameObject;
+        GameObject levelManager = Instantiate(levelManagerPrefab, transform.position, Quaternion.identity, transform);
         ReplayManager replayMan = levelManager.GetComponent<ReplayManager>();
 
         Game.mGame.mWWWConnection.GetReplayTopTen(levelName, false, replayMan.TopTenLevel); // Already load up the Ten Best Players

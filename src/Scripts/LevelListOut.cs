@@ -45,7 +45,7 @@ public class LevelListOut : MonoBehaviour
             int id = i;//Closure t problem
 
             //Creating a new Free-level template for a Free-Level
-            GameObject levelPre = Instantiate(levelFreeTemplate, levelParent.transform,false) as GameObject; 
+            GameObject levelPre = Instantiate(levelFreeTemplate, levelParent.transform,false); 
             //Get its levelButton script
             LevelButton levelButton = levelPre.GetComponent<LevelButton>();
 

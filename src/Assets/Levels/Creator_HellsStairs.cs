@@ -107,7 +107,7 @@ public class Creator_HellsStairs : StageCreator
                 BD.mLockTime = 0.5f;
                 BD.mMoveBackTime = 0.4f;
                 BD.mAuto = true;
-                BladeGame.mBladeGame.createBlade((ushort)(109), BladeType.TacticalKnife, BD);
+                BladeGame.mBladeGame.createBlade(109, BladeType.TacticalKnife, BD);
             }
         }
 

@@ -224,7 +224,7 @@ public class Blade : Base
 		this.mBackTurn = 0.0;
 		this.mV = new VectF(0f, 0f);
 		this.mOutCnt = 0;
-		this.mLinkedTo = (ushort)0;
+		this.mLinkedTo = 0;
 		this.mInverseLink = false;
 		this.mDoReplace = 0;
 		this.mGOCnt = 0;
@@ -245,7 +245,7 @@ public class Blade : Base
 		this.mRetMove = false;
 		this.mPosMul = 1f;
 		this.mRotMul = 1f;
-		this.mJustRotLinkId = (ushort)0;
+		this.mJustRotLinkId = 0;
 		this.mJustRotLinkMul = 0f;
 		this.mMoveBackMul = 1f;
 		this.mBackStepMul = 1f;
@@ -262,7 +262,7 @@ public class Blade : Base
 
 	private double GetRot1()
 	{
-		double result = this.mRot0 + (this.mRot1 - this.mRot0) * (double)this.mRotMul;
+		double result = this.mRot0 + (this.mRot1 - this.mRot0) * this.mRotMul;
 		return result;
 	}
 
@@ -322,7 +322,7 @@ public class Blade : Base
 		}
 		if (this.mUntouchable && aInput.mLayer <= (int)this.mLayer)
 		{
-			VectF vectF = new VectF((float)aInput.mIPosX, (float)aInput.mIPosY);
+			VectF vectF = new VectF(aInput.mIPosX, aInput.mIPosY);
 			if (this.mExclGroup.isIn(vectF))
 			{
 				VectF aNormalF = new VectF(0f, 1f);
@@ -337,7 +337,7 @@ public class Blade : Base
 			{
 				if (aInput.mOwner == 0 || aInput.mLayer <= (int)this.mLayer)
 				{
-					VectF vectF = new VectF((float)aInput.mIPosX, (float)aInput.mIPosY);
+					VectF vectF = new VectF(aInput.mIPosX, aInput.mIPosY);
 					if (this.mExclGroup.isIn(vectF))
 					{
 						aInput.mOwner = this.mControlData.mId;
@@ -353,7 +353,7 @@ public class Blade : Base
 			{
 				if (aInput.mOwner == 0)
 				{
-					VectF vectF = new VectF((float)aInput.mIPosX, (float)aInput.mIPosY);
+					VectF vectF = new VectF(aInput.mIPosX, aInput.mIPosY);
 					if (this.mExclGroup.isIn(vectF) && (this.mCanMove || this.mCanRot) && this.mLinkedTo <= 0)
 					{
 						this.mOutCnt = 0;
@@ -361,8 +361,8 @@ public class Blade : Base
 						aInput.mLayer = (int)this.mLayer;
 						this.mState = BladeState.Controlled;
 						this.mControlledCnt = 2;
-						aInput.mOX = (float)aInput.mIPosX;
-						aInput.mOY = (float)aInput.mIPosY;
+						aInput.mOX = aInput.mIPosX;
+						aInput.mOY = aInput.mIPosY;
 						this.mOwnedInput++;
 						this.mMyInput++;
 						this.setEvent(ControlEvent.TOUCHED);
@@ -375,14 +375,14 @@ public class Blade : Base
 			{
 				if (aInput.mOwner == this.mControlData.mId)
 				{
-					VectF a = new VectF((float)aInput.mIPosX, (float)aInput.mIPosY);
+					VectF a = new VectF(aInput.mIPosX, aInput.mIPosY);
 					this.mControlledCnt = 2;
-					VectF aMov = new VectF((float)aInput.mIPosX - aInput.mOX, (float)aInput.mIPosY - aInput.mOY);
+					VectF aMov = new VectF(aInput.mIPosX - aInput.mOX, aInput.mIPosY - aInput.mOY);
 					if (aMov.getLen() > 1.75f)
 					{
 						this.moveMe(aMov, new VectF(aInput.mOX, aInput.mOY));
-						aInput.mOX = (float)aInput.mIPosX;
-						aInput.mOY = (float)aInput.mIPosY;
+						aInput.mOX = aInput.mIPosX;
+						aInput.mOY = aInput.mIPosY;
 					}
 					if (this.mExclGroup.isIn(a))
 					{
@@ -397,7 +397,7 @@ public class Blade : Base
 				}
 				else if (aInput.mOwner == 0)
 				{
-					VectF vectF = new VectF((float)aInput.mIPosX, (float)aInput.mIPosY);
+					VectF vectF = new VectF(aInput.mIPosX, aInput.mIPosY);
 					if (this.mExclGroup.isIn(vectF))
 					{
 						this.mControlledCnt = 2;
@@ -410,7 +410,7 @@ public class Blade : Base
 			{
 				if (aInput.mOwner == 0)
 				{
-					VectF vectF = new VectF((float)aInput.mIPosX, (float)aInput.mIPosY);
+					VectF vectF = new VectF(aInput.mIPosX, aInput.mIPosY);
 					if (this.mExclGroup.isIn(vectF))
 					{
 						aInput.mOwner = this.mControlData.mId;
@@ -420,7 +420,7 @@ public class Blade : Base
 				}
 				else if (aInput.mOwner == this.mControlData.mId)
 				{
-					VectF vectF = new VectF((float)aInput.mIPosX, (float)aInput.mIPosY);
+					VectF vectF = new VectF(aInput.mIPosX, aInput.mIPosY);
 					if (this.mExclGroup.isIn(vectF))
 					{
 						this.mControlledCnt = 2;
@@ -430,7 +430,7 @@ public class Blade : Base
 		}
 		else
 		{
-			VectF vectF = new VectF((float)aInput.mIPosX, (float)aInput.mIPosY);
+			VectF vectF = new VectF(aInput.mIPosX, aInput.mIPosY);
 			if (this.mExclGroup.isIn(vectF))
 			{
 				if (aInput.mOwner == 0)
@@ -525,7 +525,7 @@ public class Blade : Base
 					this.mOffsetTimeX = 1f;
 					this.mDoOffset &= -2;
 				}
-				float num = (float)this.mOffsetX * this.mOffsetTimeX;
+				float num = this.mOffsetX * this.mOffsetTimeX;
 				this.mPivotOffsetX += num - this.mPrevOX;
 				this.mPrevOX = num;
 				if (this.mPivotXLinkedTo <= 0)
@@ -542,7 +542,7 @@ public class Blade : Base
 					{
 						this.mDoOffset |= 1;
 						this.mOffsetX = this.mNextXDoOffset >> 8;
-						this.mOffsetVX = (float)(this.mNextXDoOffset & 254) / 64f;
+						this.mOffsetVX = (this.mNextXDoOffset & 254) / 64f;
 						if ((this.mNextXDoOffset & 1) != 0)
 						{
 							this.mOffsetX *= -1;
@@ -561,7 +561,7 @@ public class Blade : Base
 					this.mOffsetTimeY = 1f;
 					this.mDoOffset &= -3;
 				}
-				float num2 = (float)this.mOffsetY * this.mOffsetTimeY;
+				float num2 = this.mOffsetY * this.mOffsetTimeY;
 				this.mPivotOffsetY += num2 - this.mPrevOY;
 				this.mPrevOY = num2;
 				if (this.mPivotYLinkedTo <= 0)
@@ -643,28 +643,28 @@ public class Blade : Base
 		}
 		if (this.mPivotXLinkedTo > 0)
 		{
-			Blade blade = BladeGame.mBladeGame.getBlade((int)this.mPivotXLinkedTo);
+			Blade blade = BladeGame.mBladeGame.getBlade(this.mPivotXLinkedTo);
 			if (blade != null)
 			{
 				float linkPercent = this.getLinkPercent(blade);
 				if (this.mPrevPivotXLinkPercent != linkPercent)
 				{
 					this.mPrevPivotXLinkPercent = linkPercent;
-					this.mPivot.mX = this.mBasePivot.mX + this.mPivotOffsetX + (float)this.mPivotXLink * linkPercent;
+					this.mPivot.mX = this.mBasePivot.mX + this.mPivotOffsetX + this.mPivotXLink * linkPercent;
 					flag = true;
 				}
 			}
 		}
 		if (this.mPivotYLinkedTo > 0)
 		{
-			Blade blade = BladeGame.mBladeGame.getBlade((int)this.mPivotYLinkedTo);
+			Blade blade = BladeGame.mBladeGame.getBlade(this.mPivotYLinkedTo);
 			if (blade != null)
 			{
 				float linkPercent = this.getLinkPercent(blade);
 				if (this.mPrevPivotYLinkPercent != linkPercent)
 				{
 					this.mPrevPivotYLinkPercent = linkPercent;
-					this.mPivot.mY = this.mBasePivot.mY + this.mPivotOffsetY + (float)this.mPivotYLink * linkPercent;
+					this.mPivot.mY = this.mBasePivot.mY + this.mPivotOffsetY + this.mPivotYLink * linkPercent;
 					flag = true;
 				}
 			}
@@ -685,14 +685,14 @@ public class Blade : Base
 				float num3 = this.mJustRot;
 				if (this.mJustRotLinkId > 0)
 				{
-					Blade blade2 = BladeGame.mBladeGame.getBlade((int)this.mJustRotLinkId);
+					Blade blade2 = BladeGame.mBladeGame.getBlade(this.mJustRotLinkId);
 					if (blade2 != null)
 					{
 						float linkPercent2 = this.getLinkPercent(blade2);
 						num3 += this.mJustRot * this.mJustRotLinkMul * linkPercent2;
 					}
 				}
-				this.mRot0 += (double)num3;
+				this.mRot0 += num3;
 				if (this.mJustRotSector > 0f)
 				{
 					this.mJustRotSum += UnityEngine.Mathf.Abs(num3);
@@ -701,11 +701,11 @@ public class Blade : Base
 						float num4 = this.mJustRotSum - this.mJustRotSector;
 						if (this.mJustRot > 0f)
 						{
-							this.mRot0 -= (double)num4;
+							this.mRot0 -= num4;
 						}
 						else
 						{
-							this.mRot0 += (double)num4;
+							this.mRot0 += num4;
 						}
 						this.mJustRotPaused = true;
 						this.mJustRotSum = 0f;
@@ -734,7 +734,7 @@ public class Blade : Base
 		}
 		if (this.mLinkedTo > 0)
 		{
-			Blade blade3 = BladeGame.mBladeGame.getBlade((int)this.mLinkedTo);
+			Blade blade3 = BladeGame.mBladeGame.getBlade(this.mLinkedTo);
 			if (blade3 != null)
 			{
 				float linkPercent3 = this.getLinkPercent(blade3);
@@ -836,21 +836,21 @@ public class Blade : Base
 		rotatedPoint.mY += this.mPos.mY;
 		VectF rotatedPoint2 = this.getRotatedPoint(new VectF
 		{
-			mX = ((float)this.mSprite.mWidth - this.mPivot.mX) * this.mSprite.mScaleX,
-			mY = ((float)this.mSprite.mHeight - this.mPivot.mY) * this.mSprite.mScaleY
+			mX = (this.mSprite.mWidth - this.mPivot.mX) * this.mSprite.mScaleX,
+			mY = (this.mSprite.mHeight - this.mPivot.mY) * this.mSprite.mScaleY
 		}, aSA, aCA);
 		rotatedPoint2.mX += this.mPos.mX;
 		rotatedPoint2.mY += this.mPos.mY;
 		VectF rotatedPoint3 = this.getRotatedPoint(new VectF
 		{
 			mX = -this.mPivot.mX * this.mSprite.mScaleY,
-			mY = ((float)this.mSprite.mHeight - this.mPivot.mY) * this.mSprite.mScaleY
+			mY = (this.mSprite.mHeight - this.mPivot.mY) * this.mSprite.mScaleY
 		}, aSA, aCA);
 		rotatedPoint3.mX += this.mPos.mX;
 		rotatedPoint3.mY += this.mPos.mY;
 		VectF rotatedPoint4 = this.getRotatedPoint(new VectF
 		{
-			mX = ((float)this.mSprite.mWidth - this.mPivot.mX) * this.mSprite.mScaleX,
+			mX = (this.mSprite.mWidth - this.mPivot.mX) * this.mSprite.mScaleX,
 			mY = -this.mPivot.mY * this.mSprite.mScaleY
 		}, aSA, aCA);
 		rotatedPoint4.mX += this.mPos.mX;
@@ -982,7 +982,7 @@ public class Blade : Base
 			this.mInverseLink = true;
 			break;
 		case ControlEvent.UNLINK:
-			this.mLinkedTo = (ushort)0;
+			this.mLinkedTo = 0;
 			break;
 		case ControlEvent.X:
 			this.mPivot.mX = aControlData.mValue;
@@ -1135,7 +1135,7 @@ public class Blade : Base
 		{
 			int num4 = (int)UnityEngine.Mathf.Round(aControlData.mValue);
 			this.mJustRotLinkId = (ushort)(num4 >> 10);
-			this.mJustRotLinkMul = (float)(num4 & 1022) / 341f;
+			this.mJustRotLinkMul = (num4 & 1022) / 341f;
 			if ((num4 & 1) != 0)
 			{
 				this.mJustRotLinkMul *= -1f;
@@ -1188,7 +1188,7 @@ public class Blade : Base
 			{
 				text += ",";
 			}
-			this.mSPrevY = (float)this.mPos.mY;
+			this.mSPrevY = this.mPos.mY;
 			text = string.Concat(new object[]
 			{
 				text,
@@ -1387,7 +1387,7 @@ public class Blade : Base
 		int num = this.bladeOriginalWidth[(int)aType * 2];
 		if (num > 0)
 		{
-			sprite.setBaseScale((float)num / (float)sprite.getWidth(), 1f);
+			sprite.setBaseScale(num / (float)sprite.getWidth(), 1f);
 		}
 		return sprite;
 	}
@@ -1399,7 +1399,7 @@ public class Blade : Base
 		int num = this.bladeOriginalWidth[(int)aType * 2 + 1];
 		if (num > 0)
 		{
-			sprite.setBaseScale((float)num / (float)sprite.getWidth(), 1f);
+			sprite.setBaseScale(num / (float)sprite.getWidth(), 1f);
 		}
 		return sprite;
 	}
@@ -1702,7 +1702,7 @@ public class Blade : Base
 		if (this.mCanRot)
 		{
 			this.mBackTurn = this.angleDist(this.mRot0, this.GetRot1());
-			this.mBackTurn *= (double)Game.DT / (double)this.GetMoveBackTime();
+			this.mBackTurn *= Game.DT / (double)this.GetMoveBackTime();
 			double a = this.angleDist(this.mRot0, this.GetRot1());
 			double num = this.angleDist(this.mRot0, this.mRot);
 			if (UnityEngine.Mathf.Abs((float)num) > 0.001f)
@@ -1776,7 +1776,7 @@ public class Blade : Base
 		if (this.mCanRot)
 		{
 			this.mBackTurn = this.angleDist(this.GetRot1(), this.mRot0);
-			this.mBackTurn *= (double)Game.DT / (double)this.GetMoveBackTime();
+			this.mBackTurn *= Game.DT / (double)this.GetMoveBackTime();
 			double a = this.angleDist(this.GetRot1(), this.mRot0);
 			double num = this.angleDist(this.GetRot1(), this.mRot);
 			if (UnityEngine.Mathf.Abs((float)num) > 0.001)
@@ -1866,8 +1866,8 @@ public class Blade : Base
 					InputData inputData = Game.mGame.mInput[i];
 					if (inputData.mOwner == 0 || inputData.mLayer < (int)this.mLayer || inputData.mOwner == this.mControlData.mId)
 					{
-						VectF vectF = new VectF((float)inputData.mIPosX, (float)inputData.mIPosY);
-						VectF vectF2 = new VectF((float)inputData.mIPrevPosX, (float)inputData.mIPrevPosY);
+						VectF vectF = new VectF(inputData.mIPosX, inputData.mIPosY);
+						VectF vectF2 = new VectF(inputData.mIPrevPosX, inputData.mIPrevPosY);
 						finger.set(vectF, vectF2, 15f);
 						ExcludeResult excludeResult = new ExcludeResult();
 						if (this.mExclGroup.exclude(finger, excludeResult))
@@ -1934,7 +1934,7 @@ public class Blade : Base
 		if (this.mSprite != null)
 		{
 			float num = -(this.mPivot.mX - (float)this.mSprite.getWidth() * 0.5f) / this.mSprite.mBaseScaleX;
-			float num2 = this.mPivot.mY - (float)this.mSprite.mHeight * 0.5f;
+			float num2 = this.mPivot.mY - this.mSprite.mHeight * 0.5f;
 			this.mSprite.setOffset(num, num2);
 			if (this.mSpriteShadow != null)
 			{
@@ -1957,8 +1957,8 @@ public class Blade : Base
 		if (aX)
 		{
 			this.mDoReplace |= 1;
-			this.mReposX = (float)(num >> 8);
-			this.mReposVX = (float)(num & 254) / 64f;
+			this.mReposX = num >> 8;
+			this.mReposVX = (num & 254) / 64f;
 			if ((num & 1) != 0)
 			{
 				this.mReposX *= -1f;
@@ -1968,8 +1968,8 @@ public class Blade : Base
 		else
 		{
 			this.mDoReplace |= 2;
-			this.mReposY = (float)(num >> 8);
-			this.mReposVY = (float)(num & 254) / 64f;
+			this.mReposY = num >> 8;
+			this.mReposVY = (num & 254) / 64f;
 			if ((num & 1) != 0)
 			{
 				this.mReposY *= -1f;
@@ -2000,7 +2000,7 @@ public class Blade : Base
 			{
 				this.mDoOffset |= 1;
 				this.mOffsetX = num >> 8;
-				this.mOffsetVX = (float)(num & 254) / 64f;
+				this.mOffsetVX = (num & 254) / 64f;
 				if ((num & 1) != 0)
 				{
 					this.mOffsetX *= -1;
@@ -2017,7 +2017,7 @@ public class Blade : Base
 		{
 			this.mDoOffset |= 2;
 			this.mOffsetY = num >> 8;
-			this.mOffsetVY = (float)(num & 254) / 64f;
+			this.mOffsetVY = (num & 254) / 64f;
 			if ((num & 1) != 0)
 			{
 				this.mOffsetY *= -1;

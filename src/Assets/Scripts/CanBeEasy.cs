@@ -99,7 +99,7 @@ public class Creator_CanBeEasy : StageCreator
 			dsp.mScale = 1.1f;
 			dsp.mPos0 = new VectF (Game.mScreenX  * 0.91f, Game.mScreenY  * 1.05f);
 			dsp.mPos1 = new VectF (Game.mScreenX  * 0.91f, Game.mScreenY  * 1.95f);
-			dsp.mRot0 = (float) 0f;
+			dsp.mRot0 = 0f;
 			dsp.mRot1 = dsp.mRot0;
 			dsp.mLayer = RenderLayer.Layer1;
 			dsp.mMoveBackTime = 36f;

@@ -36,21 +36,21 @@ public class Creator_ButcherRoulette : StageCreator
 
         int[] lPer0 = 
         {
-            (int)1,(int)1,(int)0,(ushort)109,(byte)26,(ushort)1024,
-            (int)1,(int)1,(int)0,(ushort)108,(byte)26,(ushort)1024,
-            (int)1,(int)1,(int)0,(ushort)107,(byte)26,(ushort)1024,
+            1,1,0,109,26,1024,
+            1,1,0,108,26,1024,
+            1,1,0,107,26,1024,
         
-            (int)1,(int)1,(int)0,(ushort)11,(byte)3,(ushort)0,	//Button pressed, open blocks
-            (int)1,(int)1,(int)0,(ushort)12,(byte)3,(ushort)0,
-            (int)1,(int)1,(int)0,(ushort)13,(byte)3,(ushort)0,
+            1,1,0,11,3,0,	//Button pressed, open blocks
+            1,1,0,12,3,0,
+            1,1,0,13,3,0,
         
-            (int)1,(int)1,(int)0,(ushort)109,(byte)33,(int)230505,//Arc death
-            (int)1,(int)1,(int)0,(ushort)108,(byte)33,(int)230504,
-            (int)1,(int)1,(int)0,(ushort)107,(byte)33,(int)230503,
+            1,1,0,109,33,230505,//Arc death
+            1,1,0,108,33,230504,
+            1,1,0,107,33,230503,
 
-            (int)105,(int)17,(int)0,(ushort)13,(byte)3,(ushort)1,
-            (int)104,(int)17,(int)0,(ushort)11,(byte)3,(ushort)1,
-            (int)103,(int)17,(int)0,(ushort)12,(byte)3,(ushort)1
+            105,17,0,13,3,1,
+            104,17,0,11,3,1,
+            103,17,0,12,3,1
         };
 
         RouteManager.mRouteManager.loadRuleTableL(lPer0.Length / 6,

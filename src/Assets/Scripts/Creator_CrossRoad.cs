@@ -36,48 +36,48 @@ public class Creator_CrossRoad : StageCreator
 
         int[] lPer0 = 
         {
-            (int)1,(int)1,(int)0,(ushort)50,(byte)25,(ushort)10,
-            (int)1,(int)1,(int)0,(ushort)51,(byte)25,(ushort)50,
-            (int)1,(int)1,(int)0,(ushort)52,(byte)25,(ushort)30,
-            (int)1,(int)1,(int)0,(ushort)53,(byte)25,(ushort)70,
+            1,1,0,50,25,10,
+            1,1,0,51,25,50,
+            1,1,0,52,25,30,
+            1,1,0,53,25,70,
         
-            (int)1,(int)1,(int)0,(ushort)11,(byte)3,(ushort)0,	//Button pressed
-            (int)1,(int)1,(int)0,(ushort)12,(byte)3,(ushort)0,	
-            (int)1,(int)1,(int)0,(ushort)13,(byte)3,(ushort)0,	
-            (int)1,(int)1,(int)0,(ushort)14,(byte)3,(ushort)0,	
-            (int)1,(int)1,(int)0,(ushort)15,(byte)3,(ushort)0,	
-            (int)1,(int)1,(int)0,(ushort)16,(byte)3,(ushort)0,	
-            (int)1,(int)1,(int)0,(ushort)17,(byte)3,(ushort)0,
-            (int)1,(int)1,(int)0,(ushort)18,(byte)3,(ushort)0,
+            1,1,0,11,3,0,	//Button pressed
+            1,1,0,12,3,0,	
+            1,1,0,13,3,0,	
+            1,1,0,14,3,0,	
+            1,1,0,15,3,0,	
+            1,1,0,16,3,0,	
+            1,1,0,17,3,0,
+            1,1,0,18,3,0,
         
-            (int)1,(int)1,(int)0,(ushort)55,(byte)3,(ushort)2,	//To close
+            1,1,0,55,3,2,	//To close
         
-            (int)50,(int)4,(int)0,(ushort)101,(byte)19,(ushort)0,	//Time out
-            (int)51,(int)4,(int)0,(ushort)103,(byte)19,(ushort)0,	
-            (int)52,(int)4,(int)0,(ushort)105,(byte)19,(ushort)0,	
-            (int)53,(int)4,(int)0,(ushort)107,(byte)19,(ushort)0,
+            50,4,0,101,19,0,	//Time out
+            51,4,0,103,19,0,	
+            52,4,0,105,19,0,	
+            53,4,0,107,19,0,
         
-            (int)101,(int)4,(int)0,(ushort)101,(byte)31,(ushort)0,	//Bottom Left behind Right
-            (ushort)101,(byte)13,(ushort)0,
-            (ushort)101,(byte)19,(ushort)0,	
-            (int)103,(int)4,(int)0,(ushort)103,(byte)31,(ushort)0,	//Bottom Right behind Back
-            (ushort)103,(byte)13,(ushort)0,
-            (ushort)103,(byte)19,(ushort)0,	
-            (int)105,(int)4,(int)0,(ushort)105,(byte)31,(ushort)0,	//Top Left behind Left
-            (ushort)105,(byte)13,(ushort)0,
-            (ushort)105,(byte)19,(ushort)0,	
-            (int)107,(int)4,(int)0,(ushort)107,(byte)31,(ushort)0,	//Top Right behind Front
-            (ushort)107,(byte)13,(ushort)0,
-            (ushort)107,(byte)19,(ushort)0,	
+            101,4,0,101,31,0,	//Bottom Left behind Right
+            101,13,0,
+            101,19,0,	
+            103,4,0,103,31,0,	//Bottom Right behind Back
+            103,13,0,
+            103,19,0,	
+            105,4,0,105,31,0,	//Top Left behind Left
+            105,13,0,
+            105,19,0,	
+            107,4,0,107,31,0,	//Top Right behind Front
+            107,13,0,
+            107,19,0,	
         
-            (int)55,(int)4,(int)0,(ushort)11,(byte)3,(ushort)1,		//Button pressed 1 time to open
-            (int)55,(int)4,(int)0,(ushort)12,(byte)3,(ushort)1,	
-            (int)55,(int)4,(int)0,(ushort)13,(byte)3,(ushort)1,		
-            (int)55,(int)4,(int)0,(ushort)14,(byte)3,(ushort)1,	
-            (int)55,(int)4,(int)0,(ushort)15,(byte)3,(ushort)1,	
-            (int)55,(int)4,(int)0,(ushort)16,(byte)3,(ushort)1,	
-            (int)55,(int)4,(int)0,(ushort)17,(byte)3,(ushort)1,
-            (int)55,(int)4,(int)0,(ushort)18,(byte)3,(ushort)1
+            55,4,0,11,3,1,		//Button pressed 1 time to open
+            55,4,0,12,3,1,	
+            55,4,0,13,3,1,		
+            55,4,0,14,3,1,	
+            55,4,0,15,3,1,	
+            55,4,0,16,3,1,	
+            55,4,0,17,3,1,
+            55,4,0,18,3,1
         };
 
         RouteManager.mRouteManager.loadRuleTableL(lPer0.Length / 6,

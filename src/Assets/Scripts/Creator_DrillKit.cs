@@ -34,20 +34,20 @@ public class Creator_DrillKit : StageCreator
 
         int[] lPer0 = 
         {
-            (int)1,(int)1,(int)0,(ushort)107,(byte)25,(ushort)350,
-            (int)1,(int)1,(int)0,(ushort)107,(byte)26,(ushort)1024,
-            (int)1,(int)1,(int)0,(ushort)108,(byte)25,(ushort)350,
-            (int)1,(int)1,(int)0,(ushort)108,(byte)26,(ushort)1024,
+            1,1,0,107,25,350,
+            1,1,0,107,26,1024,
+            1,1,0,108,25,350,
+            1,1,0,108,26,1024,
         
-            (int)1,(int)1,(int)0,(ushort)108,(byte)23,(ushort)107,		//Succeed blade
-            (int)1,(int)1,(int)0,(ushort)107,(byte)32,(int)89963,	//Arc Death
-            (int)1,(int)1,(int)0,(ushort)108,(byte)32,(int)89964,
-            (int)1,(int)1,(int)0,(ushort)102,(byte)27,(ushort)0,		//Pass, hide path
-            (int)1,(int)1,(int)0,(ushort)107,(byte)19,(ushort)0,		//Init, show Left Blade
-            (ushort)107,(byte)13,(ushort)0,
+            1,1,0,108,23,107,		//Succeed blade
+            1,1,0,107,32,89963,	//Arc Death
+            1,1,0,108,32,89964,
+            1,1,0,102,27,0,		//Pass, hide path
+            1,1,0,107,19,0,		//Init, show Left Blade
+            107,13,0,
 
-            (int)50,(int)25,(int)30,(ushort)50,(byte)4,(ushort)0,		//Every spin, flash in blade
-            (ushort)107,(byte)19,(ushort)0
+            50,25,30,50,4,0,		//Every spin, flash in blade
+            107,19,0
         };
 
         RouteManager.mRouteManager.loadRuleTableL(lPer0.Length / 6,

@@ -36,10 +36,10 @@ public class Creator_HardRun : StageCreator
 
         int[] lPer0 = 
         {
-            (int)1,(int)1,(int)0,(ushort)105,(byte)23,(ushort)103,
-            (int)1,(int)1,(int)0,(ushort)106,(byte)23,(ushort)103,
-            (int)1,(int)1,(int)0,(ushort)107,(byte)23,(ushort)103,
-            (int)1,(int)1,(int)0,(ushort)108,(byte)23,(ushort)103
+            1,1,0,105,23,103,
+            1,1,0,106,23,103,
+            1,1,0,107,23,103,
+            1,1,0,108,23,103
         };
 
         RouteManager.mRouteManager.loadRuleTableL(lPer0.Length / 6,

@@ -36,14 +36,14 @@ public class Creator_HashTag : StageCreator
 
         int[] lPer0 = 
         {
-            (int)1,(int)1,(int)0,(ushort)103,(byte)25,(ushort)700,
-            (int)1,(int)1,(int)0,(ushort)103,(byte)26,(ushort)1024,
-            (int)1,(int)1,(int)0,(ushort)104,(byte)25,(ushort)700,
-            (int)1,(int)1,(int)0,(ushort)104,(byte)26,(ushort)1024,
-            (int)1,(int)1,(int)0,(ushort)105,(byte)25,(ushort)700,
-            (int)1,(int)1,(int)0,(ushort)105,(byte)26,(ushort)1024,
-            (int)1,(int)1,(int)0,(ushort)106,(byte)25,(ushort)700,
-            (int)1,(int)1,(int)0,(ushort)106,(byte)26,(ushort)1024
+            1,1,0,103,25,700,
+            1,1,0,103,26,1024,
+            1,1,0,104,25,700,
+            1,1,0,104,26,1024,
+            1,1,0,105,25,700,
+            1,1,0,105,26,1024,
+            1,1,0,106,25,700,
+            1,1,0,106,26,1024
         };
 
         RouteManager.mRouteManager.loadRuleTableL(lPer0.Length / 6,

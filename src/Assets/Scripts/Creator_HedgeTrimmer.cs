@@ -36,53 +36,53 @@ public class Creator_HedgeTrimmer : StageCreator
 
         int[] lPer0 = 
         {
-            (int)1,(int)1,(int)0,(ushort)102,(byte)23,(ushort)110,
-            (int)1,(int)1,(int)0,(ushort)101,(byte)23,(ushort)110,
+            1,1,0,102,23,110,
+            1,1,0,101,23,110,
 
-            (int)1,(int)1,(int)0,(ushort)60,(byte)3,(ushort)1,
+            1,1,0,60,3,1,
             	
-            (int)1,(int)1,(int)0,(ushort)11,(byte)3,(ushort)0,	//Button pressed, open blocks
-            (int)1,(int)1,(int)0,(ushort)109,(byte)19,(ushort)0,
-            (int)1,(int)1,(int)0,(ushort)106,(byte)19,(ushort)0,	
+            1,1,0,11,3,0,	//Button pressed, open blocks
+            1,1,0,109,19,0,
+            1,1,0,106,19,0,	
         
-            (int)1,(int)1,(int)0,(ushort)50,(byte)25,(ushort)50,	//T1s,2s,3s,4s, to open
-            (int)1,(int)1,(int)0,(ushort)51,(byte)25,(ushort)100,
-            (int)1,(int)1,(int)0,(ushort)55,(byte)25,(ushort)50,
-            (int)1,(int)1,(int)0,(ushort)56,(byte)25,(ushort)100,
+            1,1,0,50,25,50,	//T1s,2s,3s,4s, to open
+            1,1,0,51,25,100,
+            1,1,0,55,25,50,
+            1,1,0,56,25,100,
         
-            (int)50,(int)4,(int)0,(ushort)108,(byte)19,(ushort)0,	//Time out, close
-            (int)51,(int)4,(int)0,(ushort)107,(byte)19,(ushort)0,
-            (int)55,(int)4,(int)0,(ushort)105,(byte)19,(ushort)0,
-            (int)56,(int)4,(int)0,(ushort)104,(byte)19,(ushort)0,
+            50,4,0,108,19,0,	//Time out, close
+            51,4,0,107,19,0,
+            55,4,0,105,19,0,
+            56,4,0,104,19,0,
 
-            (int)109,(int)4,(int)0,(ushort)109,(byte)31,(ushort)0,	//Bottom Right to move behind R
-            (ushort)109,(byte)13,(ushort)0,
-            (ushort)109,(byte)19,(ushort)0,
-            (int)108,(int)4,(int)0,(ushort)108,(byte)31,(ushort)0,	//Top Right to move behind T
-            (ushort)108,(byte)13,(ushort)0,
-            (ushort)108,(byte)19,(ushort)0,
-            (int)107,(int)4,(int)0,(ushort)107,(byte)31,(ushort)0,	//Bottom Left  to move behind L
-            (ushort)107,(byte)13,(ushort)0,
-            (ushort)107,(byte)19,(ushort)0,
-            (int)106,(int)4,(int)0,(ushort)106,(byte)31,(ushort)0,	//Top Left to move behind L
-            (ushort)106,(byte)13,(ushort)0,
-            (ushort)106,(byte)19,(ushort)0,
-            (int)105,(int)4,(int)0,(ushort)105,(byte)31,(ushort)0,	//Bottom Right to move behind R
-            (ushort)105,(byte)13,(ushort)0,
-            (ushort)105,(byte)19,(ushort)0,
-            (int)104,(int)4,(int)0,(ushort)104,(byte)31,(ushort)0,	//Top Right to move behind T
-            (ushort)104,(byte)13,(ushort)0,
-            (ushort)104,(byte)19,(ushort)0,
+            109,4,0,109,31,0,	//Bottom Right to move behind R
+            109,13,0,
+            109,19,0,
+            108,4,0,108,31,0,	//Top Right to move behind T
+            108,13,0,
+            108,19,0,
+            107,4,0,107,31,0,	//Bottom Left  to move behind L
+            107,13,0,
+            107,19,0,
+            106,4,0,106,31,0,	//Top Left to move behind L
+            106,13,0,
+            106,19,0,
+            105,4,0,105,31,0,	//Bottom Right to move behind R
+            105,13,0,
+            105,19,0,
+            104,4,0,104,31,0,	//Top Right to move behind T
+            104,13,0,
+            104,19,0,
 
-            (int)102,(int)17,(int)0,(ushort)20,(byte)5,(ushort)0,		//(Re)set Counter to 0
-            (int)102,(int)4,(int)0,(ushort)20,(byte)6,(ushort)0,
-            (int)101,(int)17,(int)0,(ushort)20,(byte)5,(ushort)0,		//(Re)set Counter to 0
-            (int)101,(int)4,(int)0,(ushort)20,(byte)6,(ushort)0,
+            102,17,0,20,5,0,		//(Re)set Counter to 0
+            102,4,0,20,6,0,
+            101,17,0,20,5,0,		//(Re)set Counter to 0
+            101,4,0,20,6,0,
 
-            (int)20,(int)14,(int)2,(ushort)11,(byte)3,(ushort)1,		//Switch to Open state if 2s is over 
+            20,14,2,11,3,1,		//Switch to Open state if 2s is over 
 
-            (int)60,(int)4,(int)0,(ushort)102,(byte)23,(ushort)0,
-            (int)60,(int)4,(int)0,(ushort)101,(byte)23,(ushort)0
+            60,4,0,102,23,0,
+            60,4,0,101,23,0
         };
 
         RouteManager.mRouteManager.loadRuleTableL(lPer0.Length / 6,

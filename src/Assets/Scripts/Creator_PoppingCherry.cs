@@ -54,11 +54,11 @@ public class Creator_PoppingCherry : StageCreator
             if (desc != null)
             {
                 desc.mScale = 0.65f;
-                desc.mPos0.set(0f - Game.mScreenX * 0.1f, Game.mScreenY * (0.2f + (float)i * 0.3f));
-                desc.mPos1.set(0f - Game.mScreenX * 1.1f, Game.mScreenY * (0.2f + (float)i * 0.3f));
+                desc.mPos0.set(0f - Game.mScreenX * 0.1f, Game.mScreenY * (0.2f + i * 0.3f));
+                desc.mPos1.set(0f - Game.mScreenX * 1.1f, Game.mScreenY * (0.2f + i * 0.3f));
                 desc.mRot0 = -PIh;
                 desc.mRot1 = -PIh;
-                desc.mLockTime = (float)(i + 1) * 0.5f;
+                desc.mLockTime = (i + 1) * 0.5f;
                 desc.mMoveBackTime = 1.5f;
                 desc.mLayer = (RenderLayer)(i + 1);
                 BladeGame.mBladeGame.createBlade(100 + (i + 1), BladeType.Base, desc);
@@ -73,8 +73,8 @@ public class Creator_PoppingCherry : StageCreator
                 desc.mScale = 0.7f;
                 desc.mPos0.set(Game.mScreenX * 1.06f, Game.mScreenY * 0.5f);
                 desc.mPos1.set(Game.mScreenX * 1.06f, Game.mScreenY * 0.5f);
-                desc.mRot0 = PIx2 * ((float)(6 + i) / 6f);
-                desc.mRot1 = PIx2 * ((float)(6 + i) / 6f);
+                desc.mRot0 = PIx2 * ((6 + i) / 6f);
+                desc.mRot1 = PIx2 * ((6 + i) / 6f);
                 desc.mLockTime = 0f;
                 desc.mMoveBackTime = 2f;
                 desc.mJustRot = -0.01f;

@@ -65,7 +65,7 @@ public class Creator_PoppingSourCherry : StageCreator
                 desc.mPos1.set(Game.mScreenX * 2f, Game.mScreenY * 0.2f * (i + 1));
                 desc.mRot0 = Mathf.PI / 2f;
                 desc.mRot1 = Mathf.PI / 2f;
-                desc.mLockTime = (float)(i + 1) * 0.5f;
+                desc.mLockTime = (i + 1) * 0.5f;
                 desc.mMoveBackTime = 1f;
                 desc.mLayer = (RenderLayer)(i + 1);
                 BladeGame.mBladeGame.createBlade(100 + (i + 1), BladeType.Base, desc);
@@ -80,8 +80,8 @@ public class Creator_PoppingSourCherry : StageCreator
                 desc.mScale = 0.7f;
                 desc.mPos0.set(Game.mScreenX * -0.06f, Game.mScreenY * 0.5f);
                 desc.mPos1.set(Game.mScreenX * -0.06f, Game.mScreenY * 0.5f);
-                desc.mRot0 = PIx2 * ((float)(6 - i) / 6f);
-                desc.mRot1 = PIx2 * ((float)(6 - i) / 6f);
+                desc.mRot0 = PIx2 * ((6 - i) / 6f);
+                desc.mRot1 = PIx2 * ((6 - i) / 6f);
                 desc.mLockTime = 0f;
                 desc.mMoveBackTime = 2f;
                 desc.mJustRot = -0.02f;

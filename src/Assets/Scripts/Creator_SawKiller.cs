@@ -72,13 +72,13 @@ public class Creator_SawKiller : StageCreator
             if (desc != null)
             {
                 desc.mScale = 0.7f;
-                desc.mRot0 = Mathf.PI + Mathf.PI * 2f * ((float)(10 - i) / (float)count);
+                desc.mRot0 = Mathf.PI + Mathf.PI * 2f * ((10 - i) / (float)count);
                 desc.mRot1 = desc.mRot0;
                 float ring_dist = Game.mScreenX * 0.761f;
                 float move_dist = Game.mScreenX * 0.28f;
                 desc.mPos0.set(Game.mScreenX / 2f + ring_dist * Mathf.Sin(desc.mRot0), Game.mScreenY / 2f + ring_dist * Mathf.Cos(desc.mRot0));
                 desc.mPos1.set(desc.mPos0.mX + move_dist * Mathf.Sin(desc.mRot0), desc.mPos0.mY + move_dist * Mathf.Cos(desc.mRot0));
-                desc.mLockTime = 1.2f + (float)i * 2f;
+                desc.mLockTime = 1.2f + i * 2f;
                 desc.mMoveBackTime = 0.5f;
                 desc.mLayer = (RenderLayer)layer_order[i];
                 BladeGame.mBladeGame.createBlade(100 + (i + 1), BladeType.Base, desc);

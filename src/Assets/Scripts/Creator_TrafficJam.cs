@@ -36,19 +36,19 @@ public class Creator_TrafficJam : StageCreator
 
         int[] lPer0 = 
         {
-            (int)1,(int)1,(int)0,(ushort)50,(byte)3,(ushort)4,		//1 second counter 4x
+            1,1,0,50,3,4,		//1 second counter 4x
         
-            (int)1,(int)1,(int)0,(ushort)11,(byte)3,(ushort)0,		//Button pressed, T4s
-            (int)50,(int)4,(int)0,(ushort)108,(byte)19,(ushort)0,	//Time out, show Bottom Left Knife
-            (ushort)108,(byte)13,(ushort)0,
-            (ushort)50,(byte)3,(ushort)4,	//Counter repeat
+            1,1,0,11,3,0,		//Button pressed, T4s
+            50,4,0,108,19,0,	//Time out, show Bottom Left Knife
+            108,13,0,
+            50,3,4,	//Counter repeat
         
-            (int)102,(int)17,(int)0,(ushort)20,(byte)5,(ushort)0,	//(Re)set Counter to 0
-            (int)102,(int)4,(int)0,(ushort)20,(byte)6,(ushort)0,
-            (int)103,(int)17,(int)0,(ushort)20,(byte)5,(ushort)0,	//(Re)set Counter to 0
-            (int)103,(int)4,(int)0,(ushort)20,(byte)6,(ushort)0,
+            102,17,0,20,5,0,	//(Re)set Counter to 0
+            102,4,0,20,6,0,
+            103,17,0,20,5,0,	//(Re)set Counter to 0
+            103,4,0,20,6,0,
         
-            (int)20,(int)14,(int)2,(ushort)11,(byte)3,(ushort)1		//Switch to Open if 2s is over (stops button press to toggle)
+            20,14,2,11,3,1		//Switch to Open if 2s is over (stops button press to toggle)
         };
 
         RouteManager.mRouteManager.loadRuleTableL(lPer0.Length / 6,

@@ -46,7 +46,7 @@ public class Creator_CircleUs : StageCreator
 			if (b0 != null)
 			{
 				b0.mScale = 0.8f;
-				b0.mRot1=b0.mRot0 = ((float) n)* -2.0943952f + Mathf.PI / 3.0f ;
+				b0.mRot1=b0.mRot0 = n * -2.0943952f + Mathf.PI / 3.0f ;
 				b0.mPos0.set(Game.mScreenX / 2.0f + expandBig * Mathf.Sin(b0.mRot0), Game.mScreenY / 2.0f + expandBig * Mathf.Cos(b0.mRot0));
 				b0.mPos1.set(b0.mPos0.mX + expandSmall * Mathf.Sin(b0.mRot0), b0.mPos0.mY + expandSmall * Mathf.Cos(b0.mRot0));
 				b0.mLockTime = 3.0f;
@@ -61,7 +61,7 @@ public class Creator_CircleUs : StageCreator
 				b0.mScale = 0.67f;
 				b0.mPos0.set(Game.mScreenX * 0.5f, Game.mScreenY * 0.5f);
 				b0.mPos1.set(Game.mScreenX * 0.5f, Game.mScreenY * 0.5f);
-				b0.mRot1=b0.mRot0 = ((float) n)* -(Mathf.PI * 2.0f / 3.0f);
+				b0.mRot1=b0.mRot0 = n * -(Mathf.PI * 2.0f / 3.0f);
 				b0.mLockTime = 0f;
 				b0.mMoveBackTime = 0.5f;
 				b0.mJustRot = 0.027f;

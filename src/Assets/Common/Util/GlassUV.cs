@@ -28,14 +28,14 @@ public class GlassUV : MonoBehaviour {
 		Trf.GetWorldCorners(corner);
 		Vector3 min = RectTransformUtility.WorldToScreenPoint(cam, corner[0]);
 		Vector3 max = RectTransformUtility.WorldToScreenPoint(cam, corner[2]);
-		float minScreenX = (float)min.x / (float)Screen.width;
-		float maxScreenX = (float)max.x / (float)Screen.width;
-		float scale = (float)Screen.width / bgWidth;
+		float minScreenX = min.x / Screen.width;
+		float maxScreenX = max.x / Screen.width;
+		float scale = Screen.width / bgWidth;
 		float imageHeight = bgHeight * scale;
 		float blacksHeight = (imageHeight - Screen.height)/2f;
 		float blacksPercent = blacksHeight/imageHeight;
 		float remainPercent = 1f - 2f*blacksPercent;
-		float minScreenY = blacksPercent + remainPercent*(float)min.y/(float)Screen.height;
+		float minScreenY = blacksPercent + remainPercent* min.y / Screen.height;
 		float yheight = remainPercent * (max.y - min.y)/Screen.height;
 		float moveX = - offsetX * (maxScreenX-minScreenX)*2.0f;
 		float moveY = + offsetY * yheight *2.0f;

@@ -170,8 +170,8 @@ public class Creator_Palmetto : StageCreator
 		float	dist2 = -610;
 		int		count = 7;
 
-		float	step = (0.85f) / ((float)count);
-		float	rot = ((step * (float)(count)) * 0.5f) - step * 0.5f;
+		float	step = (0.85f) / count;
+		float	rot = ((step * count) * 0.5f) - step * 0.5f;
 
 		for(int	i = 0;i < count;++i){
 

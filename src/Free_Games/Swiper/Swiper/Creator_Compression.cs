@@ -61,7 +61,7 @@ public class Creator_Compression : StageCreator
                 bd0.mAuto = true;
                 bd0.mMoveBackTime = 14f;
                 bd0.mLocked = 0.1f;
-                bd0.mLayer = (RenderLayer)(RenderLayer.Layer3 + i);
+                bd0.mLayer = RenderLayer.Layer3 + i;
                 BladeGame.mBladeGame.createBlade(BD.Blade1 + i, BladeType.Drill, bd0);
             }
 

@@ -66,7 +66,7 @@ public class Creator_RainyDay : StageCreator
                 bd0.mAuto = true;
                 bd0.mMoveBackTime = 3.8f + (i % 2) * 2;
                 bd0.mLocked = 0.1f;
-                bd0.mLayer = (RenderLayer)(RenderLayer.Layer3 + i);
+                bd0.mLayer = RenderLayer.Layer3 + i;
                 BladeGame.mBladeGame.createBlade(BD.Blade1 + i, BladeType.TacticalKnife, bd0);
             }
         }
@@ -85,7 +85,7 @@ public class Creator_RainyDay : StageCreator
                 bd0.mAuto = true;
                 bd0.mMoveBackTime = 6.8f - i;
                 bd0.mLocked = 0.1f;
-                bd0.mLayer = (RenderLayer)(RenderLayer.Layer7 + i);
+                bd0.mLayer = RenderLayer.Layer7 + i;
                 BladeGame.mBladeGame.createBlade(BD.Blade5 + i, BladeType.TacticalKnife, bd0);
             }
         }

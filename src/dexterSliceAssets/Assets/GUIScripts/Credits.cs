@@ -11,7 +11,7 @@ public class Credits : MonoBehaviour {
 	public void CreditsButton() {
 		if (!waitingForDestroy) {
 			if (loadedCredits == null) {
-				loadedCredits = (GameObject)Instantiate(creditsPrefab, transform.parent, false);
+				loadedCredits = Instantiate(creditsPrefab, transform.parent, false);
 				loadedCredits.transform.SetSiblingIndex(loadedCredits.transform.GetSiblingIndex() - 1);
 			} else {
 				loadedCredits.GetComponent<Animator> ().SetTrigger ("Exit");

@@ -95,7 +95,7 @@ public class Creator_ImpossibleMission2 : StageCreator
                 blade_desc.mScale = 0.8f;
                 blade_desc.mPos0.set(Game.mScreenX * 0.30f, -Game.mScreenY * 0.10f );
                 blade_desc.mPos1.set(Game.mScreenX * 0.30f, -Game.mScreenY * 0.25f );
-                blade_desc.mRot1 = blade_desc.mRot0 = (float)Mathf.PI;
+                blade_desc.mRot1 = blade_desc.mRot0 = Mathf.PI;
                 blade_desc.mLayer = RenderLayer.Layer4;
                 blade_desc.mLockTime = 0.7f;
                 blade_desc.mMoveBackTime = 0.8f;
@@ -125,7 +125,7 @@ public class Creator_ImpossibleMission2 : StageCreator
                 blade_desc.mScale = 0.8f;
                 blade_desc.mPos0.set(Game.mScreenX * 0.70f, -Game.mScreenY * 0.10f );
                 blade_desc.mPos1.set(Game.mScreenX * 0.70f, -Game.mScreenY * 0.25f );
-                blade_desc.mRot1 = blade_desc.mRot0 = (float)Mathf.PI;
+                blade_desc.mRot1 = blade_desc.mRot0 = Mathf.PI;
                 blade_desc.mLayer = RenderLayer.Layer6;
                 blade_desc.mLockTime = 0.7f;
                 blade_desc.mMoveBackTime = 0.8f;

@@ -20,13 +20,13 @@ public class Creator_ButcherRing : StageCreator
 
                                
             
-        1, 1, 0, 50, 25, (ushort)(1),
-        1, 1, 0, 51, 25, (ushort)(12),
-        1, 1, 0, 52, 25, (ushort)(24),
-        1, 1, 0, 53, 25, (ushort)(36),
-        1, 1, 0, 54, 25, (ushort)(48),
-        1, 1, 0, 55, 25, (ushort)(60),
-        1, 1, 0, 56, 25, (ushort)(72),
+        1, 1, 0, 50, 25, 1,
+        1, 1, 0, 51, 25, 12,
+        1, 1, 0, 52, 25, 24,
+        1, 1, 0, 53, 25, 36,
+        1, 1, 0, 54, 25, 48,
+        1, 1, 0, 55, 25, 60,
+        1, 1, 0, 56, 25, 72,
 
         50, 4, (int)(ExecuteLayer.Layer0), 109, 19, 0,
         51, 4, (int)(ExecuteLayer.Layer0), 106, 19, 0,
@@ -71,7 +71,7 @@ public class Creator_ButcherRing : StageCreator
                 blade_desc.mPos0.set(Game.mScreenX * 0.5f + (0.75f * dist1 * Mathf.Sin(start)), Game.mScreenY * 0.5f + (dist1 * Mathf.Cos(start)));
                 blade_desc.mPos1.set(blade_desc.mPos0.mX + (dist2 * Mathf.Sin(start)), blade_desc.mPos0.mY + (0.8f * dist2 * Mathf.Cos(start)));
                 blade_desc.mRot0 = blade_desc.mRot1 = start;
-                blade_desc.mLayer = (RenderLayer)(RenderLayer.Layer3 + i);
+                blade_desc.mLayer = RenderLayer.Layer3 + i;
                 blade_desc.mLockTime = 0.1f;
                 blade_desc.mMoveBackTime = 1.4f;
 

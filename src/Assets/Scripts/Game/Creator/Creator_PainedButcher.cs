@@ -17,7 +17,7 @@ public class Creator_PainedButcher : StageCreator
 
         int[] uRecord = new int[] 
         { 
-            1, 1, 0, 109, 26, (ushort)(1000)                        
+            1, 1, 0, 109, 26, 1000                        
         
         
         };       
@@ -35,7 +35,7 @@ public class Creator_PainedButcher : StageCreator
             blade_desc.mPos0.set(Game.mScreenX * 0.5f, Game.mScreenY * 0.5f);
             blade_desc.mPos1.set(Game.mScreenX * 0.5f, Game.mScreenY * 0.5f);
             blade_desc.mRot1 = blade_desc.mRot0 = -90.0f * Mathf.Deg2Rad;
-            blade_desc.mLayer = (RenderLayer)(RenderLayer.Layer10 - 1);
+            blade_desc.mLayer = RenderLayer.Layer10 - 1;
             blade_desc.mLockTime = 2.0f;
             blade_desc.mMoveBackTime = 2.0f;
             blade_desc.mJustRot = -0.035f;

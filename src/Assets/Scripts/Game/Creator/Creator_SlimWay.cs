@@ -16,11 +16,11 @@ public class Creator_SlimWay : StageCreator
 
         int[] uRecord = new int[] 
         { 
-            1, 1, 0, 50, 3, (ushort)(5),                        
+            1, 1, 0, 50, 3, 5,                        
             1, 1, 0, 20, 3, 1,
-            1, 1, 0, 101, 3, (ushort)(700),
+            1, 1, 0, 101, 3, 700,
             50, 4, (int)(ExecuteLayer.Layer0), 106, 19, 0,
-            106, 13, 0, 50, 3, (ushort)(5),
+            106, 13, 0, 50, 3, 5,
             51, 4, (int)(ExecuteLayer.Layer0), 20, 5, 0,
             (int)(ExecuteLayer.Layer20), (int)(ExecuteLayer.Layer14), (int)(RenderLayer.Layer1), 101, 27, 0,
             (int)(ExecuteLayer.Layer20), (int)(ExecuteLayer.Layer14), (int)(RenderLayer.Layer1), 51, 3, 3,
@@ -28,7 +28,7 @@ public class Creator_SlimWay : StageCreator
             (int)(ExecuteLayer.Layer20), (int)(ExecuteLayer.Layer14), (int)(RenderLayer.Layer2), 51, 3, 4,
             (int)(ExecuteLayer.Layer20), (int)(ExecuteLayer.Layer14), (int)(RenderLayer.Layer2), 20, 3, 0,
             101, 22, 0, 104, 19, 0,
-            101, 13, 0, 101, 3, (ushort)(700)
+            101, 13, 0, 101, 3, 700
     
         };       
 

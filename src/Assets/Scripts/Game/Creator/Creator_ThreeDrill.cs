@@ -24,13 +24,13 @@ public class Creator_ThreeDrill : StageCreator
             1, 1, 0, 107, 10, 0,
             1, 1, 0, 108, 10, 0,
             1, 1, 0, 109, 10, 0,
-            1, 1, 0, 105, 3, (ushort)(200),
-            1, 1, 0, 104, 3, (ushort)(200),
-            (int)(ExecuteLayer.Layer20), (int)(ExecuteLayer.Layer14), (int)(RenderLayer.Layer1), 105, 3, (ushort)(500),
+            1, 1, 0, 105, 3, 200,
+            1, 1, 0, 104, 3, 200,
+            (int)(ExecuteLayer.Layer20), (int)(ExecuteLayer.Layer14), (int)(RenderLayer.Layer1), 105, 3, 500,
             (int)(ExecuteLayer.Layer20), (int)(ExecuteLayer.Layer14), (int)(RenderLayer.Layer1), 107 ,9, 0,
             (int)(ExecuteLayer.Layer20), (int)(ExecuteLayer.Layer14), (int)(RenderLayer.Layer1), 108, 9, 0,
             (int)(ExecuteLayer.Layer20), (int)(ExecuteLayer.Layer14), (int)(RenderLayer.Layer1), 109, 9, 0,
-            (int)(ExecuteLayer.Layer20), (int)(ExecuteLayer.Layer14), (int)(RenderLayer.Layer2), 105 ,3, (ushort)(800),
+            (int)(ExecuteLayer.Layer20), (int)(ExecuteLayer.Layer14), (int)(RenderLayer.Layer2), 105 ,3, 800,
             (int)(ExecuteLayer.Layer20), (int)(ExecuteLayer.Layer14), (int)(RenderLayer.Layer2), 107 ,9, 0,
             (int)(ExecuteLayer.Layer20), (int)(ExecuteLayer.Layer14), (int)(RenderLayer.Layer2), 108, 9, 0,
             (int)(ExecuteLayer.Layer20), (int)(ExecuteLayer.Layer14), (int)(RenderLayer.Layer2), 109, 9, 0,
@@ -42,12 +42,12 @@ public class Creator_ThreeDrill : StageCreator
             105, 13, 0, 107, 11, -1,
             105, 13, 0, 108, 11, -1,
             105, 13, 0, 109, 11, -1,
-            105, 13, 0, 105, 3, (ushort)(200),
-            (int)(ExecuteLayer.Layer21), (int)(ExecuteLayer.Layer14), (int)(RenderLayer.Layer1), 104, 3, (ushort)(500),
+            105, 13, 0, 105, 3, 200,
+            (int)(ExecuteLayer.Layer21), (int)(ExecuteLayer.Layer14), (int)(RenderLayer.Layer1), 104, 3, 500,
             (int)(ExecuteLayer.Layer21), (int)(ExecuteLayer.Layer14), (int)(RenderLayer.Layer1), 107 ,9, 0,
             (int)(ExecuteLayer.Layer21), (int)(ExecuteLayer.Layer14), (int)(RenderLayer.Layer1), 108, 9, 0,
             (int)(ExecuteLayer.Layer21), (int)(ExecuteLayer.Layer14), (int)(RenderLayer.Layer1), 109, 9, 0,
-            (int)(ExecuteLayer.Layer21), (int)(ExecuteLayer.Layer14), (int)(RenderLayer.Layer2), 104, 3, (ushort)(800),         
+            (int)(ExecuteLayer.Layer21), (int)(ExecuteLayer.Layer14), (int)(RenderLayer.Layer2), 104, 3, 800,         
             (int)(ExecuteLayer.Layer21), (int)(ExecuteLayer.Layer14), (int)(RenderLayer.Layer2), 107 ,9, 0,
             (int)(ExecuteLayer.Layer21), (int)(ExecuteLayer.Layer14), (int)(RenderLayer.Layer2), 108, 9, 0,
             (int)(ExecuteLayer.Layer21), (int)(ExecuteLayer.Layer14), (int)(RenderLayer.Layer2), 109, 9, 0,
@@ -59,7 +59,7 @@ public class Creator_ThreeDrill : StageCreator
             104, 13, 0, 107, 11, -1,
             104, 13, 0, 108, 11, -1,
             104, 13, 0, 109, 11, -1,
-            104, 13, 0, 104, 3, (ushort)(200),
+            104, 13, 0, 104, 3, 200,
             
                                                      
         };       
@@ -86,7 +86,7 @@ public class Creator_ThreeDrill : StageCreator
                 blade_desc.mPos0.set(offset + Game.mScreenX * 0.25f * i, Game.mScreenY * 1.1f);
                 blade_desc.mPos1.set(blade_desc.mPos0);
                 blade_desc.mRot0 = blade_desc.mRot1 = 0.0f;
-                blade_desc.mLayer = (RenderLayer)(RenderLayer.Layer7 + i);
+                blade_desc.mLayer = RenderLayer.Layer7 + i;
                 blade_desc.mLockTime = 1.0f;
                 blade_desc.mMoveBackTime = 1.0f;
                 blade_desc.mJustRot = 0.03f;

@@ -73,25 +73,25 @@ public class Creator_BitRush:StageCreator
 		24,14,2,104,27,1,
 		24,14,2,24,3,0
 		});
-		new StageTimer((ushort)52,ExecuteLayer.Layer0,RenderLayer.Layer0);
-		new StageTimer((ushort)53,ExecuteLayer.Layer0,RenderLayer.Layer0);
-		new StageTimer((ushort)54,ExecuteLayer.Layer0,RenderLayer.Layer0);
-		new StageTimer((ushort)56,ExecuteLayer.Layer0,RenderLayer.Layer0);
-		new StageTimer((ushort)57,ExecuteLayer.Layer0,RenderLayer.Layer0);
-		new StageTimer((ushort)58,ExecuteLayer.Layer0,RenderLayer.Layer0);
-		new StageCounter((ushort)22,ExecuteLayer.Layer0,RenderLayer.Layer0);
-		new StageCounter((ushort)23,ExecuteLayer.Layer0,RenderLayer.Layer0);
-		new StageCounter((ushort)24,ExecuteLayer.Layer0,RenderLayer.Layer0);
-		new StageCounter((ushort)26,ExecuteLayer.Layer0,RenderLayer.Layer0);
-		new StageCounter((ushort)27,ExecuteLayer.Layer0,RenderLayer.Layer0);
-		new StageCounter((ushort)28,ExecuteLayer.Layer0,RenderLayer.Layer0);
-		new FinalButton((ushort)10,ExecuteLayer.Layer0,RenderLayer.Layer0,new VectF(Game.mScreenX * (0.85f),Game.mScreenY * (0.88f)));
-		new FinalButton((ushort)11,ExecuteLayer.Layer0,RenderLayer.Layer0,new VectF(Game.mScreenX * (0.27f),Game.mScreenY * (0.31f)));
-		new FinalButton((ushort)12,ExecuteLayer.Layer0,RenderLayer.Layer0,new VectF(Game.mScreenX * (0.27f),Game.mScreenY * (0.5f)));
-		new FinalButton((ushort)13,ExecuteLayer.Layer0,RenderLayer.Layer0,new VectF(Game.mScreenX * (0.27f),Game.mScreenY * (0.69f)));
+		new StageTimer(52, ExecuteLayer.Layer0,RenderLayer.Layer0);
+		new StageTimer(53, ExecuteLayer.Layer0,RenderLayer.Layer0);
+		new StageTimer(54, ExecuteLayer.Layer0,RenderLayer.Layer0);
+		new StageTimer(56, ExecuteLayer.Layer0,RenderLayer.Layer0);
+		new StageTimer(57, ExecuteLayer.Layer0,RenderLayer.Layer0);
+		new StageTimer(58, ExecuteLayer.Layer0,RenderLayer.Layer0);
+		new StageCounter(22, ExecuteLayer.Layer0,RenderLayer.Layer0);
+		new StageCounter(23, ExecuteLayer.Layer0,RenderLayer.Layer0);
+		new StageCounter(24, ExecuteLayer.Layer0,RenderLayer.Layer0);
+		new StageCounter(26, ExecuteLayer.Layer0,RenderLayer.Layer0);
+		new StageCounter(27, ExecuteLayer.Layer0,RenderLayer.Layer0);
+		new StageCounter(28, ExecuteLayer.Layer0,RenderLayer.Layer0);
+		new FinalButton(10, ExecuteLayer.Layer0,RenderLayer.Layer0,new VectF(Game.mScreenX * (0.85f),Game.mScreenY * (0.88f)));
+		new FinalButton(11, ExecuteLayer.Layer0,RenderLayer.Layer0,new VectF(Game.mScreenX * (0.27f),Game.mScreenY * (0.31f)));
+		new FinalButton(12, ExecuteLayer.Layer0,RenderLayer.Layer0,new VectF(Game.mScreenX * (0.27f),Game.mScreenY * (0.5f)));
+		new FinalButton(13, ExecuteLayer.Layer0,RenderLayer.Layer0,new VectF(Game.mScreenX * (0.27f),Game.mScreenY * (0.69f)));
 
 		int drills=30;
-		float dirOffs = (float)Math.PI*2.0f/(float)drills;
+		float dirOffs = (float)Math.PI*2.0f/ drills;
 		BladeDesc aDesc=new BladeDesc();
 		float aDrillAng;
 		if(aDesc!=null)
@@ -103,7 +103,7 @@ public class Creator_BitRush:StageCreator
 			aDesc.mRot1=aDesc.mRot0=aDrillAng;
 			aDesc.mLayer=RenderLayer.Layer6;
 			aDesc.mJustRot=0.02f;
-			BladeGame.mBladeGame.createBlade((ushort)106,BladeType.Drill,aDesc);
+			BladeGame.mBladeGame.createBlade(106, BladeType.Drill,aDesc);
 		}
 		aDesc=new BladeDesc();
 		if(aDesc!=null)
@@ -115,7 +115,7 @@ public class Creator_BitRush:StageCreator
 			aDesc.mRot1=aDesc.mRot0=aDrillAng;
 			aDesc.mLayer=RenderLayer.Layer7;
 			aDesc.mJustRot=0.02f;
-			BladeGame.mBladeGame.createBlade((ushort)107,BladeType.Drill,aDesc);
+			BladeGame.mBladeGame.createBlade(107, BladeType.Drill,aDesc);
 		}
 		aDesc=new BladeDesc();
 		if(aDesc!=null)
@@ -127,7 +127,7 @@ public class Creator_BitRush:StageCreator
 			aDesc.mRot1=aDesc.mRot0=aDrillAng;
 			aDesc.mLayer=RenderLayer.Layer8;
 			aDesc.mJustRot=-0.02f;
-			BladeGame.mBladeGame.createBlade((ushort)108,BladeType.Drill,aDesc);
+			BladeGame.mBladeGame.createBlade(108, BladeType.Drill,aDesc);
 		}
 
 		float baseDrillRad = 3300f;
@@ -142,7 +142,7 @@ public class Creator_BitRush:StageCreator
 			aDesc.mLayer=RenderLayer.Layer2;
 			aDesc.mLockTime=1.7f;
 			aDesc.mMoveBackTime=0.7f;
-			BladeGame.mBladeGame.createBlade((ushort)102,BladeType.Drill,aDesc);
+			BladeGame.mBladeGame.createBlade(102, BladeType.Drill,aDesc);
 		}
 		aDesc=new BladeDesc();
 		if(aDesc!=null)
@@ -154,7 +154,7 @@ public class Creator_BitRush:StageCreator
 			aDesc.mLayer=RenderLayer.Layer3;
 			aDesc.mLockTime=1.7f;
 			aDesc.mMoveBackTime=0.7f;
-			BladeGame.mBladeGame.createBlade((ushort)103,BladeType.Drill,aDesc);
+			BladeGame.mBladeGame.createBlade(103, BladeType.Drill,aDesc);
 		}
 		aDesc=new BladeDesc();
 		if(aDesc!=null)
@@ -166,7 +166,7 @@ public class Creator_BitRush:StageCreator
 			aDesc.mLayer=RenderLayer.Layer4;
 			aDesc.mLockTime=1.7f;
 			aDesc.mMoveBackTime=0.7f;
-			BladeGame.mBladeGame.createBlade((ushort)104,BladeType.Drill,aDesc);
+			BladeGame.mBladeGame.createBlade(104, BladeType.Drill,aDesc);
 		}
 		StreamCreator.CloseCreatorStream();
 	}
@@ -218,14 +218,14 @@ public class Creator_ChaoticDrills:StageCreator
 		59,4,0,109,11,-1,
 		59,4,0,59,25,280
 		});
-		new StageTimer((ushort)55,ExecuteLayer.Layer0,RenderLayer.Layer0);
-		new StageTimer((ushort)56,ExecuteLayer.Layer0,RenderLayer.Layer0);
-		new StageTimer((ushort)57,ExecuteLayer.Layer0,RenderLayer.Layer0);
-		new StageTimer((ushort)58,ExecuteLayer.Layer0,RenderLayer.Layer0);
-		new StageTimer((ushort)59,ExecuteLayer.Layer0,RenderLayer.Layer0);
-		new FinalButton((ushort)10,ExecuteLayer.Layer0,RenderLayer.Layer0,new VectF(Game.mScreenX * (0.5f),Game.mScreenY * (0.5f)));
+		new StageTimer(55, ExecuteLayer.Layer0,RenderLayer.Layer0);
+		new StageTimer(56, ExecuteLayer.Layer0,RenderLayer.Layer0);
+		new StageTimer(57, ExecuteLayer.Layer0,RenderLayer.Layer0);
+		new StageTimer(58, ExecuteLayer.Layer0,RenderLayer.Layer0);
+		new StageTimer(59, ExecuteLayer.Layer0,RenderLayer.Layer0);
+		new FinalButton(10, ExecuteLayer.Layer0,RenderLayer.Layer0,new VectF(Game.mScreenX * (0.5f),Game.mScreenY * (0.5f)));
 		int drillNum=10;
-		float drillAng=(float)Math.PI*2f/(float)drillNum;
+		float drillAng=(float)Math.PI*2f/ drillNum;
 		float drillOffs=drillAng*4.5f;
 		float drillGap=370f;
 		for (int i=0; i < drillNum; i++)
@@ -235,7 +235,7 @@ public class Creator_ChaoticDrills:StageCreator
 			drillGap += 46f;
 		}
 		drillNum=5;
-		drillAng=(float)Math.PI*2f/(float)drillNum;
+		drillAng=(float)Math.PI*2f/ drillNum;
 		for (int i=0; i < drillNum; i++)
 		{
 			BladeDesc aDesc=new BladeDesc();
@@ -244,9 +244,9 @@ public class Creator_ChaoticDrills:StageCreator
 				aDesc.mScale=1f;
 				aDesc.mPos0=new VectF(Game.mScreenX*(0.5f),Game.mScreenY*(0.5f));
 				aDesc.mPos1=new VectF(Game.mScreenX*(0.5f),Game.mScreenY*(0.5f));
-				aDesc.mRot1=aDesc.mRot0=drillAng*(float)i;
+				aDesc.mRot1=aDesc.mRot0=drillAng* i;
 				aDesc.mLayer=(RenderLayer)(5+i);
-				aDesc.mJustRot=0.03f+(float)i*0.005f;
+				aDesc.mJustRot=0.03f+ i * 0.005f;
 				BladeGame.mBladeGame.createBlade((ushort)(105+i),BladeType.Drill,aDesc);
 			}
 		}
@@ -320,17 +320,17 @@ public class Creator_Knitter:StageCreator
 		20,14,4,14,3,1
 		};
 		RouteManager.mRouteManager.loadRuleTableL(rules.Length/6,rules);
-		new StageTimer((ushort)53,ExecuteLayer.Layer0,RenderLayer.Layer0);
-		new StageTimer((ushort)54,ExecuteLayer.Layer0,RenderLayer.Layer0);
-		new StageTimer((ushort)55,ExecuteLayer.Layer0,RenderLayer.Layer0);
-		new StageTimer((ushort)56,ExecuteLayer.Layer0,RenderLayer.Layer0);
-		new StageTimer((ushort)57,ExecuteLayer.Layer0,RenderLayer.Layer0);
-		new StageTimer((ushort)58,ExecuteLayer.Layer0,RenderLayer.Layer0);
-		new StageTimer((ushort)59,ExecuteLayer.Layer0,RenderLayer.Layer0);
-		new StageCounter((ushort)20,ExecuteLayer.Layer0,RenderLayer.Layer0);
+		new StageTimer(53, ExecuteLayer.Layer0,RenderLayer.Layer0);
+		new StageTimer(54, ExecuteLayer.Layer0,RenderLayer.Layer0);
+		new StageTimer(55, ExecuteLayer.Layer0,RenderLayer.Layer0);
+		new StageTimer(56, ExecuteLayer.Layer0,RenderLayer.Layer0);
+		new StageTimer(57, ExecuteLayer.Layer0,RenderLayer.Layer0);
+		new StageTimer(58, ExecuteLayer.Layer0,RenderLayer.Layer0);
+		new StageTimer(59, ExecuteLayer.Layer0,RenderLayer.Layer0);
+		new StageCounter(20, ExecuteLayer.Layer0,RenderLayer.Layer0);
 		for (int i=0; i < 5; i++)
 		{
-			new FinalButton((ushort)(10 + i),ExecuteLayer.Layer0,RenderLayer.Layer0,new VectF(Game.mScreenX * (0.8f),Game.mScreenY * (0.12f + (float)i * 0.19f)));
+			new FinalButton((ushort)(10 + i),ExecuteLayer.Layer0,RenderLayer.Layer0,new VectF(Game.mScreenX * (0.8f),Game.mScreenY * (0.12f + i * 0.19f)));
 		}
 		for (int i=0; i < 7; i++)
 		{
@@ -338,8 +338,8 @@ public class Creator_Knitter:StageCreator
 			if(aDesc!=null)
 			{
 				aDesc.mScale=0.6f;
-				aDesc.mPos0=new VectF(-Game.mScreenX*(0.25f),Game.mScreenY*(0.14f + (float)i * 0.129f));
-				aDesc.mPos1=new VectF(-Game.mScreenX*(0.6f),Game.mScreenY*(0.14f + (float)i * 0.129f));
+				aDesc.mPos0=new VectF(-Game.mScreenX*(0.25f),Game.mScreenY*(0.14f + i * 0.129f));
+				aDesc.mPos1=new VectF(-Game.mScreenX*(0.6f),Game.mScreenY*(0.14f + i * 0.129f));
 				aDesc.mRot1=aDesc.mRot0=-(float)Math.PI/2f;
 				aDesc.mLayer=(RenderLayer)(3+i);
 				aDesc.mLockTime=0.5f;
@@ -358,7 +358,7 @@ public class Creator_Knitter:StageCreator
 			bDesc.mLayer=RenderLayer.Layer2;
 			bDesc.mLockTime=1.5f;
 			bDesc.mMoveBackTime=2.5f;
-			BladeGame.mBladeGame.createBlade((ushort)102,BladeType.Drill,bDesc);
+			BladeGame.mBladeGame.createBlade(102, BladeType.Drill,bDesc);
 		}
 		StreamCreator.CloseCreatorStream();
 	}
@@ -398,8 +398,8 @@ public class Creator_MagicScissors:StageCreator
 		25,14,1001,107,19,0,
 		25,14,1001,25,3,0
 		});
-		new StageCounter((ushort)25,ExecuteLayer.Layer0,RenderLayer.Layer0);
-		new FinalButton((ushort)10,ExecuteLayer.Layer0,RenderLayer.Layer0,new VectF(Game.mScreenX * (0.5f),Game.mScreenY * (0.23f)));
+		new StageCounter(25, ExecuteLayer.Layer0,RenderLayer.Layer0);
+		new FinalButton(10, ExecuteLayer.Layer0,RenderLayer.Layer0,new VectF(Game.mScreenX * (0.5f),Game.mScreenY * (0.23f)));
 		BladeDesc aDesc=new BladeDesc();
 		if(aDesc!=null)
 		{
@@ -411,7 +411,7 @@ public class Creator_MagicScissors:StageCreator
 			aDesc.mLockTime=0.1f;
 			aDesc.mMoveBackTime=1f;
 			aDesc.mAuto=true;
-			BladeGame.mBladeGame.createBlade((ushort)107,BladeType.TacticalKnife,aDesc);
+			BladeGame.mBladeGame.createBlade(107, BladeType.TacticalKnife,aDesc);
 		}
 		aDesc=new BladeDesc();
 		if(aDesc!=null)
@@ -425,7 +425,7 @@ public class Creator_MagicScissors:StageCreator
 			aDesc.mLockTime=1f;
 			aDesc.mMoveBackTime=1.5f;
 			aDesc.mFlip=true;
-			BladeGame.mBladeGame.createBlade((ushort)105,BladeType.TacticalKnife,aDesc);
+			BladeGame.mBladeGame.createBlade(105, BladeType.TacticalKnife,aDesc);
 		}
 		StreamCreator.CloseCreatorStream();
 	}
@@ -491,10 +491,10 @@ public class Creator_XChange:StageCreator
 		20,14,20,
 		20,3,10
 		});
-		new StageCounter((ushort)20,ExecuteLayer.Layer0,RenderLayer.Layer0);
-		new FinalButton((ushort)10,ExecuteLayer.Layer0,RenderLayer.Layer0,new VectF(Game.mScreenX * (0.5f),Game.mScreenY * (0.85f)));
-		new FinalButton((ushort)11,ExecuteLayer.Layer0,RenderLayer.Layer0,new VectF(Game.mScreenX * (0.17f),Game.mScreenY * (0.55f)));
-		new FinalButton((ushort)12,ExecuteLayer.Layer0,RenderLayer.Layer0,new VectF(Game.mScreenX * (0.83f),Game.mScreenY * (0.55f)));
+		new StageCounter(20, ExecuteLayer.Layer0,RenderLayer.Layer0);
+		new FinalButton(10, ExecuteLayer.Layer0,RenderLayer.Layer0,new VectF(Game.mScreenX * (0.5f),Game.mScreenY * (0.85f)));
+		new FinalButton(11, ExecuteLayer.Layer0,RenderLayer.Layer0,new VectF(Game.mScreenX * (0.17f),Game.mScreenY * (0.55f)));
+		new FinalButton(12, ExecuteLayer.Layer0,RenderLayer.Layer0,new VectF(Game.mScreenX * (0.83f),Game.mScreenY * (0.55f)));
 		float aBladeLen=1600f;
 		BladeDesc aDesc=new BladeDesc();
 		float aAng;
@@ -507,7 +507,7 @@ public class Creator_XChange:StageCreator
 			aDesc.mLayer=RenderLayer.Layer7;
 			aDesc.mLockTime=0.1f;
 			aDesc.mMoveBackTime=1.5f;
-			BladeGame.mBladeGame.createBlade((ushort)107,BladeType.Base,aDesc);
+			BladeGame.mBladeGame.createBlade(107, BladeType.Base,aDesc);
 		}
 		aDesc=new BladeDesc();
 		if(aDesc!=null)
@@ -520,7 +520,7 @@ public class Creator_XChange:StageCreator
 			aDesc.mLockTime=0.1f;
 			aDesc.mMoveBackTime=1.5f;
 			aDesc.mFlip=true;
-			BladeGame.mBladeGame.createBlade((ushort)103,BladeType.Base,aDesc);
+			BladeGame.mBladeGame.createBlade(103, BladeType.Base,aDesc);
 		}
 
 		float aBladeOffs=1200f;
@@ -535,7 +535,7 @@ public class Creator_XChange:StageCreator
 			aDesc.mLayer=RenderLayer.Layer6;
 			aDesc.mLockTime=2.5f;
 			aDesc.mMoveBackTime=2.5f;
-			BladeGame.mBladeGame.createBlade((ushort)106,BladeType.Base,aDesc);
+			BladeGame.mBladeGame.createBlade(106, BladeType.Base,aDesc);
 		}
 		aDesc=new BladeDesc();
 		if(aDesc!=null)
@@ -548,7 +548,7 @@ public class Creator_XChange:StageCreator
 			aDesc.mLockTime=2.5f;
 			aDesc.mMoveBackTime=2.5f;
 			aDesc.mFlip=true;
-			BladeGame.mBladeGame.createBlade((ushort)102,BladeType.Base,aDesc);
+			BladeGame.mBladeGame.createBlade(102, BladeType.Base,aDesc);
 		}
 		StreamCreator.CloseCreatorStream();
 	}
@@ -618,16 +618,16 @@ public class Creator_ButchersHedge:StageCreator
 		109,4,0,20,6,0,
 		20,14,9,10,3,1
 		});
-		new StageCounter((ushort)20,ExecuteLayer.Layer0,RenderLayer.Layer0);
-		new FinalButton((ushort)10,ExecuteLayer.Layer0,RenderLayer.Layer0,new VectF(Game.mScreenX * (0.852f),Game.mScreenY * (0.89f)));
+		new StageCounter(20, ExecuteLayer.Layer0,RenderLayer.Layer0);
+		new FinalButton(10, ExecuteLayer.Layer0,RenderLayer.Layer0,new VectF(Game.mScreenX * (0.852f),Game.mScreenY * (0.89f)));
 		for (int i=0; i < 9; i++)
 		{
 			BladeDesc aDesc=new BladeDesc();
 			if(aDesc!=null)
 			{
 				aDesc.mScale=0.82f;
-				aDesc.mPos0=new VectF(-Game.mScreenX*(0.35f),Game.mScreenY*(0.057f + (float)i * 0.098f));
-				aDesc.mPos1=new VectF(-Game.mScreenX*(0.81f),Game.mScreenY*(0.057f + (float)i * 0.098f));
+				aDesc.mPos0=new VectF(-Game.mScreenX*(0.35f),Game.mScreenY*(0.057f + i * 0.098f));
+				aDesc.mPos1=new VectF(-Game.mScreenX*(0.81f),Game.mScreenY*(0.057f + i * 0.098f));
 				aDesc.mRot1=aDesc.mRot0=-(float)Math.PI/2f;
 				aDesc.mLayer=(RenderLayer)(1+i);
 				aDesc.mLockTime=9f;
@@ -645,7 +645,7 @@ public class Creator_ButchersHedge:StageCreator
 			bDesc.mLayer=RenderLayer.Layer10;
 			bDesc.mFlip=true;
 			bDesc.mAuto=true;
-			BladeGame.mBladeGame.createBlade((ushort)110,BladeType.BoneKnife,bDesc);
+			BladeGame.mBladeGame.createBlade(110, BladeType.BoneKnife,bDesc);
 		}
 		StreamCreator.CloseCreatorStream();
 	}
@@ -685,12 +685,12 @@ public class Creator_Eclectic:StageCreator
 		20,14,1,20,3,0,
 		50,4,0,101,27,0
 		});
-		new StageTimer((ushort)50,ExecuteLayer.Layer0,RenderLayer.Layer0);
-		new StageCounter((ushort)20,ExecuteLayer.Layer0,RenderLayer.Layer0);
-		new FinalButton((ushort)10,ExecuteLayer.Layer0,RenderLayer.Layer0,new VectF(Game.mScreenX * (0.68f),Game.mScreenY * (0.85f)));
-		new FinalButton((ushort)11,ExecuteLayer.Layer0,RenderLayer.Layer0,new VectF(Game.mScreenX * (0.3f),Game.mScreenY * (0.3f)));
-		new FinalButton((ushort)12,ExecuteLayer.Layer0,RenderLayer.Layer0,new VectF(Game.mScreenX * (0.58f),Game.mScreenY * (0.4f)));
-		new FinalButton((ushort)13,ExecuteLayer.Layer0,RenderLayer.Layer0,new VectF(Game.mScreenX * (0.6f),Game.mScreenY * (0.68f)));
+		new StageTimer(50, ExecuteLayer.Layer0,RenderLayer.Layer0);
+		new StageCounter(20, ExecuteLayer.Layer0,RenderLayer.Layer0);
+		new FinalButton(10, ExecuteLayer.Layer0,RenderLayer.Layer0,new VectF(Game.mScreenX * (0.68f),Game.mScreenY * (0.85f)));
+		new FinalButton(11, ExecuteLayer.Layer0,RenderLayer.Layer0,new VectF(Game.mScreenX * (0.3f),Game.mScreenY * (0.3f)));
+		new FinalButton(12, ExecuteLayer.Layer0,RenderLayer.Layer0,new VectF(Game.mScreenX * (0.58f),Game.mScreenY * (0.4f)));
+		new FinalButton(13, ExecuteLayer.Layer0,RenderLayer.Layer0,new VectF(Game.mScreenX * (0.6f),Game.mScreenY * (0.68f)));
 		BladeDesc aDesc=new BladeDesc();
 		if(aDesc!=null)
 		{
@@ -702,7 +702,7 @@ public class Creator_Eclectic:StageCreator
 			aDesc.mLayer=RenderLayer.Layer5;
 			aDesc.mLockTime=1f;
 			aDesc.mMoveBackTime=1.2f;
-			BladeGame.mBladeGame.createBlade((ushort)105,BladeType.Base,aDesc);
+			BladeGame.mBladeGame.createBlade(105, BladeType.Base,aDesc);
 		}
 		aDesc=new BladeDesc();
 		if(aDesc!=null)
@@ -715,7 +715,7 @@ public class Creator_Eclectic:StageCreator
 			aDesc.mLayer=RenderLayer.Layer3;
 			aDesc.mLockTime=1f;
 			aDesc.mMoveBackTime=1.2f;
-			BladeGame.mBladeGame.createBlade((ushort)103,BladeType.BoneKnife,aDesc);
+			BladeGame.mBladeGame.createBlade(103, BladeType.BoneKnife,aDesc);
 		}
 		aDesc=new BladeDesc();
 		if(aDesc!=null)
@@ -728,7 +728,7 @@ public class Creator_Eclectic:StageCreator
 			aDesc.mLayer=RenderLayer.Layer7;
 			aDesc.mLockTime=1f;
 			aDesc.mMoveBackTime=1.2f;
-			BladeGame.mBladeGame.createBlade((ushort)107,BladeType.TacticalKnife,aDesc);
+			BladeGame.mBladeGame.createBlade(107, BladeType.TacticalKnife,aDesc);
 		}
 		float drillRad=1700f;
 		aDesc=new BladeDesc();
@@ -741,7 +741,7 @@ public class Creator_Eclectic:StageCreator
 			aDesc.mLayer=RenderLayer.Layer1;
 			aDesc.mLockTime=1f;
 			aDesc.mMoveBackTime=1.2f;
-			BladeGame.mBladeGame.createBlade((ushort)101,BladeType.Drill,aDesc);
+			BladeGame.mBladeGame.createBlade(101, BladeType.Drill,aDesc);
 		}
 		StreamCreator.CloseCreatorStream();
 	}

@@ -160,7 +160,7 @@ public class Creator_FourDiagonalCLeaver : StageCreator
 
 				bd.mMoveBackTime = 0.6f;		
 				bd.mLockTime = 0.8f + i * 0.8f;		
-				bd.mLayer = (RenderLayer)(RenderLayer.Layer1 + i);
+				bd.mLayer = RenderLayer.Layer1 + i;
 				BladeGame.mBladeGame.createBlade(((ushort)(105 + i)), BladeType.Base, bd);
 				
 				

@@ -97,8 +97,8 @@ public class Creator_ChaosCirclesAdvanced : StageCreator
             d.mScale = 1.1f;
             d.mPos0 = new VectF(Game.mScreenX * 0.88f, Game.mScreenY * 1.05f);
             d.mPos1 = new VectF(Game.mScreenX * 0.88f, Game.mScreenY * 2.05f);
-            d.mRot0 = (float)0;
-            d.mRot1 = (float)0;
+            d.mRot0 = 0;
+            d.mRot1 = 0;
             d.mLayer = RenderLayer.Layer2;
             d.mMoveBackTime = 26f;
             d.mLockTime = 3f;

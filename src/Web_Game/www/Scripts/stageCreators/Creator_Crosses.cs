@@ -59,8 +59,8 @@ public class Creator_Crosses : StageCreator
             d.mScale = 1.18f;
             d.mPos0 = new VectF(Game.mScreenX * 1.1f, Game.mScreenY * 1.1f);
             d.mPos1 = new VectF(Game.mScreenX * -0.1f, Game.mScreenY * 1.1f);
-            d.mRot0 = (float)0;
-            d.mRot1 = (float)0;
+            d.mRot0 = 0;
+            d.mRot1 = 0;
             d.mLayer = RenderLayer.Layer4;
             d.mAuto = true;
             d.mMoveBackTime = 9f;

@@ -65,8 +65,8 @@ public class Creator_RoundAndRound:StageCreator
             d.mScale = 0.55f;
             d.mPos0 = new VectF(Game.mScreenX * 0.5f, Game.mScreenY * 0.5f);
             d.mPos1 = new VectF(Game.mScreenX * 0.5f, Game.mScreenY * 0.5f);
-            d.mRot0 = (float) 0;
-            d.mRot1 = (float)  0;
+            d.mRot0 = 0;
+            d.mRot1 = 0;
             d.mLayer = RenderLayer.Layer3;
             d.mAuto = true;
             d.mJustRot = 0.01f;

@@ -106,8 +106,8 @@ public class Creator_RoundAndRound2:StageCreator
             d.mScale = 0.55f;
             d.mPos0 = new VectF(Game.mScreenX * 0.5f, Game.mScreenY * 0.5f);
             d.mPos1 = new VectF(Game.mScreenX * 0.5f, Game.mScreenY * 0.5f);
-            d.mRot0 = (float)0;
-            d.mRot1 = (float) 0;
+            d.mRot0 = 0;
+            d.mRot1 = 0;
             d.mLayer = RenderLayer.Layer6;
             d.mAuto = true;
             d.mJustRot = 0.01f;
@@ -162,8 +162,8 @@ public class Creator_RoundAndRound2:StageCreator
             d.mScale = 0.55f;
             d.mPos0 = new VectF(Game.mScreenX * 0.75f, Game.mScreenY * 0.75f);
             d.mPos1 = new VectF(Game.mScreenX * 0.75f, Game.mScreenY * 0.75f);
-            d.mRot0 = (float) 0;
-            d.mRot1 = (float)  0;
+            d.mRot0 = 0;
+            d.mRot1 = 0;
             d.mLayer = RenderLayer.Layer10;
             d.mAuto = true;
             d.mJustRot = -0.01f;

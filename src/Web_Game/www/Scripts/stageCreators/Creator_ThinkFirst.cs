@@ -53,7 +53,7 @@ public class Creator_ThinkFirst:StageCreator
             d.mScale = 1.1f;
             d.mPos0 = new VectF(Game.mScreenX *0.92f, Game.mScreenY*0.9f);
             d.mPos1 = new VectF(Game.mScreenX*0.92f, Game.mScreenY* 0.9f);
-            d.mRot0 =(float) 0;
+            d.mRot0 = 0;
             d.mRot1 =(float) Math.PI/2;
             d.mFlip = true;
             d.mMoveBackTime = 2f;

@@ -73,7 +73,7 @@ public class UILeaderBoard : MonoBehaviour
 
             GameObject go;
 
-            go = (GameObject)Instantiate(playerTemplate, topParent.transform, false);
+            go = Instantiate(playerTemplate, topParent.transform, false);
 
             if (" " + playerUID == info.mTop[i].mUID)
             {
@@ -104,7 +104,7 @@ public class UILeaderBoard : MonoBehaviour
             {
                 GameObject go;
 
-                go = (GameObject)Instantiate(playerTemplate, nearbyParent.transform, false);
+                go = Instantiate(playerTemplate, nearbyParent.transform, false);
 
                 if (" " + playerUID == info.mNeighbours[i].mUID)
                 {

@@ -51,7 +51,7 @@ public class UIPhysicsButtons : MonoBehaviour
         {
             if (buttonPressed)
             {
-                rigid.AddForceAtPosition((Vector2)Input.touches[0].position - lastPos, (Vector2)uiCam.ScreenToWorldPoint(lastPos));
+                rigid.AddForceAtPosition(Input.touches[0].position - lastPos, (Vector2)uiCam.ScreenToWorldPoint(lastPos));
                 lastPos = Input.touches[0].position;
             }
             else

@@ -42,7 +42,7 @@ public class Creator_FineTuning : StageCreator
 
         for (int i = 0; i < 8; ++i)
         {
-            float a = (i*2)*(float)Math.PI / (float)8;
+            float a = (i*2)*(float)Math.PI / 8;
             FinalButton fb = new FinalButton((ushort)(10 + i), ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX * 0.5f + br * Mathf.Cos(a), Game.mScreenY * 0.5f + br * Mathf.Sin(a)));
         }
 
@@ -57,7 +57,7 @@ public class Creator_FineTuning : StageCreator
                 bd.mPos0.set(Game.mScreenX * 0.5f, Game.mScreenY * 0.5f);
                 bd.mPos1.set(Game.mScreenX * 0.5f, Game.mScreenY * 0.5f);
                 bd.mRot1 = bd.mRot0 = i * 2.0f * (float)Math.PI / 3.0f;
-                bd.mLayer = (RenderLayer)(RenderLayer.Layer4 + i);
+                bd.mLayer = RenderLayer.Layer4 + i;
                 bd.mJustRot = 0.02f;
                 bd.mFlip = true;
                 BladeGame.mBladeGame.createBlade(104 + i, BladeType.Saw, bd);
@@ -70,7 +70,7 @@ public class Creator_FineTuning : StageCreator
                 bd.mPos0.set(Game.mScreenX * 0.5f, Game.mScreenY * 0.5f);
                 bd.mPos1.set(Game.mScreenX * 0.5f, Game.mScreenY * 0.5f);
                 bd.mRot1 = bd.mRot0 = (float)Math.PI/3.0f + i * 2.0f * (float)Math.PI / 3.0f;
-                bd.mLayer = (RenderLayer)(RenderLayer.Layer7 + i);
+                bd.mLayer = RenderLayer.Layer7 + i;
                 bd.mJustRot = 0.02f;
                 bd.mFlip = true;
                 BladeGame.mBladeGame.createBlade(107 + i, BladeType.Saw, bd);

@@ -57,7 +57,7 @@ public class Creator_PerfectPull : StageCreator
                 bd.mPos0.set(Game.mScreenX * 0.5f, Game.mScreenY * 0.5f);
                 bd.mPos1.set(Game.mScreenX * 0.5f, Game.mScreenY * 0.5f);
                 bd.mRot1 = bd.mRot0 = i * 2.0f * (float)Math.PI / 4.0f;
-                bd.mLayer = (RenderLayer)(RenderLayer.Layer4 + i);
+                bd.mLayer = RenderLayer.Layer4 + i;
                 bd.mJustRot = 0.025f;
                 BladeGame.mBladeGame.createBlade(104 + i, BladeType.TacticalKnife, bd);
             }

@@ -282,18 +282,18 @@ public class GameRecorder
 		{
             if (newInput)
             {
-                inputRecord.Append(id + inputIDPosBase).Append('\x0006').Append("N").Append('\x0007').Append(pos.x.ToString(CultureInfo.InvariantCulture)).Append('\x0007').Append(pos.y.ToString(CultureInfo.InvariantCulture)).Append('\x0006');
+                inputRecord.Append(id + inputIDPosBase).Append(S2).Append("N").Append(S3).Append(pos.x.ToString(CultureInfo.InvariantCulture)).Append(S3).Append(pos.y.ToString(CultureInfo.InvariantCulture)).Append(S2);
             }
             else
             {
-                inputRecord.Append(id + inputIDPosBase).Append('\x0006').Append("0").Append('\x0007').Append(pos.x.ToString(CultureInfo.InvariantCulture)).Append('\x0007').Append(pos.y.ToString(CultureInfo.InvariantCulture)).Append('\x0006');
+                inputRecord.Append(id + inputIDPosBase).Append(S2).Append("0").Append(S3).Append(pos.x.ToString(CultureInfo.InvariantCulture)).Append(S3).Append(pos.y.ToString(CultureInfo.InvariantCulture)).Append(S2);
             }
 		}
 	}
 	
 	public void RecordState(StateRecord state)
 	{
-        inputRecord.Append((int)state.mUID).Append('\x0006').Append(state.mState).Append(S2);
+        inputRecord.Append((int)state.mUID).Append(S2).Append(state.mState).Append(S2);
 	}
 
 	public bool GameRecorderInit()
@@ -308,7 +308,7 @@ public class GameRecorder
             startingTick = UnityEngine.Time.frameCount;
 
             inputRecord = new StringBuilder(string.Empty, 1048576);
-            inputRecord.Append(Sfx.GetSeed().ToString()).Append('\x0008').Append(Game.mRndSeed).Append('\x0008');
+            inputRecord.Append(Sfx.GetSeed().ToString()).Append(SA0).Append(Game.mRndSeed).Append(SA0);
 
 			Game.mGame.mGameMode = GameMode.Play;
 			lengthLastFrameInputRecord = inputRecord.Length;//resets the length of the recording
@@ -506,26 +506,26 @@ public class GameRecorder
             int frames = UnityEngine.Time.frameCount - startingTick + 1;
             if (lost)
             {
-                inputRecord.Append(S1).Append(frames).Append(S1).Append(inputIDPosBase).Append('\x0006').Append("End").Append('\x0007').Append("0").Append('\x0007').Append("0");
+                inputRecord.Append(S1).Append(frames).Append(S1).Append(inputIDPosBase).Append(S2).Append("End").Append(S3).Append("0").Append(S3).Append("0");
             }
             else
             {
-                inputRecord.Append(S1).Append(frames).Append(S1).Append(inputIDPosBase).Append('\x0006').Append("End").Append('\x0007').Append("1").Append('\x0007').Append("0");
+                inputRecord.Append(S1).Append(frames).Append(S1).Append(inputIDPosBase).Append(S2).Append("End").Append(S3).Append("1").Append(S3).Append("0");
             }
             inputRecord.Append(S1).Append(UnityEngine.Time.frameCount - startingTick).Append(S1);
 
             PlayerPrefs.SetInt("ReplayUploaded" + MainUI.mLastStageName, 0);
             PlayerPrefs.SetFloat("ReplayTime" + MainUI.mLastStageName, playedSec);
 
-            String hi = inputRecord.ToString();
-            byte[] bytes = Encoding.ASCII.GetBytes(hi);
+            String recordText = inputRecord.ToString();
+            byte[] bytes = Encoding.ASCII.GetBytes(recordText);
             float startTime = Time.realtimeSinceStartup;
-            byte[] stringgg = Compresser.Compress(bytes);
+            byte[] compressed = Compresser.Compress(bytes);
             Debug.Log("compression time: " + (Time.realtimeSinceStartup - startTime));
 
             string path = GetReplayPath(MainUI.mLastStageName);
             Debug.Log("Replay saved to: " + path);
-            File.WriteAllBytes(path, stringgg);
+            File.WriteAllBytes(path, compressed);
         }
         else
         {

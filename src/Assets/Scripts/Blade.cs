@@ -256,14 +256,12 @@ public class Blade : Base
 
 	private VectF GetPos1()
 	{
-		VectF result = this.mPos0 + (this.mPos1 - this.mPos0) * this.mPosMul;
-		return result;
+		return this.mPos0 + (this.mPos1 - this.mPos0) * this.mPosMul;
 	}
 
 	private double GetRot1()
 	{
-		double result = this.mRot0 + (this.mRot1 - this.mRot0) * this.mRotMul;
-		return result;
+		return this.mRot0 + (this.mRot1 - this.mRot0) * this.mRotMul;
 	}
 
 	public static void stopSpinSfx()
@@ -322,12 +320,12 @@ public class Blade : Base
 		}
 		if (this.mUntouchable && aInput.mLayer <= (int)this.mLayer)
 		{
-			VectF vectF = new VectF(aInput.mIPosX, aInput.mIPosY);
-			if (this.mExclGroup.isIn(vectF))
+			VectF inputPos = new VectF(aInput.mIPosX, aInput.mIPosY);
+			if (this.mExclGroup.isIn(inputPos))
 			{
 				VectF aNormalF = new VectF(0f, 1f);
 				this.GameOverColoring();
-				BladeGame.mBladeGame.gameOver(true, vectF, aNormalF);
+				BladeGame.mBladeGame.gameOver(true, inputPos, aNormalF);
 				return;
 			}
 		}
@@ -337,8 +335,8 @@ public class Blade : Base
 			{
 				if (aInput.mOwner == 0 || aInput.mLayer <= (int)this.mLayer)
 				{
-					VectF vectF = new VectF(aInput.mIPosX, aInput.mIPosY);
-					if (this.mExclGroup.isIn(vectF))
+					VectF inputPos = new VectF(aInput.mIPosX, aInput.mIPosY);
+					if (this.mExclGroup.isIn(inputPos))
 					{
 						aInput.mOwner = this.mControlData.mId;
 						aInput.mLayer = (int)this.mLayer;
@@ -353,8 +351,8 @@ public class Blade : Base
 			{
 				if (aInput.mOwner == 0)
 				{
-					VectF vectF = new VectF(aInput.mIPosX, aInput.mIPosY);
-					if (this.mExclGroup.isIn(vectF) && (this.mCanMove || this.mCanRot) && this.mLinkedTo <= 0)
+					VectF inputPos = new VectF(aInput.mIPosX, aInput.mIPosY);
+					if (this.mExclGroup.isIn(inputPos) && (this.mCanMove || this.mCanRot) && this.mLinkedTo <= 0)
 					{
 						this.mOutCnt = 0;
 						aInput.mOwner = this.mControlData.mId;
@@ -375,7 +373,7 @@ public class Blade : Base
 			{
 				if (aInput.mOwner == this.mControlData.mId)
 				{
-					VectF a = new VectF(aInput.mIPosX, aInput.mIPosY);
+					VectF inputPos = new VectF(aInput.mIPosX, aInput.mIPosY);
 					this.mControlledCnt = 2;
 					VectF aMov = new VectF(aInput.mIPosX - aInput.mOX, aInput.mIPosY - aInput.mOY);
 					if (aMov.getLen() > 1.75f)
@@ -384,7 +382,7 @@ public class Blade : Base
 						aInput.mOX = aInput.mIPosX;
 						aInput.mOY = aInput.mIPosY;
 					}
-					if (this.mExclGroup.isIn(a))
+					if (this.mExclGroup.isIn(inputPos))
 					{
 						this.mOutCnt = 0;
 					}
@@ -397,8 +395,8 @@ public class Blade : Base
 				}
 				else if (aInput.mOwner == 0)
 				{
-					VectF vectF = new VectF(aInput.mIPosX, aInput.mIPosY);
-					if (this.mExclGroup.isIn(vectF))
+					VectF inputPos = new VectF(aInput.mIPosX, aInput.mIPosY);
+					if (this.mExclGroup.isIn(inputPos))
 					{
 						this.mControlledCnt = 2;
 						aInput.mOwner = this.mControlData.mId;
@@ -410,8 +408,8 @@ public class Blade : Base
 			{
 				if (aInput.mOwner == 0)
 				{
-					VectF vectF = new VectF(aInput.mIPosX, aInput.mIPosY);
-					if (this.mExclGroup.isIn(vectF))
+					VectF inputPos = new VectF(aInput.mIPosX, aInput.mIPosY);
+					if (this.mExclGroup.isIn(inputPos))
 					{
 						aInput.mOwner = this.mControlData.mId;
 						aInput.mLayer = (int)this.mLayer;
@@ -420,8 +418,8 @@ public class Blade : Base
 				}
 				else if (aInput.mOwner == this.mControlData.mId)
 				{
-					VectF vectF = new VectF(aInput.mIPosX, aInput.mIPosY);
-					if (this.mExclGroup.isIn(vectF))
+					VectF inputPos = new VectF(aInput.mIPosX, aInput.mIPosY);
+					if (this.mExclGroup.isIn(inputPos))
 					{
 						this.mControlledCnt = 2;
 					}
@@ -430,8 +428,8 @@ public class Blade : Base
 		}
 		else
 		{
-			VectF vectF = new VectF(aInput.mIPosX, aInput.mIPosY);
-			if (this.mExclGroup.isIn(vectF))
+			VectF inputPos = new VectF(aInput.mIPosX, aInput.mIPosY);
+			if (this.mExclGroup.isIn(inputPos))
 			{
 				if (aInput.mOwner == 0)
 				{
@@ -468,26 +466,26 @@ public class Blade : Base
 
 	private float getLinkPercent(Blade aBlade)
 	{
-		float num = 0f;
+		float percent = 0f;
 		if (aBlade.mCanMove)
 		{
 			float len = (aBlade.GetPos1() - aBlade.mPos0).getLen();
 			float len2 = (aBlade.mPos - aBlade.mPos0).getLen();
-			num = len2 / len;
+			percent = len2 / len;
 		}
 		if (aBlade.mCanRot)
 		{
-			float f = (float)(aBlade.GetRot1() - aBlade.mRot0);
-			f = UnityEngine.Mathf.Abs(f);
-			float f2 = (float)(aBlade.mRot - aBlade.mRot0);
-			f2 = UnityEngine.Mathf.Abs(f2);
-			num = f2 / f;
+			float rotRange = (float)(aBlade.GetRot1() - aBlade.mRot0);
+			rotRange = UnityEngine.Mathf.Abs(rotRange);
+			float rotDone = (float)(aBlade.mRot - aBlade.mRot0);
+			rotDone = UnityEngine.Mathf.Abs(rotDone);
+			percent = rotDone / rotRange;
 		}
-		if (num > 1f)
+		if (percent > 1f)
 		{
-			num = 1f;
+			percent = 1f;
 		}
-		return num;
+		return percent;
 	}
 
 	public override void execute()
@@ -514,7 +512,7 @@ public class Blade : Base
 		}
 		this.checkFingers();
 		this.mMyInput = 0;
-		bool flag = false;
+		bool pivotChanged = false;
 		if (this.mDoOffset != 0)
 		{
 			if ((this.mDoOffset & 1) != 0)
@@ -525,13 +523,13 @@ public class Blade : Base
 					this.mOffsetTimeX = 1f;
 					this.mDoOffset &= -2;
 				}
-				float num = this.mOffsetX * this.mOffsetTimeX;
-				this.mPivotOffsetX += num - this.mPrevOX;
-				this.mPrevOX = num;
+				float currentOffsetX = this.mOffsetX * this.mOffsetTimeX;
+				this.mPivotOffsetX += currentOffsetX - this.mPrevOX;
+				this.mPrevOX = currentOffsetX;
 				if (this.mPivotXLinkedTo <= 0)
 				{
 					this.mPivot.mX = this.mBasePivot.mX + this.mPivotOffsetX;
-					flag = true;
+					pivotChanged = true;
 				}
 				if (this.mOffsetTimeX >= 1f)
 				{
@@ -561,13 +559,13 @@ public class Blade : Base
 					this.mOffsetTimeY = 1f;
 					this.mDoOffset &= -3;
 				}
-				float num2 = this.mOffsetY * this.mOffsetTimeY;
-				this.mPivotOffsetY += num2 - this.mPrevOY;
-				this.mPrevOY = num2;
+				float currentOffsetY = this.mOffsetY * this.mOffsetTimeY;
+				this.mPivotOffsetY += currentOffsetY - this.mPrevOY;
+				this.mPrevOY = currentOffsetY;
 				if (this.mPivotYLinkedTo <= 0)
 				{
 					this.mPivot.mY = this.mBasePivot.mY + this.mPivotOffsetY;
-					flag = true;
+					pivotChanged = true;
 				}
 				if (this.mOffsetTimeY >= 1f)
 				{
@@ -651,7 +649,7 @@ public class Blade : Base
 				{
 					this.mPrevPivotXLinkPercent = linkPercent;
 					this.mPivot.mX = this.mBasePivot.mX + this.mPivotOffsetX + this.mPivotXLink * linkPercent;
-					flag = true;
+					pivotChanged = true;
 				}
 			}
 		}
@@ -665,11 +663,11 @@ public class Blade : Base
 				{
 					this.mPrevPivotYLinkPercent = linkPercent;
 					this.mPivot.mY = this.mBasePivot.mY + this.mPivotOffsetY + this.mPivotYLink * linkPercent;
-					flag = true;
+					pivotChanged = true;
 				}
 			}
 		}
-		if (flag)
+		if (pivotChanged)
 		{
 			this.setPivot(false, false);
 			this.setPos(this.mPos, this.mRot);
@@ -682,30 +680,30 @@ public class Blade : Base
 		{
 			if (!this.mJustRotPaused)
 			{
-				float num3 = this.mJustRot;
+				float rotStep = this.mJustRot;
 				if (this.mJustRotLinkId > 0)
 				{
 					Blade blade2 = BladeGame.mBladeGame.getBlade(this.mJustRotLinkId);
 					if (blade2 != null)
 					{
 						float linkPercent2 = this.getLinkPercent(blade2);
-						num3 += this.mJustRot * this.mJustRotLinkMul * linkPercent2;
+						rotStep += this.mJustRot * this.mJustRotLinkMul * linkPercent2;
 					}
 				}
-				this.mRot0 += num3;
+				this.mRot0 += rotStep;
 				if (this.mJustRotSector > 0f)
 				{
-					this.mJustRotSum += UnityEngine.Mathf.Abs(num3);
+					this.mJustRotSum += UnityEngine.Mathf.Abs(rotStep);
 					if (this.mJustRotSum >= this.mJustRotSector)
 					{
-						float num4 = this.mJustRotSum - this.mJustRotSector;
+						float overshoot = this.mJustRotSum - this.mJustRotSector;
 						if (this.mJustRot > 0f)
 						{
-							this.mRot0 -= num4;
+							this.mRot0 -= overshoot;
 						}
 						else
 						{
-							this.mRot0 += num4;
+							this.mRot0 += overshoot;
 						}
 						this.mJustRotPaused = true;
 						this.mJustRotSum = 0f;
@@ -751,14 +749,14 @@ public class Blade : Base
 				}
 				if (this.mCanRot)
 				{
-					double num5 = this.angleDist(this.GetRot1(), this.mRot0);
+					double rotRange = this.angleDist(this.GetRot1(), this.mRot0);
 					if (this.mInverseLink)
 					{
-						this.mRot = this.mRot0 - num5 * (double)linkPercent3;
+						this.mRot = this.mRot0 - rotRange * (double)linkPercent3;
 					}
 					else
 					{
-						this.mRot = this.mRot0 + num5 * (double)linkPercent3;
+						this.mRot = this.mRot0 + rotRange * (double)linkPercent3;
 					}
 				}
 				this.setPos(this.mPos, this.mRot);
@@ -933,21 +931,21 @@ public class Blade : Base
 		}
 		if (this.mSprite != null)
 		{
-			VectF vectF = new VectF(this.mPos);
-			VectF vectF2 = new VectF(vectF);
-			vectF2.mX += 12f;
-			vectF2.mY += 17f;
+			VectF spritePos = new VectF(this.mPos);
+			VectF shadowPos = new VectF(spritePos);
+			shadowPos.mX += 12f;
+			shadowPos.mY += 17f;
 			if (this.mSpriteShadow != null)
 			{
 				if (BladeGame.mNeedShadow)
 				{
-					this.mSpriteShadow.render(vectF2);
+					this.mSpriteShadow.render(shadowPos);
 				}
-				this.mSprite.render(vectF);
+				this.mSprite.render(spritePos);
 			}
 			else
 			{
-				this.mSprite.render(vectF);
+				this.mSprite.render(spritePos);
 			}
 		}
 		if (this.mExclGroup != null)
@@ -1050,11 +1048,11 @@ public class Blade : Base
 			break;
 		case ControlEvent.LinkPivotX:
 		{
-			int num = (int)UnityEngine.Mathf.Round(aControlData.mValue);
-			this.mPivotXLinkedTo = (ushort)(num & 255);
-			num >>= 8;
-			this.mPivotXLink = (num & 16777214);
-			if ((num & 1) != 0)
+			int pivotLink = (int)UnityEngine.Mathf.Round(aControlData.mValue);
+			this.mPivotXLinkedTo = (ushort)(pivotLink & 255);
+			pivotLink >>= 8;
+			this.mPivotXLink = (pivotLink & 16777214);
+			if ((pivotLink & 1) != 0)
 			{
 				this.mPivotXLink *= -1;
 			}
@@ -1062,11 +1060,11 @@ public class Blade : Base
 		}
 		case ControlEvent.LinkPivotY:
 		{
-			int num2 = (int)UnityEngine.Mathf.Round(aControlData.mValue);
-			this.mPivotYLinkedTo = (ushort)(num2 & 255);
-			num2 >>= 8;
-			this.mPivotYLink = (num2 & 16777214);
-			if ((num2 & 1) != 0)
+			int pivotLink = (int)UnityEngine.Mathf.Round(aControlData.mValue);
+			this.mPivotYLinkedTo = (ushort)(pivotLink & 255);
+			pivotLink >>= 8;
+			this.mPivotYLink = (pivotLink & 16777214);
+			if ((pivotLink & 1) != 0)
 			{
 				this.mPivotYLink *= -1;
 			}
@@ -1126,17 +1124,17 @@ public class Blade : Base
 			break;
 		case ControlEvent.CTRLFLAG:
 		{
-			int num3 = (int)UnityEngine.Mathf.Round(aControlData.mValue);
-			this.mCanMove = ((num3 & 1) != 0);
-			this.mCanRot = ((num3 & 2) != 0);
+			int ctrlFlags = (int)UnityEngine.Mathf.Round(aControlData.mValue);
+			this.mCanMove = ((ctrlFlags & 1) != 0);
+			this.mCanRot = ((ctrlFlags & 2) != 0);
 			break;
 		}
 		case ControlEvent.JUSTROTLINK:
 		{
-			int num4 = (int)UnityEngine.Mathf.Round(aControlData.mValue);
-			this.mJustRotLinkId = (ushort)(num4 >> 10);
-			this.mJustRotLinkMul = (num4 & 1022) / 341f;
-			if ((num4 & 1) != 0)
+			int rotLink = (int)UnityEngine.Mathf.Round(aControlData.mValue);
+			this.mJustRotLinkId = (ushort)(rotLink >> 10);
+			this.mJustRotLinkMul = (rotLink & 1022) / 341f;
+			if ((rotLink & 1) != 0)
 			{
 				this.mJustRotLinkMul *= -1f;
 			}
@@ -1162,141 +1160,141 @@ public class Blade : Base
 
 	public override StateRecord Record()
 	{
-		string text = string.Empty;
+		string state = string.Empty;
 		if (this.mSprite.getFrame() != this.mSPrevFrame)
 		{
 			this.mSPrevFrame = this.mSprite.getFrame();
-			text = text + "F," + this.mSPrevFrame;
+			state = state + "F," + this.mSPrevFrame;
 		}
 		if (this.mPos.mX != this.mSPrevX)
 		{
-			if (text != string.Empty)
+			if (state != string.Empty)
 			{
-				text += ",";
+				state += ",";
 			}
 			this.mSPrevX = this.mPos.mX;
-			text = string.Concat(new object[]
+			state = string.Concat(new object[]
 			{
-				text,
+				state,
 				"X,",
 				this.mSPrevX.ToString("F1", CultureInfo.InvariantCulture)
 			});
 		}
 		if (this.mPos.mY != this.mSPrevY)
 		{
-			if (text != string.Empty)
+			if (state != string.Empty)
 			{
-				text += ",";
+				state += ",";
 			}
 			this.mSPrevY = this.mPos.mY;
-			text = string.Concat(new object[]
+			state = string.Concat(new object[]
 			{
-				text,
+				state,
 				"Y,",
 				this.mSPrevY.ToString("F1", CultureInfo.InvariantCulture)
 			});
 		}
 		if (this.mSprite.getRotation() != this.mSPrevRot)
 		{
-			if (text != string.Empty)
+			if (state != string.Empty)
 			{
-				text += ",";
+				state += ",";
 			}
 			this.mSPrevRot = this.mSprite.getRotation();
-			text = string.Concat(new object[]
+			state = string.Concat(new object[]
 			{
-				text,
+				state,
 				"R,",
 				this.mSPrevRot.ToString("F4", CultureInfo.InvariantCulture)
 			});
 		}
-		float aX;
-		float aY;
-		this.mSprite.getOffset(out aX, out aY);
-		if (aX != this.mSPrevOX)
+		float offsetX;
+		float offsetY;
+		this.mSprite.getOffset(out offsetX, out offsetY);
+		if (offsetX != this.mSPrevOX)
 		{
-			if (text != string.Empty)
+			if (state != string.Empty)
 			{
-				text += ",";
+				state += ",";
 			}
-			this.mSPrevOX = aX;
-			text = string.Concat(new object[]
+			this.mSPrevOX = offsetX;
+			state = string.Concat(new object[]
 			{
-				text,
+				state,
 				"OX,",
 				this.mSPrevOX.ToString("F1", CultureInfo.InvariantCulture)
 			});
 		}
-		if (aY != this.mSPrevOY)
+		if (offsetY != this.mSPrevOY)
 		{
-			if (text != string.Empty)
+			if (state != string.Empty)
 			{
-				text += ",";
+				state += ",";
 			}
-			this.mSPrevOY = aY;
-			text = string.Concat(new object[]
+			this.mSPrevOY = offsetY;
+			state = string.Concat(new object[]
 			{
-				text,
+				state,
 				"OY,",
 				this.mSPrevOY.ToString("F1", CultureInfo.InvariantCulture)
 			});
 		}
-		if (text == string.Empty)
+		if (state == string.Empty)
 		{
 			return null;
 		}
-		return new StateRecord(base.getUId(), text);
+		return new StateRecord(base.getUId(), state);
 	}
 
 	public override void Replay(StateRecord aStateRecord)
 	{
-		string[] array = aStateRecord.mState.Split(new char[]
+		string[] parts = aStateRecord.mState.Split(new char[]
 		{
 			','
 		});
-		float num;
-		float num2;
-		this.mSprite.getOffset(out num, out num2);
-		bool flag = false;
-		for (int i = 0; i < array.Length; i += 2)
+		float offsetX;
+		float offsetY;
+		this.mSprite.getOffset(out offsetX, out offsetY);
+		bool offsetChanged = false;
+		for (int i = 0; i < parts.Length; i += 2)
 		{
-			if (array[i] == "F")
+			if (parts[i] == "F")
 			{
-				int num3 = int.Parse(array[i + 1]);
-				this.mSprite.setFrame(num3);
-				this.mSpriteShadow.setFrame(num3);
+				int frame = int.Parse(parts[i + 1]);
+				this.mSprite.setFrame(frame);
+				this.mSpriteShadow.setFrame(frame);
 			}
-			else if (array[i] == "X")
+			else if (parts[i] == "X")
 			{
-				this.mPos.mX = float.Parse(array[i + 1], CultureInfo.InvariantCulture);
+				this.mPos.mX = float.Parse(parts[i + 1], CultureInfo.InvariantCulture);
 			}
-			else if (array[i] == "Y")
+			else if (parts[i] == "Y")
 			{
-				this.mPos.mY = float.Parse(array[i + 1], CultureInfo.InvariantCulture);
+				this.mPos.mY = float.Parse(parts[i + 1], CultureInfo.InvariantCulture);
 			}
-			else if (array[i] == "R")
+			else if (parts[i] == "R")
 			{
-				float num4 = float.Parse(array[i + 1], CultureInfo.InvariantCulture);
-				this.mSprite.setRotation(num4);
-				this.mSpriteShadow.setRotation(num4);
+				float rotation = float.Parse(parts[i + 1], CultureInfo.InvariantCulture);
+				this.mSprite.setRotation(rotation);
+				this.mSpriteShadow.setRotation(rotation);
 			}
-			else if (array[i] == "OX")
+			else if (parts[i] == "OX")
 			{
-				num = float.Parse(array[i + 1], CultureInfo.InvariantCulture);
-				flag = true;
+				offsetX = float.Parse(parts[i + 1], CultureInfo.InvariantCulture);
+				offsetChanged = true;
 			}
-			else if (array[i] == "OY")
+			else if (parts[i] == "OY")
 			{
-				num2 = float.Parse(array[i + 1], CultureInfo.InvariantCulture);
-				flag = true;
+				offsetY = float.Parse(parts[i + 1], CultureInfo.InvariantCulture);
+				offsetChanged = true;
 			}
 		}
-		if (flag)
+		if (offsetChanged)
 		{
-			this.mSprite.setOffset(num, num2);
+			this.mSprite.setOffset(offsetX, offsetY);
 			if (this.mSpriteShadow != null)
 			{
-				this.mSpriteShadow.setOffset(num / 4f * (this.mSprite.mBaseScaleX / this.mSpriteShadow.mBaseScaleX), num2 / 4f);
+				this.mSpriteShadow.setOffset(offsetX / 4f * (this.mSprite.mBaseScaleX / this.mSpriteShadow.mBaseScaleX), offsetY / 4f);
 			}
 		}
 	}
@@ -1378,16 +1376,16 @@ public class Blade : Base
 	private Sprite getBladeSprite(BladeType aType)
 	{
 		Sprite sprite = new Sprite();
-		string text = this.bladeNames[(int)aType * 2];
+		string spriteName = this.bladeNames[(int)aType * 2];
 		if (Game.mGame.mGameSave.IsSkinEnabled(1))
 		{
-			text += "_gold";
+			spriteName += "_gold";
 		}
-		sprite.loadSprite(text, 0);
-		int num = this.bladeOriginalWidth[(int)aType * 2];
-		if (num > 0)
+		sprite.loadSprite(spriteName, 0);
+		int originalWidth = this.bladeOriginalWidth[(int)aType * 2];
+		if (originalWidth > 0)
 		{
-			sprite.setBaseScale(num / (float)sprite.getWidth(), 1f);
+			sprite.setBaseScale(originalWidth / (float)sprite.getWidth(), 1f);
 		}
 		return sprite;
 	}
@@ -1396,10 +1394,10 @@ public class Blade : Base
 	{
 		Sprite sprite = new Sprite();
 		sprite.loadSprite(this.bladeNames[(int)aType * 2 + 1], 0);
-		int num = this.bladeOriginalWidth[(int)aType * 2 + 1];
-		if (num > 0)
+		int originalWidth = this.bladeOriginalWidth[(int)aType * 2 + 1];
+		if (originalWidth > 0)
 		{
-			sprite.setBaseScale(num / (float)sprite.getWidth(), 1f);
+			sprite.setBaseScale(originalWidth / (float)sprite.getWidth(), 1f);
 		}
 		return sprite;
 	}
@@ -1551,24 +1549,24 @@ public class Blade : Base
 
 	private void moveMe(VectF aMov, VectF aBase)
 	{
-		bool flag = false;
-		VectF vectF = new VectF(this.mPos);
-		double num = this.mRot;
-		bool flag2 = true;
-		bool flag3 = true;
+		bool changed = false;
+		VectF newPos = new VectF(this.mPos);
+		double newRot = this.mRot;
+		bool posAtEnd = true;
+		bool rotAtEnd = true;
 		if (this.mCanMove)
 		{
-			flag2 = false;
-			float num2 = aMov * this.mDMove;
-			if (num2 > 0f)
+			posAtEnd = false;
+			float moveAlong = aMov * this.mDMove;
+			if (moveAlong > 0f)
 			{
-				flag = true;
-				VectF right = new VectF(this.mDMove * num2);
-				vectF += right;
+				changed = true;
+				VectF step = new VectF(this.mDMove * moveAlong);
+				newPos += step;
 				float len = (this.GetPos1() - this.mPos0).getLen();
-				float len2 = (vectF - this.mPos0).getLen();
-				float num3 = len2 / len;
-				while (this.mTriggerPoint > 0f && num3 >= this.mTriggerPoint)
+				float len2 = (newPos - this.mPos0).getLen();
+				float movePercent = len2 / len;
+				while (this.mTriggerPoint > 0f && movePercent >= this.mTriggerPoint)
 				{
 					this.mTriggerPoint = -1f;
 					this.setEvent(ControlEvent.READY);
@@ -1577,49 +1575,49 @@ public class Blade : Base
 				}
 				if (len2 >= len)
 				{
-					vectF.set(this.GetPos1());
-					flag2 = true;
+					newPos.set(this.GetPos1());
+					posAtEnd = true;
 				}
 			}
 		}
 		if (this.mCanRot)
 		{
-			flag3 = false;
-			VectF vectF2 = new VectF(this.mPos);
-			VectF vectF3 = aBase - vectF2;
-			VectF vectF4 = new VectF();
-			float len3 = vectF3.getLen();
+			rotAtEnd = false;
+			VectF center = new VectF(this.mPos);
+			VectF toBase = aBase - center;
+			VectF perp = new VectF();
+			float len3 = toBase.getLen();
 			if (len3 > 5f)
 			{
-				flag = true;
-				vectF4.mX = vectF3.mY;
-				vectF4.mY = -vectF3.mX;
-				float num4 = vectF4 * aMov;
-				float num5 = (float)this.angleDist(this.GetRot1(), this.mRot0);
-				if (num4 * num5 >= 0f)
+				changed = true;
+				perp.mX = toBase.mY;
+				perp.mY = -toBase.mX;
+				float turn = perp * aMov;
+				float rotRange = (float)this.angleDist(this.GetRot1(), this.mRot0);
+				if (turn * rotRange >= 0f)
 				{
-					VectF vectF5 = aBase + aMov - vectF2;
-					double num6 = vectF3 * vectF5;
-					num6 /= (double)(vectF3.getLen() * vectF5.getLen());
-					if (num6 > 1.0)
+					VectF toTarget = aBase + aMov - center;
+					double cosAngle = toBase * toTarget;
+					cosAngle /= (double)(toBase.getLen() * toTarget.getLen());
+					if (cosAngle > 1.0)
 					{
-						num6 = 1.0;
+						cosAngle = 1.0;
 					}
-					double num7 = (double)UnityEngine.Mathf.Acos((float)num6);
-					if (num5 > 0f)
+					double angle = (double)UnityEngine.Mathf.Acos((float)cosAngle);
+					if (rotRange > 0f)
 					{
-						num += num7;
+						newRot += angle;
 					}
 					else
 					{
-						num -= num7;
+						newRot -= angle;
 					}
-					float num8 = UnityEngine.Mathf.Abs((float)(this.GetRot1() - this.mRot0));
-					float num9 = UnityEngine.Mathf.Abs((float)(num - this.mRot0));
+					float absRotRange = UnityEngine.Mathf.Abs((float)(this.GetRot1() - this.mRot0));
+					float absRotDone = UnityEngine.Mathf.Abs((float)(newRot - this.mRot0));
 					if (this.mTriggerPoint > 0f)
 					{
-						float num10 = num9 / num8;
-						if (num10 >= this.mTriggerPoint)
+						float rotPercent = absRotDone / absRotRange;
+						if (rotPercent >= this.mTriggerPoint)
 						{
 							this.mTriggerPoint = -1f;
 							this.setEvent(ControlEvent.READY);
@@ -1627,25 +1625,25 @@ public class Blade : Base
 							this.sendEvent(base.getControlData());
 						}
 					}
-					if (num9 >= num8)
+					if (absRotDone >= absRotRange)
 					{
-						num = this.GetRot1();
-						flag3 = true;
+						newRot = this.GetRot1();
+						rotAtEnd = true;
 					}
 				}
 			}
 		}
-		if (flag2 && flag3)
+		if (posAtEnd && rotAtEnd)
 		{
 			this.movedToEnd(0);
 		}
-		if (flag)
+		if (changed)
 		{
 			if (!this.mDesc.mSilent)
 			{
 				BladeGame.mBladeGame.setSlideSFX(aMov.getLen());
 			}
-			this.setPos(vectF, num);
+			this.setPos(newPos, newRot);
 			this.mMoved = true;
 		}
 	}
@@ -1703,57 +1701,57 @@ public class Blade : Base
 		{
 			this.mBackTurn = this.angleDist(this.mRot0, this.GetRot1());
 			this.mBackTurn *= Game.DT / (double)this.GetMoveBackTime();
-			double a = this.angleDist(this.mRot0, this.GetRot1());
-			double num = this.angleDist(this.mRot0, this.mRot);
-			if (UnityEngine.Mathf.Abs((float)num) > 0.001f)
+			double rotRange = this.angleDist(this.mRot0, this.GetRot1());
+			double rotRemaining = this.angleDist(this.mRot0, this.mRot);
+			if (UnityEngine.Mathf.Abs((float)rotRemaining) > 0.001f)
 			{
-				this.mBackTurn *= a / num;
+				this.mBackTurn *= rotRange / rotRemaining;
 			}
 		}
 	}
 
 	private void goBack()
 	{
-		bool flag = false;
-		VectF vectF = new VectF(this.mPos);
-		double num = this.mRot;
-		float f = 0f;
-		bool flag2 = this.mCanRot;
+		bool changed = false;
+		VectF newPos = new VectF(this.mPos);
+		double newRot = this.mRot;
+		float slideSpeed = 0f;
+		bool canRot = this.mCanRot;
 		if (this.mCanMove)
 		{
-			flag = true;
-			vectF += this.mBackStep * this.mBackStepMul;
-			f = 30f;
+			changed = true;
+			newPos += this.mBackStep * this.mBackStepMul;
+			slideSpeed = 30f;
 			float len = (this.mPos0 - this.GetPos1()).getLen();
-			float len2 = (vectF - this.GetPos1()).getLen();
+			float len2 = (newPos - this.GetPos1()).getLen();
 			if (len2 >= len)
 			{
-				vectF = this.mPos0;
+				newPos = this.mPos0;
 				this.movedToBegin();
 			}
 		}
-		if (flag2)
+		if (canRot)
 		{
-			flag = true;
-			num += this.mBackTurn;
-			f = 30f;
-			float f2 = (float)(this.mRot0 - this.GetRot1());
-			f2 = UnityEngine.Mathf.Abs(f2);
-			float f3 = (float)(num - this.GetRot1());
-			f3 = UnityEngine.Mathf.Abs(f3);
-			if (f3 >= f2)
+			changed = true;
+			newRot += this.mBackTurn;
+			slideSpeed = 30f;
+			float rotRange = (float)(this.mRot0 - this.GetRot1());
+			rotRange = UnityEngine.Mathf.Abs(rotRange);
+			float rotFromEnd = (float)(newRot - this.GetRot1());
+			rotFromEnd = UnityEngine.Mathf.Abs(rotFromEnd);
+			if (rotFromEnd >= rotRange)
 			{
-				num = this.mRot0;
+				newRot = this.mRot0;
 				this.movedToBegin();
 			}
 		}
-		if (flag)
+		if (changed)
 		{
 			if (!this.mDesc.mSilent)
 			{
-				BladeGame.mBladeGame.setSlideSFX(f);
+				BladeGame.mBladeGame.setSlideSFX(slideSpeed);
 			}
-			this.setPos(vectF, num);
+			this.setPos(newPos, newRot);
 			this.mMoved = true;
 		}
 	}
@@ -1777,30 +1775,30 @@ public class Blade : Base
 		{
 			this.mBackTurn = this.angleDist(this.GetRot1(), this.mRot0);
 			this.mBackTurn *= Game.DT / (double)this.GetMoveBackTime();
-			double a = this.angleDist(this.GetRot1(), this.mRot0);
-			double num = this.angleDist(this.GetRot1(), this.mRot);
-			if (UnityEngine.Mathf.Abs((float)num) > 0.001)
+			double rotRange = this.angleDist(this.GetRot1(), this.mRot0);
+			double rotRemaining = this.angleDist(this.GetRot1(), this.mRot);
+			if (UnityEngine.Mathf.Abs((float)rotRemaining) > 0.001)
 			{
-				this.mBackTurn *= a / num;
+				this.mBackTurn *= rotRange / rotRemaining;
 			}
 		}
 	}
 
 	private void goAuto()
 	{
-		bool flag = false;
-		VectF vectF = new VectF(this.mPos);
-		double num = this.mRot;
-		float f = 0f;
+		bool changed = false;
+		VectF newPos = new VectF(this.mPos);
+		double newRot = this.mRot;
+		float slideSpeed = 0f;
 		if (this.mCanMove)
 		{
-			flag = true;
-			vectF += this.mBackStep * this.mBackStepMul;
+			changed = true;
+			newPos += this.mBackStep * this.mBackStepMul;
 			float len = (this.GetPos1() - this.mPos0).getLen();
-			float len2 = (vectF - this.mPos0).getLen();
-			f = 30f;
-			float num2 = len2 / len;
-			while (this.mTriggerPoint > 0f && num2 >= this.mTriggerPoint)
+			float len2 = (newPos - this.mPos0).getLen();
+			slideSpeed = 30f;
+			float movePercent = len2 / len;
+			while (this.mTriggerPoint > 0f && movePercent >= this.mTriggerPoint)
 			{
 				this.mTriggerPoint = -1f;
 				this.setEvent(ControlEvent.READY);
@@ -1809,23 +1807,23 @@ public class Blade : Base
 			}
 			if (len2 >= len)
 			{
-				vectF = this.GetPos1();
+				newPos = this.GetPos1();
 				this.movedToEnd(1);
 			}
 		}
 		if (this.mCanRot)
 		{
-			flag = true;
-			num += this.mBackTurn;
-			f = 30f;
-			float f2 = (float)(this.GetRot1() - this.mRot0);
-			f2 = UnityEngine.Mathf.Abs(f2);
-			float f3 = (float)(num - this.mRot0);
-			f3 = UnityEngine.Mathf.Abs(f3);
+			changed = true;
+			newRot += this.mBackTurn;
+			slideSpeed = 30f;
+			float rotRange = (float)(this.GetRot1() - this.mRot0);
+			rotRange = UnityEngine.Mathf.Abs(rotRange);
+			float rotDone = (float)(newRot - this.mRot0);
+			rotDone = UnityEngine.Mathf.Abs(rotDone);
 			if (this.mTriggerPoint > 0f)
 			{
-				float num3 = f3 / f2;
-				if (num3 >= this.mTriggerPoint)
+				float rotPercent = rotDone / rotRange;
+				if (rotPercent >= this.mTriggerPoint)
 				{
 					this.mTriggerPoint = -1f;
 					this.setEvent(ControlEvent.READY);
@@ -1833,19 +1831,19 @@ public class Blade : Base
 					this.sendEvent(base.getControlData());
 				}
 			}
-			if (f3 >= f2)
+			if (rotDone >= rotRange)
 			{
-				num = this.GetRot1();
+				newRot = this.GetRot1();
 				this.movedToEnd(1);
 			}
 		}
-		if (flag)
+		if (changed)
 		{
 			if (!this.mDesc.mSilent)
 			{
-				BladeGame.mBladeGame.setSlideSFX(f);
+				BladeGame.mBladeGame.setSlideSFX(slideSpeed);
 			}
-			this.setPos(vectF, num);
+			this.setPos(newPos, newRot);
 			this.mMoved = true;
 		}
 	}
@@ -1866,9 +1864,9 @@ public class Blade : Base
 					InputData inputData = Game.mGame.mInput[i];
 					if (inputData.mOwner == 0 || inputData.mLayer < (int)this.mLayer || inputData.mOwner == this.mControlData.mId)
 					{
-						VectF vectF = new VectF(inputData.mIPosX, inputData.mIPosY);
-						VectF vectF2 = new VectF(inputData.mIPrevPosX, inputData.mIPrevPosY);
-						finger.set(vectF, vectF2, 15f);
+						VectF touchPos = new VectF(inputData.mIPosX, inputData.mIPosY);
+						VectF prevTouchPos = new VectF(inputData.mIPrevPosX, inputData.mIPrevPosY);
+						finger.set(touchPos, prevTouchPos, 15f);
 						ExcludeResult excludeResult = new ExcludeResult();
 						if (this.mExclGroup.exclude(finger, excludeResult))
 						{
@@ -1878,9 +1876,9 @@ public class Blade : Base
 								{
 									if (!Game.mGame.mGameRecorder.IsPlayBack() || Game.mGame.mGameRecorder.IsLastTick())
 									{
-										VectF vectF3 = new VectF(excludeResult.mNewCenterF);
+										VectF hitPos = new VectF(excludeResult.mNewCenterF);
 										this.GameOverColoring();
-										BladeGame.mBladeGame.gameOver(true, vectF3, excludeResult.mNormalF);
+										BladeGame.mBladeGame.gameOver(true, hitPos, excludeResult.mNormalF);
 										continue;
 									}
 								}
@@ -1933,12 +1931,12 @@ public class Blade : Base
 		}
 		if (this.mSprite != null)
 		{
-			float num = -(this.mPivot.mX - (float)this.mSprite.getWidth() * 0.5f) / this.mSprite.mBaseScaleX;
-			float num2 = this.mPivot.mY - this.mSprite.mHeight * 0.5f;
-			this.mSprite.setOffset(num, num2);
+			float offsetX = -(this.mPivot.mX - (float)this.mSprite.getWidth() * 0.5f) / this.mSprite.mBaseScaleX;
+			float offsetY = this.mPivot.mY - this.mSprite.mHeight * 0.5f;
+			this.mSprite.setOffset(offsetX, offsetY);
 			if (this.mSpriteShadow != null)
 			{
-				this.mSpriteShadow.setOffset(num / 4f * (this.mSprite.mBaseScaleX / this.mSpriteShadow.mBaseScaleX), num2 / 4f);
+				this.mSpriteShadow.setOffset(offsetX / 4f * (this.mSprite.mBaseScaleX / this.mSpriteShadow.mBaseScaleX), offsetY / 4f);
 			}
 			if (aDoFlip && this.mDesc.mFlip)
 			{
@@ -1953,13 +1951,13 @@ public class Blade : Base
 
 	private void Repos(bool aX, float aValue)
 	{
-		int num = (int)aValue;
+		int packed = (int)aValue;
 		if (aX)
 		{
 			this.mDoReplace |= 1;
-			this.mReposX = num >> 8;
-			this.mReposVX = (num & 254) / 64f;
-			if ((num & 1) != 0)
+			this.mReposX = packed >> 8;
+			this.mReposVX = (packed & 254) / 64f;
+			if ((packed & 1) != 0)
 			{
 				this.mReposX *= -1f;
 			}
@@ -1968,9 +1966,9 @@ public class Blade : Base
 		else
 		{
 			this.mDoReplace |= 2;
-			this.mReposY = num >> 8;
-			this.mReposVY = (num & 254) / 64f;
-			if ((num & 1) != 0)
+			this.mReposY = packed >> 8;
+			this.mReposVY = (packed & 254) / 64f;
+			if ((packed & 1) != 0)
 			{
 				this.mReposY *= -1f;
 			}
@@ -1993,15 +1991,15 @@ public class Blade : Base
 
 	private void Offset(float aValue, bool aX)
 	{
-		int num = (int)aValue;
+		int packed = (int)aValue;
 		if (aX)
 		{
 			if ((this.mDoOffset & 1) == 0)
 			{
 				this.mDoOffset |= 1;
-				this.mOffsetX = num >> 8;
-				this.mOffsetVX = (num & 254) / 64f;
-				if ((num & 1) != 0)
+				this.mOffsetX = packed >> 8;
+				this.mOffsetVX = (packed & 254) / 64f;
+				if ((packed & 1) != 0)
 				{
 					this.mOffsetX *= -1;
 				}
@@ -2010,15 +2008,15 @@ public class Blade : Base
 			}
 			else
 			{
-				this.mNextXDoOffset = num;
+				this.mNextXDoOffset = packed;
 			}
 		}
 		else if ((this.mDoOffset & 2) == 0)
 		{
 			this.mDoOffset |= 2;
-			this.mOffsetY = num >> 8;
-			this.mOffsetVY = (num & 254) / 64f;
-			if ((num & 1) != 0)
+			this.mOffsetY = packed >> 8;
+			this.mOffsetVY = (packed & 254) / 64f;
+			if ((packed & 1) != 0)
 			{
 				this.mOffsetY *= -1;
 			}
@@ -2033,24 +2031,24 @@ public class Blade : Base
 		{
 			return ang;
 		}
-		double num = ang;
-		while (num < -6.2831854820251465)
+		double norm = ang;
+		while (norm < -6.2831854820251465)
 		{
-			num += Game.PI;
+			norm += Game.PI;
 		}
-		while (num > 6.2831854820251465)
+		while (norm > 6.2831854820251465)
 		{
-			num -= Game.PI;
+			norm -= Game.PI;
 		}
-		if (num < -Game.PI)
+		if (norm < -Game.PI)
 		{
-			return 6.2831854820251465 + num;
+			return 6.2831854820251465 + norm;
 		}
-		if (num > Game.PI)
+		if (norm > Game.PI)
 		{
-			return num - 6.2831854820251465;
+			return norm - 6.2831854820251465;
 		}
-		return num;
+		return norm;
 	}
 
 	private double angleDist(double A, double B)

@@ -80,12 +80,12 @@ public class Sprite
 
 	public void render(VectF aPos)
 	{
-		Vector3 vector;
-		vector.x = aPos.mX;
-		vector.y = aPos.mY * -1f;
-		vector.z = 50f;
+		Vector3 pos;
+		pos.x = aPos.mX;
+		pos.y = aPos.mY * -1f;
+		pos.z = 50f;
 		this.mMaterial.SetPass(0);
-		Graphics.DrawMeshNow(this.mMesh, vector, this.mRotate);
+		Graphics.DrawMeshNow(this.mMesh, pos, this.mRotate);
 	}
 
 	public float getWidth()
@@ -181,16 +181,16 @@ public class Sprite
 	{
 		this.mOX = aOX;
 		this.mOY = aOY;
-		float num = this.mScaleX * this.mWidth;
-		float num2 = this.mScaleY * this.mHeight;
-		this.mVertices[0].x = -0.5f * num + this.mOX * this.mScaleX;
-		this.mVertices[0].y = 0.5f * num2 + this.mOY * this.mScaleY;
-		this.mVertices[1].x = 0.5f * num + this.mOX * this.mScaleX;
-		this.mVertices[1].y = 0.5f * num2 + this.mOY * this.mScaleY;
-		this.mVertices[2].x = -0.5f * num + this.mOX * this.mScaleX;
-		this.mVertices[2].y = -0.5f * num2 + this.mOY * this.mScaleY;
-		this.mVertices[3].x = 0.5f * num + this.mOX * this.mScaleX;
-		this.mVertices[3].y = -0.5f * num2 + this.mOY * this.mScaleY;
+		float scaledWidth = this.mScaleX * this.mWidth;
+		float scaledHeight = this.mScaleY * this.mHeight;
+		this.mVertices[0].x = -0.5f * scaledWidth + this.mOX * this.mScaleX;
+		this.mVertices[0].y = 0.5f * scaledHeight + this.mOY * this.mScaleY;
+		this.mVertices[1].x = 0.5f * scaledWidth + this.mOX * this.mScaleX;
+		this.mVertices[1].y = 0.5f * scaledHeight + this.mOY * this.mScaleY;
+		this.mVertices[2].x = -0.5f * scaledWidth + this.mOX * this.mScaleX;
+		this.mVertices[2].y = -0.5f * scaledHeight + this.mOY * this.mScaleY;
+		this.mVertices[3].x = 0.5f * scaledWidth + this.mOX * this.mScaleX;
+		this.mVertices[3].y = -0.5f * scaledHeight + this.mOY * this.mScaleY;
 		this.mMesh.vertices = this.mVertices;
 		this.mMesh.RecalculateBounds();
 	}
@@ -230,16 +230,16 @@ public class Sprite
 			this.mFrameData = new FrameData[this.mFrames];
 			if (this.mFrameData != null)
 			{
-				float num = 1f / this.mFrames;
-				float num2 = this.mFullWidth / this.mFrames;
+				float frameUWidth = 1f / this.mFrames;
+				float frameWidth = this.mFullWidth / this.mFrames;
 				for (int i = 0; i < this.mFrames; i++)
 				{
 					this.mFrameData[i] = new FrameData();
-					this.mFrameData[i].mU0 = num * i;
+					this.mFrameData[i].mU0 = frameUWidth * i;
 					this.mFrameData[i].mV0 = 0f;
-					this.mFrameData[i].mU1 = num * (i + 1);
+					this.mFrameData[i].mU1 = frameUWidth * (i + 1);
 					this.mFrameData[i].mV1 = 1f;
-					this.mFrameData[i].mWidth = num2;
+					this.mFrameData[i].mWidth = frameWidth;
 					this.mFrameData[i].mHeight = this.mFullHeight;
 					this.mFrameData[i].mOffsetX = 0f;
 					this.mFrameData[i].mOffsetY = 0f;

@@ -26,7 +26,7 @@ public class Creator_AlrovanFourth : StageCreator
 	{
 		StreamCreator.OpenCreatorStream(this);
         new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX * 0.8f, Game.mScreenY * 0.1f));
-		float num = 0f;
+		float rot = 0f;
 		for (int i = 0; i < 4; i++)
 		{
 			BladeDesc bladeDesc = new BladeDesc();
@@ -36,8 +36,8 @@ public class Creator_AlrovanFourth : StageCreator
 				bladeDesc.mPos0 = new VectF(Game.mScreenX * 0.88f, Game.mScreenY * 1.05f);
 				bladeDesc.mPos1 = new VectF(Game.mScreenX * 0.88f, Game.mScreenY * 1.05f);
 				bladeDesc.mRot0 = 0f;
-				num += 0.31415927f;
-				bladeDesc.mRot1 = num;
+				rot += 0.31415927f;
+				bladeDesc.mRot1 = rot;
 				bladeDesc.mLayer = (RenderLayer)(1 + i);
 				bladeDesc.mMoveBackTime = 2.7f;
 				bladeDesc.mLockTime = 0.8f + i * 1.2f;

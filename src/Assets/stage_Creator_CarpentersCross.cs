@@ -91,24 +91,24 @@ public class Creator_CarpentersCross : StageCreator
 			bladeDesc.mPos0.set(Game.mScreenX * 0.5f, Game.mScreenY * 1.5f);
 			bladeDesc.mPos1.set(Game.mScreenX * 0.5f, Game.mScreenY * 1.5f);
 			BladeDesc bladeDesc2 = bladeDesc;
-			float num = 0f;
-			bladeDesc2.mRot1 = num;
-			bladeDesc2.mRot0 = num;
+			float rot = 0f;
+			bladeDesc2.mRot1 = rot;
+			bladeDesc2.mRot0 = rot;
 			bladeDesc.mLayer = RenderLayer.Layer9;
 			bladeDesc.mJustRot = 0.02f;
 			BladeGame.mBladeGame.createBlade(109, BladeType.Drill, bladeDesc);
 		}
-		float num2 = 0.1f;
+		float offsetY = 0.1f;
 		bladeDesc = new BladeDesc();
 		if (bladeDesc != null)
 		{
 			bladeDesc.mScale = 0.8f;
 			bladeDesc.mPos0.set(-Game.mScreenX * 0.1f, Game.mScreenY * 0.7f);
-			bladeDesc.mPos1.set(-Game.mScreenX * 0.7f, Game.mScreenY * (0.7f + num2));
+			bladeDesc.mPos1.set(-Game.mScreenX * 0.7f, Game.mScreenY * (0.7f + offsetY));
 			BladeDesc bladeDesc3 = bladeDesc;
-			float num = -1.1707964f;
-			bladeDesc3.mRot1 = num;
-			bladeDesc3.mRot0 = num;
+			float rot = -1.1707964f;
+			bladeDesc3.mRot1 = rot;
+			bladeDesc3.mRot0 = rot;
 			bladeDesc.mLayer = RenderLayer.Layer1;
 			bladeDesc.mLockTime = 1f;
 			bladeDesc.mMoveBackTime = 1f;
@@ -119,11 +119,11 @@ public class Creator_CarpentersCross : StageCreator
 		{
 			bladeDesc.mScale = 0.8f;
 			bladeDesc.mPos0.set(-Game.mScreenX * 0.1f, Game.mScreenY * 0.3f);
-			bladeDesc.mPos1.set(-Game.mScreenX * 0.7f, Game.mScreenY * (0.2f - num2));
+			bladeDesc.mPos1.set(-Game.mScreenX * 0.7f, Game.mScreenY * (0.2f - offsetY));
 			BladeDesc bladeDesc4 = bladeDesc;
-			float num = -1.9707963f;
-			bladeDesc4.mRot1 = num;
-			bladeDesc4.mRot0 = num;
+			float rot = -1.9707963f;
+			bladeDesc4.mRot1 = rot;
+			bladeDesc4.mRot0 = rot;
 			bladeDesc.mLayer = RenderLayer.Layer2;
 			bladeDesc.mLockTime = 1f;
 			bladeDesc.mMoveBackTime = 1f;
@@ -134,11 +134,11 @@ public class Creator_CarpentersCross : StageCreator
 		{
 			bladeDesc.mScale = 0.8f;
 			bladeDesc.mPos0.set(Game.mScreenX * 1.1f, Game.mScreenY * 0.3f);
-			bladeDesc.mPos1.set(Game.mScreenX * 1.7f, Game.mScreenY * (0.3f - num2));
+			bladeDesc.mPos1.set(Game.mScreenX * 1.7f, Game.mScreenY * (0.3f - offsetY));
 			BladeDesc bladeDesc5 = bladeDesc;
-			float num = 1.9707963f;
-			bladeDesc5.mRot1 = num;
-			bladeDesc5.mRot0 = num;
+			float rot = 1.9707963f;
+			bladeDesc5.mRot1 = rot;
+			bladeDesc5.mRot0 = rot;
 			bladeDesc.mLayer = RenderLayer.Layer3;
 			bladeDesc.mLockTime = 1f;
 			bladeDesc.mMoveBackTime = 1f;
@@ -150,11 +150,11 @@ public class Creator_CarpentersCross : StageCreator
 		{
 			bladeDesc.mScale = 0.8f;
 			bladeDesc.mPos0.set(Game.mScreenX * 1.1f, Game.mScreenY * 0.7f);
-			bladeDesc.mPos1.set(Game.mScreenX * 1.7f, Game.mScreenY * (0.7f + num2));
+			bladeDesc.mPos1.set(Game.mScreenX * 1.7f, Game.mScreenY * (0.7f + offsetY));
 			BladeDesc bladeDesc6 = bladeDesc;
-			float num = 1.1707964f;
-			bladeDesc6.mRot1 = num;
-			bladeDesc6.mRot0 = num;
+			float rot = 1.1707964f;
+			bladeDesc6.mRot1 = rot;
+			bladeDesc6.mRot0 = rot;
 			bladeDesc.mLayer = RenderLayer.Layer4;
 			bladeDesc.mLockTime = 1f;
 			bladeDesc.mMoveBackTime = 1f;

@@ -48,23 +48,23 @@ public class Creator_TwoCleaver : StageCreator
 			0
 		};
 		RouteManager.mRouteManager.loadRuleTableL(arr.Length / 6, arr);
-		int num = 2;
-		bool flag = true;
+		int column = 2;
+		bool goingRight = true;
 		for (int i = 1; i < 7; i++)
 		{
-			if (flag)
+			if (goingRight)
 			{
-				num++;
+				column++;
 			}
 			else
 			{
-				num--;
+				column--;
 			}
-			if (num > 5 || num < 2)
+			if (column > 5 || column < 2)
 			{
-				flag = !flag;
+				goingRight = !goingRight;
 			}
-			new FinalButton((ushort)(10 + i), ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX * 0.145f * num, Game.mScreenY * 0.145f * i));
+			new FinalButton((ushort)(10 + i), ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX * 0.145f * column, Game.mScreenY * 0.145f * i));
 		}
 		BladeDesc bladeDesc = new BladeDesc();
 		if (bladeDesc != null)

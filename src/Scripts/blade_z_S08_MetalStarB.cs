@@ -46,12 +46,12 @@ public class Creator_MetalStar : StageCreator
             new VectF(Game.mScreenX * 0.500f, Game.mScreenY * 0.5f));
 
 
-        int num = 5;
-        float angle = 2 * Mathf.PI / num;
+        int bladeCount = 5;
+        float angle = 2 * Mathf.PI / bladeCount;
         float shift = angle / 2;
         float dist = 600;
 
-        for (int n = 0; n < num; n ++)
+        for (int n = 0; n < bladeCount; n ++)
             {
             bd = new BladeDesc();
             if (bd != null)

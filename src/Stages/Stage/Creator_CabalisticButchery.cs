@@ -29,12 +29,12 @@ public class Creator_CabalisticButchery : StageCreator
 	public override void createStage()
 	{
 		StreamCreator.OpenCreatorStream(this);
-		int[] array = new int[]
+		int[] rules = new int[]
 		{
 			1, 1, 0, 106, 37, 0, 109, 17, 0, 106,
 			37, 1, 109, 13, 0, 106, 37, 0
 		};
-		RouteManager.mRouteManager.loadRuleTableL(array.Length / 6, array);
+		RouteManager.mRouteManager.loadRuleTableL(rules.Length / 6, rules);
 		new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX * 0.5f, Game.mScreenY * 0.745f));
 		BladeDesc bladeDesc = new BladeDesc();
 		if (bladeDesc != null)

@@ -32,11 +32,11 @@ public class Creator_IronCross : StageCreator
 		new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX * 0.5f, Game.mScreenY * 0.5f));
 		float newArmLen = 680f;
 		float newArmLen2 = -350f;
-		float num = 0.45f;
+		float scale = 0.45f;
 		BladeDesc bladeDesc = new BladeDesc();
 		if (bladeDesc != null)
 		{
-			bladeDesc.mScale = num;
+			bladeDesc.mScale = scale;
 			bladeDesc.mPos0.@set(Game.mScreenX * 0.5f, Game.mScreenY * 0.5f + newArmLen);
 			bladeDesc.mPos1.@set(Game.mScreenX * 0.5f, Game.mScreenY * 0.5f + newArmLen2);
 			bladeDesc.mRot0 = (bladeDesc.mRot1 = 0f);
@@ -48,7 +48,7 @@ public class Creator_IronCross : StageCreator
 		bladeDesc = new BladeDesc();
 		if (bladeDesc != null)
 		{
-			bladeDesc.mScale = num;
+			bladeDesc.mScale = scale;
 			bladeDesc.mPos0.@set(Game.mScreenX * 0.5f, Game.mScreenY * 0.5f - newArmLen);
 			bladeDesc.mPos1.@set(Game.mScreenX * 0.5f, Game.mScreenY * 0.5f - newArmLen2);
 			bladeDesc.mRot0 = (bladeDesc.mRot1 = PI);
@@ -60,7 +60,7 @@ public class Creator_IronCross : StageCreator
 		bladeDesc = new BladeDesc();
 		if (bladeDesc != null)
 		{
-			bladeDesc.mScale = num;
+			bladeDesc.mScale = scale;
 			bladeDesc.mPos0.@set(Game.mScreenX * 0.5f - newArmLen, Game.mScreenY * 0.5f);
 			bladeDesc.mPos1.@set(Game.mScreenX * 0.5f - newArmLen2, Game.mScreenY * 0.5f);
 			bladeDesc.mRot0 = (bladeDesc.mRot1 = -PIh);
@@ -72,7 +72,7 @@ public class Creator_IronCross : StageCreator
 		bladeDesc = new BladeDesc();
 		if (bladeDesc != null)
 		{
-			bladeDesc.mScale = num;
+			bladeDesc.mScale = scale;
 			bladeDesc.mPos0.@set(Game.mScreenX * 0.5f + newArmLen, Game.mScreenY * 0.5f);
 			bladeDesc.mPos1.@set(Game.mScreenX * 0.5f + newArmLen2, Game.mScreenY * 0.5f);
 			bladeDesc.mRot0 = (bladeDesc.mRot1 = PIh);

@@ -29,7 +29,7 @@ public class Creator_Overdose : StageCreator
 	public override void createStage()
 	{
 		StreamCreator.OpenCreatorStream(this);
-		int[] array = new int[]
+		int[] rules = new int[]
 		{
 			1, 1, 0, 108, 19, 0, 1, 1, 0, 109,
 			19, 0, 1, 1, 0, 101, 26, 1050, 1, 1, 0, 102,
@@ -38,7 +38,7 @@ public class Creator_Overdose : StageCreator
 			19, 0, 109, 4, 0, 109, 31, 0, 109, 13, 0, 109,
 			19, 0
 		};
-		RouteManager.mRouteManager.loadRuleTableL(array.Length / 6, array);
+		RouteManager.mRouteManager.loadRuleTableL(rules.Length / 6, rules);
 		new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX * 0.5f, Game.mScreenY * 0.5f));
 		new FinalButton(11, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX * 0.35f, Game.mScreenY * 0.35f));
 		new FinalButton(12, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX * 0.35f, Game.mScreenY * 0.65f));
@@ -74,26 +74,26 @@ public class Creator_Overdose : StageCreator
 			bladeDesc.mSilent = true;
 			BladeGame.mBladeGame.createBlade(109, BladeType.Saw, bladeDesc);
 		}
-		float num = 0.7853982f;
+		float rot = 0.7853982f;
 		float newArmLen = 920f;
 		float newArmLen2 = 500f;
-		int num2 = 0;
-		while (num2 < 4)
+		int i = 0;
+		while (i < 4)
 		{
 			bladeDesc = new BladeDesc();
 			if (bladeDesc != null)
 			{
 				bladeDesc.mScale = 0.7f;
-				bladeDesc.mRot0 = (bladeDesc.mRot1 = num);
-				bladeDesc.mPos0.@set(Game.mScreenX * 0.5f + newArmLen * Mathf.Sin(num), Game.mScreenY * 0.5f + newArmLen * Mathf.Cos(num));
+				bladeDesc.mRot0 = (bladeDesc.mRot1 = rot);
+				bladeDesc.mPos0.@set(Game.mScreenX * 0.5f + newArmLen * Mathf.Sin(rot), Game.mScreenY * 0.5f + newArmLen * Mathf.Cos(rot));
 				bladeDesc.mPos1.@set(bladeDesc.mPos0.mX + newArmLen2 * Mathf.Sin(bladeDesc.mRot0), bladeDesc.mPos0.mY + newArmLen2 * Mathf.Cos(bladeDesc.mRot0));
-				bladeDesc.mLayer = (RenderLayer)(1 + num2);
+				bladeDesc.mLayer = (RenderLayer)(1 + i);
 				bladeDesc.mLockTime = 1.7f;
 				bladeDesc.mMoveBackTime = 2f;
-				BladeGame.mBladeGame.createBlade(101 + num2, BladeType.Base, bladeDesc);
+				BladeGame.mBladeGame.createBlade(101 + i, BladeType.Base, bladeDesc);
 			}
-			num += PIh;
-			num2++;
+			rot += PIh;
+			i++;
 		}
 		StreamCreator.CloseCreatorStream();
 	}

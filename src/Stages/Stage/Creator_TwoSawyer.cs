@@ -24,12 +24,12 @@ public class Creator_TwoSawyer : StageCreator
 	public override void createStage()
 	{
 		StreamCreator.OpenCreatorStream(this);
-		int[] array = new int[]
+		int[] rules = new int[]
 		{
 			1, 1, 0, 108, 19, 0, 108, 4, 0, 108,
 			31, 0, 108, 13, 0, 108, 19, 0
 		};
-		RouteManager.mRouteManager.loadRuleTableL(array.Length / 6, array);
+		RouteManager.mRouteManager.loadRuleTableL(rules.Length / 6, rules);
 		new FinalButton(10, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX * 0.5f, Game.mScreenY * 0.3f));
 		new FinalButton(11, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX * 0.5f, Game.mScreenY * 0.5f));
 		new FinalButton(12, ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX * 0.5f, Game.mScreenY * 0.7f));

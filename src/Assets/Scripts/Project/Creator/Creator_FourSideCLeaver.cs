@@ -29,14 +29,14 @@ public class Creator_FourSideCLeaver : StageCreator
 
 		float radius1 = 350f;
 		float radius2 = 450f;
-		int num = 6;
+		int buttonCount = 6;
 		float step = 0.0f;
 
-		for (int i = 0; i < num; i ++)
+		for (int i = 0; i < buttonCount; i ++)
 		{
 			new FinalButton((ushort)(11 + i), ExecuteLayer.Layer0, RenderLayer.Layer0, new VectF(Game.mScreenX * 0.5f + radius1 * Mathf.Sin(step), Game.mScreenY * 0.5f + radius2 * Mathf.Cos(step)));	
 
-			step += 2 * Mathf.PI / num;
+			step += 2 * Mathf.PI / buttonCount;
 
 		}
 

@@ -60,8 +60,11 @@ public class HostTests
         Assert.Equal(7, objects.Length);
         Assert.All(objects, o => Assert.Contains(o + " ", shown));
 
-        Host commaDevice = OnACommaDevice(() => Host.Start(NewSaveFolder()));
-        shown = OnACommaDevice(() => commaDevice.Run("call MainUI StartGame Pump") + commaDevice.Run("frames 5") + commaDevice.Run("print"));
+        shown = OnACommaDevice(() =>
+        {
+            Host commaDevice = Host.Start(NewSaveFolder());
+            return commaDevice.Run("call MainUI StartGame Pump") + commaDevice.Run("frames 5") + commaDevice.Run("print");
+        });
         Assert.Contains("board: FinalButton 10 at 768,819.2 ", shown);
     }
 }
